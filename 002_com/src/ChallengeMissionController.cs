@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class ChallengeMissionController : MonoBehaviour
+{
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+using com.lantevan.Friend;
+
+/// <summary>
+/// Holds a friend's game info together with the avatar loaded from the social network.
+/// </summary>
+public class Friend
+{
+
+    private FriendInfo _info;
+    private string _fbImageUrl;
+	private TextureRegion _fbImge;
+	private string _hasFbImage;
+
+    public FriendInfo info
+    {
+        get { return _info; }
+        set { _info = value; }
+    }
+
+    public string facebookImageUrl
+    {
+        get { return _fbImageUrl; }
+        set { _fbImageUrl = value; }
+    }
+	
+    public TextureRegion facebookImage
+    {
+        get { return _fbImge; }
+        set { _fbImge = value; }
+    }
+	
+	public string hasFacebookImage
+	{
+		get { return _hasFbImage; }
+		set { _hasFbImage = value;}
+	}
+
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class MissionTips : MonoBehaviour
+{
+    void Start()
+    {
+
+    }
+	
+	void Update()
+    {
+	
+	}
+}

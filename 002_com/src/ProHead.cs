@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component, likely only marks an object.
+/// </summary>
+public class ProHead : MonoBehaviour
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Empty type with no members.
+/// </summary>
+public class TasksData
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty asset type with no fields.
+/// </summary>
+public class ZombiePort : ScriptableObject
+{
+}
