@@ -220,7 +220,7 @@ public class AddPowerWindow : MonoBehaviour
 			Log.Normal("add adcolony 0 :   " + this._needAddTaskValue);
 			if (VunglePlugin.isVideoAvailable())
 			{
-				VungleController.Show();
+				VungleControl.Show();
 				// Set only after an ad is actually shown, so that finish callbacks from ads
 				// started elsewhere grant nothing here.
 				this._needAddTaskValue = true;

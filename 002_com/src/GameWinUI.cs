@@ -462,7 +462,7 @@ public class GameWinUI : BaseMonoBehaviour
                 if (VunglePlugin.isVideoAvailable())
                 {
                     Log.Normal("game win show vungle");
-                    VungleController.Show();
+                    VungleControl.Show();
                     NetworkCenter.WatchVideoComplete(VideoType.Vungle);
                 }
                 else

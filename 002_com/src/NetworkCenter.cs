@@ -24,9 +24,9 @@ using Lantevan.common;
 
 public class NetworkCenter
 {
-		private const string VersionCheckURL = "http://versioncheck.example:8181";
+		private static readonly string VersionCheckURL = System.Environment.GetEnvironmentVariable ("ZD_VERSION_URL") ?? "http://versioncheck.example:8181";
 
-		private const string ResourcesVersionCheckURL = "http://versioncheck.example:8181";
+		private static readonly string ResourcesVersionCheckURL = System.Environment.GetEnvironmentVariable ("ZD_VERSION_URL") ?? "http://versioncheck.example:8181";
 	
 		private static bool _enable = false;
 		public static bool isLogin = false;
@@ -34,8 +34,8 @@ public class NetworkCenter
 		private static int userId;
 		private static float _lastConnectTime = 0;
 
-		private static string IP = "gameserver.example";
-		private static int Port = 10000;
+		private static string IP = System.Environment.GetEnvironmentVariable ("ZD_GAME_SERVER_IP") ?? "gameserver.example";
+		private static int Port = int.Parse (System.Environment.GetEnvironmentVariable ("ZD_GAME_SERVER_PORT") ?? "10000");
 		
 		private static IClient _client;
 		private static System.Action _delegateAfterReconnect;

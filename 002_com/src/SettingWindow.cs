@@ -234,7 +234,7 @@ public class SettingWindow : MonoBehaviour
             if (!PlusPlugin.CheckIfSetup()) {
                 NetWorkMask.Hide();
             }
-            AmazonLogonControl.Logon(delegate {
+            global::AmazonLogon.SetLogonListener(new onLogonListener(delegate {
                 amazonBt.gameObject.SetActive(true);
                 amazonDidBt.gameObject.SetActive(false);
                 NetWorkData.amazonLogin = 1;
@@ -247,11 +247,12 @@ public class SettingWindow : MonoBehaviour
                 else
                     LoadingView.LoadLevelAsync(SceneType.Menu);
                     
-            });
+            }, delegate { }, delegate { }));
+            global::AmazonLogon.Logon();
         };
         amazonBt.delegateUpEvent = delegate {
             Log.Normal("amazon logou");
-            AmazonLogonControl.Logout();
+            global::AmazonLogon.Logout();
         };
     }
 

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using com.lantevan.glen.rpc;
-using com.lantevan.rpc;
 using com.lantevan.offerwall;
 
 /// <summary>

@@ -25,7 +25,7 @@ public class VedioButton : BaseMonoBehaviour
     {
        if (VunglePlugin.isVideoAvailable())
         {
-            VungleController.Show();
+            VungleControl.Show();
             NetworkCenter.WatchVideoComplete(VideoType.Vungle);
         }
         else if (ADCAdManager.VedioIsAvailable())

@@ -11,4 +11,9 @@ public class VungleControl : MonoBehaviour
 	{
 		DontDestroyOnLoad(this.gameObject);
 	}
+
+	public static void Show()
+	{
+		VunglePlugin.DisplayAdvert();
+	}
 }

@@ -1,0 +1,8 @@
+public enum BuildingType
+{
+	Airfield,
+	Laboratory,
+	Ordnance,
+	Gacha,
+	Shop
+}

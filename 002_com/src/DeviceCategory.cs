@@ -1,0 +1,6 @@
+public enum DeviceCategory
+{
+	Attack,
+	Defense,
+	Support,
+}

@@ -1,0 +1,11 @@
+/// <summary>
+/// Gun families. A gun id encodes its family as id % 1000 / 100 - 1 (1101 is a machine gun).
+/// </summary>
+public enum GunCategory
+{
+	MachineGun,
+	FlameGun,
+	GrenadeGun,
+	LaserGun,
+	Rifle
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Scene changes behind the loading screen. LoadLevelAsync shows the loading screen for a frame,
+/// then loads the scene asynchronously; the scene it leaves goes on a page stack so that
+/// LoadLevelBack (the back key) returns to it. One load at a time: a request during a load is
+/// ignored. The loading screen object is kept across scenes.
+/// </summary>
+public class LoadingView : MonoBehaviour
+{
+	/// <summary>
+	/// The last scene loaded here; None until the first load.
+	/// </summary>
+	public static SceneType currentScene = SceneType.None;
+	public static bool isLoading = false;
+
+	private static LoadingView _instance;
+	private static readonly Stack<SceneType> _pageStack = new Stack<SceneType>();
+
+	public static void LoadLevelAsync(SceneType scene, Action onLoaded = null)
+	{
+		if (isLoading)
+			return;
+		if (currentScene != SceneType.None && currentScene != scene)
+			_pageStack.Push(currentScene);
+		Load(scene, onLoaded);
+	}
+
+	public static void LoadLevelBack()
+	{
+		if (isLoading || _pageStack.Count == 0)
+			return;
+		Load(_pageStack.Pop(), null);
+	}
+
+	public static void ClearPageStack()
+	{
+		_pageStack.Clear();
+	}
+
+	private static void Load(SceneType scene, Action onLoaded)
+	{
+		if (_instance == null)
+		{
+			new GameObject("LoadingView").AddComponent<LoadingView>();
+		}
+		isLoading = true;
+		_instance.StartCoroutine(_instance.RoutineLoad(scene, onLoaded));
+	}
+
+	void Awake()
+	{
+		if (_instance != null && _instance != this)
+		{
+			Destroy(gameObject);
+			return;
+		}
+		_instance = this;
+		DontDestroyOnLoad(gameObject);
+	}
+
+	private IEnumerator RoutineLoad(SceneType scene, Action onLoaded)
+	{
+		// The loading screen is drawn for one frame before the load starts.
+		yield return null;
+		yield return Application.LoadLevelAsync(scene.ToString());
+		currentScene = scene;
+		SceneController.currentScene = scene;
+		isLoading = false;
+		if (onLoaded != null)
+			onLoaded();
+	}
+}

@@ -1,0 +1,5 @@
+public enum MissionUIType
+{
+	WorldMap,
+	KeyTasksMap
+}

@@ -1,0 +1,8 @@
+public enum PersonType
+{
+	COMMANDER,
+	SCIENTIST,
+	SHOPGIRL,
+	CASINOGIRL,
+	SERGEANT
+}

@@ -1,0 +1,6 @@
+public enum TipsColor
+{
+	White,
+	Red,
+	Golden
+}

@@ -1,0 +1,7 @@
+public enum WeatherType
+{
+	FogSand,
+	FogWhite,
+	Rain,
+	Snow,
+}

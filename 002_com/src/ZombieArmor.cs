@@ -1,0 +1,10 @@
+/// <summary>
+/// Armour kinds, in the order of the zombie table's armorType column.
+/// </summary>
+public enum ZombieArmor
+{
+	None,
+	Cloth,
+	Iron,
+	Leather,
+}

@@ -1,0 +1,6 @@
+public enum ZombieGiftType
+{
+	box,
+	gold,
+	Soul,
+}

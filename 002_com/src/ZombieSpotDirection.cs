@@ -1,0 +1,9 @@
+/// <summary>
+/// The screen edge a spot lies beyond.
+/// </summary>
+public enum ZombieSpotDirection
+{
+	Left,
+	Right,
+	Top,
+}

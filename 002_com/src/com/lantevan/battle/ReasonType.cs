@@ -1,0 +1,4 @@
+namespace com.lantevan.battle {
+  public enum ReasonType {
+  }
+}

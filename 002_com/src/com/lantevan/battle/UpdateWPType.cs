@@ -1,0 +1,7 @@
+namespace com.lantevan.battle {
+  public enum UpdateWPType {
+    FullWP = 1,
+    FullWPFree = 2,
+    UpdateWP = 3,
+  }
+}

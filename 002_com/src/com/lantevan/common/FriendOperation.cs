@@ -1,0 +1,5 @@
+namespace com.lantevan.common {
+  public enum FriendOperation {
+    AddFriend = 1,
+  }
+}

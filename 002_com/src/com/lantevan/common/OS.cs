@@ -1,0 +1,5 @@
+namespace com.lantevan.common {
+  public enum OS {
+    Android = 1,
+  }
+}

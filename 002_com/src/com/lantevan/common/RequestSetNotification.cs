@@ -1,0 +1,114 @@
+using System;
+using System.Text;
+using System.Collections.Generic;
+using Thrift.Protocol;
+using Thrift.Collections;
+namespace com.lantevan.common {
+  #if !SILVERLIGHT
+  [Serializable]
+  #endif
+  public class RequestSetNotification : TBase {
+    private int _uid;
+    private bool _open;
+
+    public int Uid {
+      get {
+        return _uid;
+      }
+      set {
+        __isset.uid = true;
+        this._uid = value;
+      }
+    }
+
+    public bool Open {
+      get {
+        return _open;
+      }
+      set {
+        __isset.open = true;
+        this._open = value;
+      }
+    }
+
+
+    public Isset __isset;
+    #if !SILVERLIGHT
+    [Serializable]
+    #endif
+    public struct Isset {
+      public bool uid;
+      public bool open;
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      TField field;
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        field = iprot.ReadFieldBegin();
+        if (field.Type == TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 1:
+            if (field.Type == TType.I32) {
+              Uid = iprot.ReadI32();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 2:
+            if (field.Type == TType.Bool) {
+              Open = iprot.ReadBool();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("RequestSetNotification");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+      if (__isset.uid) {
+        field.Name = "uid";
+        field.Type = TType.I32;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(Uid);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.open) {
+        field.Name = "open";
+        field.Type = TType.Bool;
+        field.ID = 2;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteBool(Open);
+        oprot.WriteFieldEnd();
+      }
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+    public override string ToString() {
+      StringBuilder __sb = new StringBuilder("RequestSetNotification(");
+      __sb.Append("Uid: ");
+      __sb.Append(Uid);
+      __sb.Append(",Open: ");
+      __sb.Append(Open);
+      __sb.Append(")");
+      return __sb.ToString();
+    }
+
+  }
+}

@@ -1,0 +1,4 @@
+namespace com.lantevan.common {
+  public enum SocialType {
+  }
+}

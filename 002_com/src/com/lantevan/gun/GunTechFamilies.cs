@@ -1,0 +1,4 @@
+namespace com.lantevan.gun {
+  public enum GunTechFamilies {
+  }
+}

@@ -1,0 +1,5 @@
+namespace com.lantevan.iap {
+  public enum BillingType {
+    GOOGLE = 1,
+  }
+}

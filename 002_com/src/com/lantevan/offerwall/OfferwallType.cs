@@ -1,0 +1,6 @@
+namespace com.lantevan.offerwall {
+  public enum OfferwallType
+  {
+    Tapjoy = 1,
+  }
+}

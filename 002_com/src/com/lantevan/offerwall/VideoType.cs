@@ -1,0 +1,7 @@
+namespace com.lantevan.offerwall {
+  public enum VideoType
+  {
+    Vungle = 1,
+    Adcoloy = 2,
+  }
+}

@@ -1,0 +1,114 @@
+using System;
+using System.Text;
+using System.Collections.Generic;
+using Thrift.Protocol;
+using Thrift.Collections;
+namespace com.lantevan.shop {
+  #if !SILVERLIGHT
+  [Serializable]
+  #endif
+  public class RequestGetReward : TBase {
+    private int _uid;
+    private byte _taskID;
+
+    public int Uid {
+      get {
+        return _uid;
+      }
+      set {
+        __isset.uid = true;
+        this._uid = value;
+      }
+    }
+
+    public byte TaskID {
+      get {
+        return _taskID;
+      }
+      set {
+        __isset.taskID = true;
+        this._taskID = value;
+      }
+    }
+
+
+    public Isset __isset;
+    #if !SILVERLIGHT
+    [Serializable]
+    #endif
+    public struct Isset {
+      public bool uid;
+      public bool taskID;
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      TField field;
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        field = iprot.ReadFieldBegin();
+        if (field.Type == TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 1:
+            if (field.Type == TType.I32) {
+              Uid = iprot.ReadI32();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 2:
+            if (field.Type == TType.Byte) {
+              TaskID = iprot.ReadByte();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("RequestGetReward");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+      if (__isset.uid) {
+        field.Name = "uid";
+        field.Type = TType.I32;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(Uid);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.taskID) {
+        field.Name = "taskID";
+        field.Type = TType.Byte;
+        field.ID = 2;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteByte(TaskID);
+        oprot.WriteFieldEnd();
+      }
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+    public override string ToString() {
+      StringBuilder __sb = new StringBuilder("RequestGetReward(");
+      __sb.Append("Uid: ");
+      __sb.Append(Uid);
+      __sb.Append(",TaskID: ");
+      __sb.Append(TaskID);
+      __sb.Append(")");
+      return __sb.ToString();
+    }
+
+  }
+}

@@ -1,0 +1,77 @@
+// Stand-in for Unity's Java object bridge: calls do nothing and return defaults, except on the Java classes stood in for in stubs.
+using System;
+
+namespace UnityEngine
+{
+	public delegate void AndroidJavaRunnable();
+
+	public class AndroidJavaObject : IDisposable
+	{
+		private string _className;
+
+		public AndroidJavaObject(string className, params object[] args)
+		{
+			_className = className;
+		}
+
+		public void Call(string methodName, params object[] args)
+		{
+			if (_className == AmazonLogonControlJava.ClassName)
+				AmazonLogonControlJava.Call(methodName, args);
+		}
+
+		public ReturnType Call<ReturnType>(string methodName, params object[] args)
+		{
+			return default(ReturnType);
+		}
+
+		public void CallStatic(string methodName, params object[] args)
+		{
+		}
+
+		public FieldType GetStatic<FieldType>(string fieldName)
+		{
+			return default(FieldType);
+		}
+
+		public void Dispose()
+		{
+		}
+	}
+
+	public class AndroidJavaClass : AndroidJavaObject
+	{
+		public AndroidJavaClass(string className) : base(className)
+		{
+		}
+	}
+
+	public class AndroidJavaProxy
+	{
+		public readonly string javaInterface;
+
+		public AndroidJavaProxy(string javaInterface)
+		{
+			this.javaInterface = javaInterface;
+		}
+
+		/// <summary>
+		/// Java calls reach the C# method of the same name, public or not.
+		/// </summary>
+		public virtual AndroidJavaObject Invoke(string methodName, object[] args)
+		{
+			System.Reflection.MethodInfo method = GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+			if (method != null)
+				method.Invoke(this, args);
+			return null;
+		}
+	}
+
+	public class AndroidJNI
+	{
+		public static int AttachCurrentThread()
+		{
+			return 0;
+		}
+	}
+}

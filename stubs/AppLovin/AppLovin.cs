@@ -1,0 +1,7 @@
+// Stand-in for the AppLovin Unity SDK: no ads are ever loaded.
+public class AppLovin
+{
+	public static void InitializeSdk()
+	{
+	}
+}

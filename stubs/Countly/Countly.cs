@@ -1,0 +1,44 @@
+// Stand-in for the Countly analytics component: keeps every event it is sent instead of posting it.
+using System.Collections.Generic;
+using com.lantevan.countly;
+using UnityEngine;
+
+public class Countly : MonoBehaviour
+{
+	public static readonly List<CountlyEvent> PostedEvents = new List<CountlyEvent>();
+
+	private static Countly _instance;
+
+	public bool AutoStart = true;
+	public string ServerURL;
+	public string AppKey;
+	public string AppVersion;
+
+	public static Countly Instance
+	{
+		get
+		{
+			if (_instance == null)
+				_instance = new GameObject("Countly").AddComponent<Countly>();
+			return _instance;
+		}
+	}
+
+	private void Awake()
+	{
+		if (_instance == null)
+			_instance = this;
+	}
+
+	public void Init(string serverURL, string appKey, string appVersion)
+	{
+		ServerURL = serverURL;
+		AppKey = appKey;
+		AppVersion = appVersion;
+	}
+
+	public void PostEvent(CountlyEvent evt)
+	{
+		PostedEvents.Add(evt);
+	}
+}

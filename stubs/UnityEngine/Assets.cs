@@ -1,0 +1,363 @@
+// Part of the plain stand-in for the Unity engine: WWW, asset bundles (a bundle is a folder) and Resources.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Net.Http;
+using System.Reflection;
+using System.Text;
+using System.Text.Json;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+	/// <summary>A download: file:// addresses are read at once, http:// ones on this machine with a background GET.</summary>
+	public class WWW : IDisposable
+	{
+		static readonly HttpClient _http = new HttpClient();
+
+		readonly string _url;
+		volatile bool _isDone;
+		byte[] _bytes = new byte[0];
+		string _error;
+		Texture2D _texture;
+		AssetBundle _assetBundle;
+
+		public WWW(string url)
+		{
+			_url = url;
+			string path = Assets.LocalPath(url);
+			if (path != null)
+			{
+				if (Directory.Exists(path)) _bytes = Encoding.UTF8.GetBytes(Path.GetFullPath(path));
+				else if (File.Exists(path)) _bytes = File.ReadAllBytes(path);
+				else _error = "Couldn't open file " + path;
+				_isDone = true;
+				return;
+			}
+			Uri uri;
+			if (!Uri.TryCreate(url, UriKind.Absolute, out uri) || !uri.IsLoopback)
+			{
+				// Only addresses on this machine are fetched.
+				_error = "Couldn't resolve host '" + (uri == null ? url : uri.Host) + "'";
+				_isDone = true;
+				return;
+			}
+			Task.Run(async () =>
+			{
+				try
+				{
+					using (HttpResponseMessage response = await _http.GetAsync(url))
+					{
+						byte[] body = await response.Content.ReadAsByteArrayAsync();
+						if (response.IsSuccessStatusCode) _bytes = body;
+						else _error = (int)response.StatusCode + " " + response.ReasonPhrase;
+					}
+				}
+				catch (Exception e)
+				{
+					_error = e.Message;
+				}
+				_isDone = true;
+			});
+		}
+
+		public string url { get { return _url; } }
+		public bool isDone { get { return _isDone; } }
+		public float progress { get { return _isDone ? 1f : 0f; } }
+		public string error { get { return _isDone ? _error : null; } }
+		public byte[] bytes { get { return _isDone ? _bytes : new byte[0]; } }
+		public string text { get { return _isDone ? Assets.DecodeText(_bytes) : ""; } }
+
+		public Texture2D texture
+		{
+			get
+			{
+				if (_texture == null && _isDone && _error == null)
+				{
+					_texture = new Texture2D(2, 2);
+					_texture.LoadImage(_bytes);
+				}
+				return _texture;
+			}
+		}
+
+		public AssetBundle assetBundle
+		{
+			get
+			{
+				if (_assetBundle == null && _isDone && _error == null) _assetBundle = AssetBundle.FromBytes(_bytes);
+				return _assetBundle;
+			}
+		}
+
+		public void Dispose() { }
+	}
+
+	/// <summary>A bundle is a folder: TextAssets are name.txt, ScriptableObjects name.json, prefabs placeholders.</summary>
+	public class AssetBundle : Object
+	{
+		internal string _folder;
+		readonly Dictionary<string, Object> _loaded = new Dictionary<string, Object>();
+
+		internal AssetBundle() { }
+
+		// The bytes of a bundle (from WWW or a saved file) are its folder's path.
+		internal static AssetBundle FromBytes(byte[] bytes)
+		{
+			string folder = bytes == null ? null : Encoding.UTF8.GetString(bytes).Trim();
+			AssetBundle b = new AssetBundle();
+			if (!string.IsNullOrEmpty(folder) && folder.IndexOf('\0') < 0 && Directory.Exists(folder)) b._folder = folder;
+			else Debug.LogWarning("AssetBundle: the bytes don't name a bundle folder; its assets will be missing");
+			return b;
+		}
+
+		public static AssetBundle CreateFromFile(string path)
+		{
+			if (Directory.Exists(path)) return new AssetBundle { _folder = path };
+			if (File.Exists(path)) return FromBytes(File.ReadAllBytes(path));
+			return null;
+		}
+
+		public static AssetBundleCreateRequest CreateFromMemory(byte[] binary)
+		{
+			AssetBundleCreateRequest req = new AssetBundleCreateRequest();
+			req._assetBundle = FromBytes(binary);
+			req._isDone = true;
+			return req;
+		}
+
+		public bool Contains(string name) { return Assets.Exists(_folder, name); }
+
+		public Object Load(string name) { return Load(name, typeof(Object)); }
+
+		public Object Load(string name, Type type)
+		{
+			if (_destroyed) throw new NullReferenceException("The AssetBundle has been unloaded");
+			string key = name + "|" + type.FullName;
+			Object o;
+			if (!_loaded.TryGetValue(key, out o) || o == null)
+			{
+				o = Assets.Load(_folder, name, type, this);
+				if (o is GameObject || o is ScriptableObject) _loaded[key] = o;
+			}
+			return o;
+		}
+
+		public T Load<T>(string name) where T : Object { return Load(name, typeof(T)) as T; }
+
+		public AssetBundleRequest LoadAsync(string name, Type type)
+		{
+			AssetBundleRequest req = new AssetBundleRequest();
+			req._asset = Load(name, type);
+			req._isDone = true;
+			return req;
+		}
+
+		public void Unload(bool unloadAllLoadedObjects)
+		{
+			if (unloadAllLoadedObjects)
+				foreach (Object o in _loaded.Values) Engine.DestroyNow(o);
+			_loaded.Clear();
+			_destroyed = true;
+		}
+	}
+
+	public class AssetBundleCreateRequest : AsyncOperation
+	{
+		internal AssetBundle _assetBundle;
+		public AssetBundle assetBundle { get { return _assetBundle; } }
+	}
+
+	public class AssetBundleRequest : AsyncOperation
+	{
+		internal Object _asset;
+		public Object asset { get { return _asset; } }
+	}
+
+	public class ResourceRequest : AsyncOperation
+	{
+		internal Object _asset;
+		public Object asset { get { return _asset; } }
+	}
+
+	/// <summary>Resources read like a bundle from the shipped data folder (Application.streamingAssetsPath).</summary>
+	public static class Resources
+	{
+		static readonly Dictionary<string, Object> _loaded = new Dictionary<string, Object>();
+
+		public static Object Load(string path) { return Load(path, typeof(Object)); }
+
+		public static Object Load(string path, Type systemTypeInstance)
+		{
+			string key = Application.streamingAssetsPath + "|" + path + "|" + systemTypeInstance.FullName;
+			Object o;
+			if (!_loaded.TryGetValue(key, out o) || o == null)
+			{
+				o = Assets.Load(Application.streamingAssetsPath, path, systemTypeInstance, null);
+				if (o is GameObject || o is ScriptableObject) _loaded[key] = o;
+			}
+			return o;
+		}
+
+		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
+
+		public static ResourceRequest LoadAsync(string path, Type type)
+		{
+			ResourceRequest req = new ResourceRequest();
+			req._asset = Load(path, type);
+			req._isDone = true;
+			return req;
+		}
+
+		public static void UnloadAsset(Object assetToUnload) { }
+
+		public static AsyncOperation UnloadUnusedAssets()
+		{
+			AsyncOperation op = new AsyncOperation();
+			op._isDone = true;
+			return op;
+		}
+	}
+
+	internal static class Assets
+	{
+		internal static string DecodeText(byte[] bytes)
+		{
+			if (bytes == null) return "";
+			string s = Encoding.UTF8.GetString(bytes);
+			return s.Length > 0 && s[0] == '\uFEFF' ? s.Substring(1) : s;
+		}
+
+		// The file path of a file:// (or jar:file://) address, or of a plain path; null for network addresses.
+		internal static string LocalPath(string url)
+		{
+			if (url.StartsWith("jar:")) url = url.Substring(4).Replace("!/assets", "");
+			if (url.StartsWith("file://")) return Uri.UnescapeDataString(url.Substring(7));
+			if (url.Contains("://")) return null;
+			return url;
+		}
+
+		static string FileOf(string folder, string name, string ext)
+		{
+			if (folder == null) return null;
+			string p = Path.Combine(folder, name + ext);
+			return File.Exists(p) ? p : null;
+		}
+
+		internal static bool Exists(string folder, string name)
+		{
+			return FileOf(folder, name, ".txt") != null || FileOf(folder, name, ".bytes") != null || FileOf(folder, name, ".json") != null;
+		}
+
+		internal static Object Load(string folder, string name, Type type, AssetBundle bundle)
+		{
+			string leaf = name.Substring(name.LastIndexOf('/') + 1);
+			if (type == typeof(Object) || typeof(TextAsset).IsAssignableFrom(type))
+			{
+				string file = FileOf(folder, name, ".txt") ?? FileOf(folder, name, ".bytes");
+				if (file != null) return new TextAsset { name = leaf, _bytes = File.ReadAllBytes(file) };
+				if (type != typeof(Object)) return null;
+			}
+			if (typeof(ScriptableObject).IsAssignableFrom(type))
+			{
+				string file = FileOf(folder, name, ".json");
+				if (file == null) return null;
+				ScriptableObject so = (ScriptableObject)Activator.CreateInstance(type, true);
+				so.name = leaf;
+				using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(file), new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip }))
+					Json.Fill(so, doc.RootElement, folder, bundle);
+				Messages.CallIfPresent(so, "Awake");
+				Messages.CallIfPresent(so, "OnEnable");
+				return so;
+			}
+			if (type == typeof(Object) || type == typeof(GameObject))
+				return Engine.NewPlaceholder(leaf, true);
+			if (typeof(Component).IsAssignableFrom(type))
+				return Engine.NewPlaceholder(leaf, true).GetComponent(type);
+			if (!type.IsAbstract)
+			{
+				try
+				{
+					Object o = (Object)Activator.CreateInstance(type, true);
+					o.name = leaf;
+					return o;
+				}
+				catch (MissingMethodException) { }
+			}
+			return null;
+		}
+	}
+
+	/// <summary>Fills public and [SerializeField] fields from JSON by name.</summary>
+	internal static class Json
+	{
+		const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+
+		internal static void Fill(object target, JsonElement json, string folder, AssetBundle bundle)
+		{
+			if (json.ValueKind != JsonValueKind.Object) return;
+			for (Type t = target.GetType(); t != null && t != typeof(object) && t != typeof(ScriptableObject) && t != typeof(Object); t = t.BaseType)
+			{
+				foreach (FieldInfo f in t.GetFields(Flags))
+				{
+					if (!Placeholders.IsSerialized(f)) continue;
+					JsonElement value;
+					if (!json.TryGetProperty(f.Name, out value)) continue;
+					f.SetValue(target, Read(value, f.FieldType, folder, bundle));
+				}
+			}
+		}
+
+		static object Read(JsonElement v, Type type, string folder, AssetBundle bundle)
+		{
+			if (v.ValueKind == JsonValueKind.Null) return type.IsValueType ? Activator.CreateInstance(type) : null;
+			if (type == typeof(string)) return v.ValueKind == JsonValueKind.String ? v.GetString() : v.GetRawText();
+			if (type.IsEnum)
+				return v.ValueKind == JsonValueKind.String ? Enum.Parse(type, v.GetString(), true) : Enum.ToObject(type, v.GetInt64());
+			if (type == typeof(bool)) return v.ValueKind == JsonValueKind.True || (v.ValueKind == JsonValueKind.Number && v.GetDouble() != 0);
+			if (type.IsPrimitive || type == typeof(decimal))
+			{
+				if (v.ValueKind == JsonValueKind.String) return Convert.ChangeType(v.GetString(), type, System.Globalization.CultureInfo.InvariantCulture);
+				return Convert.ChangeType(v.GetDouble(), type, System.Globalization.CultureInfo.InvariantCulture);
+			}
+			if (typeof(Object).IsAssignableFrom(type))
+			{
+				if (v.ValueKind != JsonValueKind.String) return null;
+				return bundle != null ? bundle.Load(v.GetString(), type) : Resources.Load(v.GetString(), type);
+			}
+			if (type.IsArray)
+			{
+				Type et = type.GetElementType();
+				if (v.ValueKind != JsonValueKind.Array) return Array.CreateInstance(et, 0);
+				Array a = Array.CreateInstance(et, v.GetArrayLength());
+				int i = 0;
+				foreach (JsonElement e in v.EnumerateArray()) a.SetValue(Read(e, et, folder, bundle), i++);
+				return a;
+			}
+			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+			{
+				Type et = type.GetGenericArguments()[0];
+				IList list = (IList)Activator.CreateInstance(type);
+				if (v.ValueKind == JsonValueKind.Array)
+					foreach (JsonElement e in v.EnumerateArray()) list.Add(Read(e, et, folder, bundle));
+				return list;
+			}
+			if (v.ValueKind != JsonValueKind.Object) return type.IsValueType ? Activator.CreateInstance(type) : null;
+			object obj = type.IsValueType ? Activator.CreateInstance(type) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+			if (!type.IsValueType)
+			{
+				ConstructorInfo ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+				if (ctor != null) obj = ctor.Invoke(null);
+			}
+			for (Type t = type; t != null && t != typeof(object) && t != typeof(ValueType); t = t.BaseType)
+				foreach (FieldInfo f in t.GetFields(Flags))
+				{
+					JsonElement fv;
+					if (f.IsStatic || f.IsLiteral || !v.TryGetProperty(f.Name, out fv)) continue;
+					f.SetValue(obj, Read(fv, f.FieldType, folder, bundle));
+				}
+			return obj;
+		}
+	}
+}
