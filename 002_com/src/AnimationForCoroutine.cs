@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
 using UnityEngine;
-using ZENREREX;
 
 /// <summary>
 /// Static coroutine helpers; callers start them with StartCoroutine, and each one runs for the

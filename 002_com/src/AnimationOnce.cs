@@ -1,5 +1,4 @@
 using UnityEngine;
-using ZENREREX;
 
 [RequireComponent(typeof(SpriteAnimation))]
 public class AnimationOnce : MonoBehaviour {

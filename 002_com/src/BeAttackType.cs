@@ -1,11 +1,12 @@
 /// <summary>
-/// Kind of a hit. The gun kinds keep GunCategory's values, which the combo casts to.
+/// The kind of a hit. The gun kinds share their values with GunCategory (Zombie casts one to the
+/// other for the combo); Melee is a zombie's own attack.
 /// </summary>
 public enum BeAttackType
 {
-	Normal = 0,
-	Flame = 1,
-	Hurl = 2,
-	Laser = 3,
-	Melee = 4,
+	Normal,
+	Flame,
+	Hurl,
+	Laser,
+	Melee
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ZENREREX;
 
 [RequireComponent(typeof(TouchableObject))]
 public class ButtonToScene : MonoBehaviour {

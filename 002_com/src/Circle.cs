@@ -1,5 +1,4 @@
 using UnityEngine;
-using ZENREREX;
 
 public class Circle : MonoBehaviour {
 	void Update() {

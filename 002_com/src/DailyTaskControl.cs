@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.lantevan.gfx.control;
 
 [RequireComponent(typeof(BaseButton))]
 public class DailyTaskControl : MonoBehaviour {

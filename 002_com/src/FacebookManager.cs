@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using Facebook;
-using com.lantevan.Network;
 using com.lantevan.Friend;
 using LitJson;
 

@@ -23,13 +23,13 @@ public static class GameFlag
 	}
 
 	/// <summary>
-	/// The battle is won once every planned zombie has been spawned and none is left alive.
+	/// The battle is won once every planned zombie has been spawned and none is left alive, and
+	/// the task's reward wave, if it has one, is over.
 	/// </summary>
 	public static bool GameOverByNum()
 	{
 		ZombieSystemManager manager = ZombieSystemManager.instance;
-		if (manager == null)
-			return false;
-		return manager.totalNumOfZombie > 0 && manager.currentNumOfZombie >= manager.totalNumOfZombie && manager.zombieList.Count == 0;
+		return manager.totalNumOfZombie > 0 && manager.currentNumOfZombie >= manager.totalNumOfZombie && manager.zombieList.Count == 0
+			&& (!GameGlobal.IsTaskHasBonusWave() || manager.rewardWaveEnd);
 	}
 }

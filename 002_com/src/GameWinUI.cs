@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using com.lantevan.battle;
 using com.lantevan.glactions;
-using com.lantevan.glacheld;
 using com.lantevan.offerwall;
 using UnityEngine;
 
@@ -92,7 +91,7 @@ public class GameWinUI : BaseMonoBehaviour
 
         buttonToWorld.touchableObject.SetClickEvent(() =>
         {
-            if (GameGlobal.missionType == MissionType.Mission) //campaign
+            if (GameGlobal.missionType == MissionType.KeyMission) //campaign
             {
                 MissionUIControler.toMissionType = MissionUIType.KeyTasksMap;
                 GameGlobal.currentTaskID = TaskUtils.GetNextLevelID(GameGlobal.currentTaskID);
@@ -482,7 +481,7 @@ public class GameWinUI : BaseMonoBehaviour
 
     private void ShowWinTutorial()
     {
-        if (GameGlobal.missionType == MissionType.Mission)
+        if (GameGlobal.missionType == MissionType.KeyMission)
         {
             // Each tutorial call is keyed by a step number, and more than one can be registered at
             // once, so the order of these calls decides the order in which steps are offered.

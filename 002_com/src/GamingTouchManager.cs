@@ -1,4 +1,3 @@
-using com.lantevan.glacket;
 using UnityEngine;
 using Touch = UnityEngine.Touch;
 

@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using com.lantevan.tutorial;
 using com.lantevan.battle;
-using ft;
 using AssemblyCSharp;
 
 
@@ -173,11 +171,11 @@ public class Gun : BaseMonoBehaviour
         energy = clipSize;
 
 
-        if (GameGlobal.helpTitle == TitlesCategory.SpeedGod)
+        if (GameGlobal.helpTitle == TitleType.Soldier)
         {
             fireRate *= 1 + ConstantData.titlePassiveData[0, 0] / 100 + (GameGlobal.helpTitleLevel - 1) * ConstantData.titlePassiveData[0, 1] / 100;
         }
-        if (GameGlobal.usingTitle == TitlesCategory.SpeedGod)
+        if (GameGlobal.usingTitle == TitleType.Soldier)
         {
             fireRate *= 1 + ConstantData.titlePassiveData[0, 0] / 100 + (GameGlobal.usingTitleLevel - 1) * ConstantData.titlePassiveData[0, 1] / 100;
         }

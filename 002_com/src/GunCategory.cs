@@ -7,5 +7,6 @@ public enum GunCategory
 	FlameGun,
 	GrenadeGun,
 	LaserGun,
-	Rifle
+	// The machine gun's other name (GoodsGunView).
+	Rifle = MachineGun
 }

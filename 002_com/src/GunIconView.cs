@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.lantevan.battle;
 
 /// <summary>
 /// Gun slot icon. Clicking it selects this gun category, and each frame it redraws the ammo bar and

@@ -2,7 +2,6 @@ using System.Collections;
 using com.lantevan.shop;
 using com.lantevan.xAddMessage;
 using UnityEngine;
-using com.lantevan.gui;
 
 /// <summary>
 /// Soul exchange machine. Holding the energy button charges souls tier by tier. The Go button

@@ -107,7 +107,7 @@ public class Hero : MonoBehaviour
     }
     StartCoroutine(ShowZeroLevelTutorial());
 
-    if(GameGlobal.missionType == MissionType.MainMission)
+    if(GameGlobal.missionType == MissionType.KeyMission)
     {
       StartCoroutine(ShowTutorial());
       StartCoroutine(ShowTriggerTuto());

@@ -1,9 +1,9 @@
 /// <summary>
-/// What dealt a hit; only Tower kills count for the combo.
+/// What dealt a hit to a zombie; only a kill by the hero's guns (Tower) counts for the combo.
 /// </summary>
 public enum HurtSource
 {
 	Others,
 	Gun,
-	Tower,
+	Tower
 }

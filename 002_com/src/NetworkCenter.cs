@@ -1,13 +1,11 @@
 using UnityEngine;
 using System.Collections;
-using lantevan.glx;
 using BrariRio.ClientAPI;
 using HttpClient;
 using com.lantevan.logon;
 using com.lantevan.gun;
 using com.lantevan.common;
 using com.lantevan.Friend;
-using com.lantevan.zeo.web;
 using System.Collections.Generic;
 using com.lantevan.winGift;
 using Thrift.Protocol;
@@ -19,7 +17,6 @@ using com.lantevan.offerwall;
 using com.lantevan.shop;
 using com.lantevan.userinfo;
 using com.lantevan.xAddMessage;
-using com.lantevan.zombie;
 using Lantevan.common;
 
 public class NetworkCenter
@@ -1743,7 +1740,7 @@ public class NetworkCenter
 				if (CheckServerError (message,null,true)) {
 					return;
 				}
-                NoticeAndActivityData.RefreshTaskByAddOne(TaskType.Offerwall);
+                NoticeAndActivityData.RefreshTaskByAddOne(com.lantevan.logon.TaskType.Offerwall);
                 UIListenerControl.CheckDailyTack();
 				if (callback != null) {
 					callback ();
@@ -1765,7 +1762,7 @@ public class NetworkCenter
         request.UserId=UserInformation.userID;
         request.VideoType=type;
         _client.sendInfo(request);
-        NoticeAndActivityData.RefreshTaskByAddOne(TaskType.WatchVideo);
+        NoticeAndActivityData.RefreshTaskByAddOne(com.lantevan.logon.TaskType.WatchVideo);
         UIListenerControl.CheckDailyTack();
     }
 }

@@ -45,7 +45,7 @@ public class PauseMenuView : MonoBehaviour
     {
       // Before tutorial step 12, or outside main missions, the player leaves at once. Otherwise a
       // LOSE_WP_TIPS confirm must be accepted first.
-      if(TutorialsControler.GetCurrentStep() < 12 || GameGlobal.missionType != MissionType.MainMission)
+      if(TutorialsControler.GetCurrentStep() < 12 || GameGlobal.missionType != MissionType.KeyMission)
       {
         SoundManager.GetInstance().Play("back_to_mission");
         LoadingView.LoadLevelAsync(SceneType.Menu, null);
@@ -64,7 +64,7 @@ public class PauseMenuView : MonoBehaviour
     
     taskButton.SetClickEvent(() =>
     {
-      if(TutorialsControler.GetCurrentStep() < 12 || GameGlobal.missionType != MissionType.MainMission)
+      if(TutorialsControler.GetCurrentStep() < 12 || GameGlobal.missionType != MissionType.KeyMission)
       {
         SoundManager.GetInstance().Play("back_to_mission");
 

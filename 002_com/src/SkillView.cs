@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.lantevan.battle;
 
 /// <summary>
 /// Skill button. It fills over coolingTime seconds and becomes touchable once full.

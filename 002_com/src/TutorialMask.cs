@@ -74,7 +74,7 @@ public class TutorialMask : MonoBehaviour
 		person.transform.localPosition = new Vector3(-250, -60, -1);
 		if (_personFadeIn)
 		{
-			iTween.MoveFrom(person, iTween.Hash("x", -600, "islocal", true, "time", 0.4f, "ignoretimescale", true));
+			iTween.MoveFrom(person, person.transform.position + new Vector3(-350, 0, 0), 0.4f);
 		}
 
 		_pausedGame = !enableTimeScale;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using com.lantevan;
-using com.lantevan.devia;
 
 /// <summary>
 /// Editor component for laying out devices and decorations on a map grid, with zombie spawn points

@@ -133,7 +133,7 @@ public class ZombieFactory:MonoBehaviour
 	/// </summary>
 	private Dictionary<int, Pool<GameObject>> _zombieDeadPoolDictionary;
 	private Dictionary<ZombieType, Pool<Zombie>> _zombiePoolDictionary;
-	private Dictionary<ZombieTypeJapan, Pool<Zombie>> _zombieJPPoolDictionary;
+	private Dictionary<ZombieType, Pool<Zombie>> _zombieJPPoolDictionary;
 	#endregion
 
 	#region 池
@@ -361,7 +361,7 @@ public class ZombieFactory:MonoBehaviour
 		// Both dictionaries are created before the first yield, so a lookup made during the wait
 		// frame finds an empty dictionary instead of null.
 		_zombiePoolDictionary = new Dictionary<ZombieType, Pool<Zombie>>();
-		_zombieJPPoolDictionary = new Dictionary<ZombieTypeJapan, Pool<Zombie>>();
+		_zombieJPPoolDictionary = new Dictionary<ZombieType, Pool<Zombie>>();
 		// Waits one frame before the heavy loading begins.
 		yield return true;
 		initPrefabs();

@@ -184,7 +184,7 @@ public class ZombieSpot : MonoBehaviour
 				// loop never ends.
 				while( ZombieSystemManager.instance.zombieList.Count > 0)
 				{
-					ZombieSystemManager.instance.zombieList[0].Hurt(100000, BeAttackType.Normal, HurtSource.Others);
+					ZombieSystemManager.instance.zombieList[0].Hurt(100000, BeAttackType.Hurl, HurtSource.Others);
 				}
 			};
 			reward.Play();

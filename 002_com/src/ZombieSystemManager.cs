@@ -133,10 +133,38 @@ public class ZombieSystemManager : MonoBehaviour
 		}
 		
 		_isZombieCreating = true;
+		GameFlag.hasStart = true;
+		ZombieAppear.Instance.StartAppear();
 		
 		if(GameGlobal.missionType == MissionType.Tutorial)
 		{
 			StartCoroutine(ShowTutorial());
+		}
+	}
+	
+	/// <summary>
+	/// Raised once when the battle is decided: with false when the hero has no life left, with
+	/// true when every planned zombie has come and died.
+	/// </summary>
+	public static event System.Action<bool> delegateGameOver;
+
+	void Update()
+	{
+		if(!_isZombieCreating || GameFlag.isGameOver || GameFlag.duringRevive)
+		{
+			return;
+		}
+		// The task's reward wave comes once the planned zombies have all come and died.
+		if(!_duringRewardWave && !_rewardWaveEnd && GameGlobal.IsTaskHasBonusWave() && _currentNumOfZombie >= _totalNumOfZombie && zombieList.Count == 0)
+		{
+			_duringRewardWave = true;
+			_rewardWaveStartTime = Time.time;
+		}
+		bool lost = GameFlag.GameOverByLife();
+		if(lost || GameFlag.GameOverByNum())
+		{
+			GameFlag.isGameOver = true;
+			if(delegateGameOver != null) delegateGameOver(!lost);
 		}
 	}
 	
@@ -325,6 +353,7 @@ public class ZombieSystemManager : MonoBehaviour
 			{
 				obstacleCount = map.GetObstacles().Count;
 				targetIndex = 0;
+				targetIndexDic.Clear();
 			}
 			if(!targetIndexDic.ContainsKey(zombie))
 			{
@@ -479,7 +508,7 @@ public class ZombieSystemManager : MonoBehaviour
 					UnityEngine.Debug.LogError("node count ==0");
 					// Random.Range with ints leaves out the upper bound, and the lower bound of 1
 					// leaves out the first wall point.
-					int rd = Random.Range(1, MapTool.WALL_POINT_GRID.Length/2);
+					int rd = Random.Range(0, MapTool.WALL_POINT_GRID.Length/2);
 					_path = ZombieSystemManager.instance.aStar.GetPathBetween(startRow, startCol, MapTool.WALL_POINT_GRID[rd,0], MapTool.WALL_POINT_GRID[rd,1], zombie.sizeX, zombie.sizeY);
 					return _path;
 				}
@@ -487,11 +516,11 @@ public class ZombieSystemManager : MonoBehaviour
 			else
 			{
 				// The upper bound excludes the last pair, and with a single pair xr is always 0.
-				int xr = Random.Range(0, NodeList.Count/2 - 1);
+				int xr = Random.Range(0, NodeList.Count/2);
 				a = NodeList[2 * xr];
 				b = NodeList[2 * xr + 1];
 				_path = aStar.GetPathBetween(startRow, startCol, NodeList[2 * xr], NodeList[2 * xr + 1], zombie.sizeX, zombie.sizeY);
-				if(NodeList[2 * xr] >= startCol + targetObstacle.sizeI)
+				if(NodeList[2 * xr] >= targetObstacle.i + targetObstacle.sizeI)
 				{
 					zombie.attackFront = true;
 				}

@@ -102,7 +102,7 @@ public class NoticeAndActivityData
     /// <summary>
     /// Only the first task of that type gets the increment, even if several tasks share the type.
     /// </summary>
-    public static void RefreshTaskByAddOne(TaskType type)
+    public static void RefreshTaskByAddOne(com.lantevan.logon.TaskType type)
     {
         for (int i = 0; i < dailyTaskList.Count; i++)
         {
@@ -137,7 +137,7 @@ public class NoticeAndActivityData
         for (int i = 0; i < dailyTaskList.Count; i++)
         {
             DailyTask tempDT = dailyTaskList[i];
-            if (tempDT.Type == TaskType.Kill)
+            if (tempDT.Type == com.lantevan.logon.TaskType.Kill)
             {
                 int tempCurrValue = killZombieTotalAmount;
                 // Target 0 counts by gun, with GunType 0 meaning all guns and 1 to 4 mapping to
@@ -164,7 +164,7 @@ public class NoticeAndActivityData
                 }
                 // Sends the absolute count for this run, not a delta.
                 NetworkCenter.SubmitDailyTask(dailyTaskList[i].TaskID, tempCurrValue, null);
-            }else if(tempDT.Type == TaskType.CostValue)
+            }else if(tempDT.Type == com.lantevan.logon.TaskType.CostValue)
             {
                 NetworkCenter.SubmitDailyTask(dailyTaskList[i].TaskID, costRefulePoint, null);
             }

@@ -272,7 +272,19 @@ namespace UnityEngine
 				return so;
 			}
 			if (type == typeof(Object) || type == typeof(GameObject))
-				return Engine.NewPlaceholder(leaf, true);
+			{
+				GameObject go = Engine.NewPlaceholder(leaf, true);
+				// A prefab with a name.json file gets the components it names (type name -> fields).
+				string file = FileOf(folder, name, ".json");
+				if (file != null)
+					using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(file), new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip }))
+						foreach (JsonProperty p in doc.RootElement.EnumerateObject())
+						{
+							Type t = Engine.FindType(p.Name);
+							if (t != null && Engine.CanCreate(t)) Json.Fill(go.GetComponent(t), p.Value, folder, bundle);
+						}
+				return go;
+			}
 			if (typeof(Component).IsAssignableFrom(type))
 				return Engine.NewPlaceholder(leaf, true).GetComponent(type);
 			if (!type.IsAbstract)

@@ -57,19 +57,38 @@ namespace UnityEngine
 				Debug.LogError("AddComponent: can't add a component of type " + type);
 				return null;
 			}
-			foreach (RequireComponent rc in type.GetCustomAttributes(typeof(RequireComponent), true))
-				foreach (Type req in new Type[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
-					if (req != null && CanCreate(req) && !go._components.Exists(x => !x._destroyed && req.IsInstanceOfType(x)))
-						AddComponent(go, req);
-			Component c = Construct(type, go);
-			go._components.Add(c);
-			if (go.isPlaceholder) Placeholders.Wire(c);
-			if (go.Live)
+			// Required components wake together with the one that needs them, once it is on the object too.
+			object[] requires = type.GetCustomAttributes(typeof(RequireComponent), true);
+			if (requires.Length > 0) _sceneBuildDepth++;
+			Component c;
+			try
 			{
-				if (_sceneBuildDepth > 0) _deferredAwake.Add(c);
-				else Lifecycle.Added(c);
+				foreach (RequireComponent rc in requires)
+					foreach (Type req in new Type[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
+						if (req != null && CanCreate(req) && !go._components.Exists(x => !x._destroyed && req.IsInstanceOfType(x)))
+							AddComponent(go, req);
+				c = Construct(type, go);
+				go._components.Add(c);
+				if (go.isPlaceholder) Placeholders.Wire(c);
+				if (go.Live)
+				{
+					if (_sceneBuildDepth > 0) _deferredAwake.Add(c);
+					else Lifecycle.Added(c);
+				}
+			}
+			finally
+			{
+				if (requires.Length > 0 && --_sceneBuildDepth == 0) WakeDeferred();
 			}
 			return c;
+		}
+
+		internal static void WakeDeferred()
+		{
+			Component[] built = _deferredAwake.ToArray();
+			_deferredAwake.Clear();
+			foreach (Component c in built)
+				if (!c._destroyed && c._gameObject.Live) Lifecycle.Added(c);
 		}
 
 		internal static GameObject NewPlaceholder(string name, bool asset)

@@ -75,13 +75,7 @@ namespace UnityEngine
 			}
 			finally
 			{
-				if (--Engine._sceneBuildDepth == 0)
-				{
-					Component[] built = Engine._deferredAwake.ToArray();
-					Engine._deferredAwake.Clear();
-					foreach (Component c in built)
-						if (!c._destroyed && c._gameObject.Live) Lifecycle.Added(c);
-				}
+				if (--Engine._sceneBuildDepth == 0) Engine.WakeDeferred();
 			}
 		}
 

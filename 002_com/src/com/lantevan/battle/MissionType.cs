@@ -1,13 +1,13 @@
 namespace com.lantevan.battle {
+  // A task id is (type + 1) * 100000 + series * 1000 + chapter * 100 + index (MissionData.GetTaskIDByIndex):
+  // campaign ids are 1xxxxx, combo (challenge) ids 301xxx, random ids 401xxx.
   public enum MissionType {
-    KeyMission = 1,
-    ActivityMission = 2,
-    ChanllengeMission = 3,
-    RandomMission = 4,
-    EndlessMission = 5,
-    MainMission = 6,
-    Mission = 7,
-    Survival = 8,
-    Tutorial = 9,
+    KeyMission = 0,
+    ActivityMission = 1,
+    ChanllengeMission = 2,
+    RandomMission = 3,
+    EndlessMission = 4,
+    Survival = 5,
+    Tutorial = 6,
   }
 }

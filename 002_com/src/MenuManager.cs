@@ -1,0 +1,21 @@
+/// <summary>
+/// What the lobby opens with on its next load, and the lobby's notice page.
+/// </summary>
+public class MenuManager
+{
+	public static MenuSceneState menuState = MenuSceneState.Normal;
+
+	/// <summary>
+	/// Opens the notice page from the address the server sent at log-in.
+	/// </summary>
+	public static void ShowNotice()
+	{
+		NoticesWindow.GetInstance().ShowWebView(NoticeAndActivityData.baseUrl, StaticData.textSettings.TITLE_NOTICE);
+	}
+}
+
+public enum MenuSceneState
+{
+	Normal,
+	GunDialogShow
+}
