@@ -132,7 +132,7 @@ public class AddPowerWindow : MonoBehaviour
 		return AddPowerWindow._instance;
 	}
 
-	private void Destroy()
+	private void OnDestroy()
 	{
 		VunglePlugin.onAndroidVungleAdEnd -= this.AddPowerByVungle;
 		Log.Normal("remove adcocoly");
@@ -214,7 +214,7 @@ public class AddPowerWindow : MonoBehaviour
 	private void Init()
 	{
 		// Local countdown until the first server reply in Show replaces it.
-		this._resetTime = Time.time + 300f;
+		this._resetTime = 300f;
 		this.showVideo.delegateUpEvent = delegate
 		{
 			Log.Normal("add adcolony 0 :   " + this._needAddTaskValue);

@@ -19,6 +19,7 @@ public class BatteryCharge : MonoBehaviour {
     void Awake()
     {
         _obs = GetComponent<Obstacle>();
+        StartCoroutine(BeginCollection());
     }
 
     private IEnumerator BeginCollection()

@@ -23,7 +23,7 @@ public class CheckPowerWindow : MonoBehaviour
         checkButton.transform.Find("Text").GetComponent<NativeTextSprite>().text = StaticData.textSettings.CHECK_BUTTON;
 
         content.text = StaticData.textSettings.POWER_GO_TIPS;
-        content.GetPlusStringByTotal(400);
+        AnimationForCoroutine.GetPlusStringByTotal(content, 400);
 
         closeBt.gameObject.SetActive(true);
 

@@ -85,13 +85,12 @@ public class ComboViewer : MonoBehaviour
 		{
 			//Combo
             _comboCount++;
-            // Set directly rather than as a maximum; ComboEndAnimation applies the maximum rule.
-            maxComboCnt = _comboCount;
+            maxComboCnt = Mathf.Max(maxComboCnt, _comboCount);
         }
         else
         {
             //Combo Broken
-            StartCoroutine(ComboEndAnimation((int)type));
+            StartCoroutine(ComboEndAnimation((int)_comboType));
             _comboCount = 1;
         }
 

@@ -122,7 +122,7 @@ public class DailyTaskWindow : MonoBehaviour {
 
 		_refreshText = transform.Find("RefreshText").GetComponent<NativeTextSprite>();
 		// The spaces leave room for an icon drawn beside the cost.
-		_refreshText.text = "8       " + StaticData.textSettings.REFRESH_TASK_COST;
+		_refreshText.text = ConstantData.refreshTaskNeedGems + "       " + StaticData.textSettings.REFRESH_TASK_COST;
 
 		if(StaticData.language == SystemLanguage.French.ToString()){
 			_refreshText.transform.localScale -= new Vector3(0.03f,0,0);

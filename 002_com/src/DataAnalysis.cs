@@ -242,9 +242,7 @@ public class DataAnalysis
         dictionary.Add("userLevel", UserInformation.level.ToString());
         dictionary.Add("gems", UserInformation.diamond.ToString());
         dictionary.Add("passedMission", MissionData.GetUnlockedLevelID().ToString());
-        // The "coins" field is filled from the user level, so it carries the same number as
-        // "userLevel".
-        dictionary.Add("coins", UserInformation.level.ToString());
+        dictionary.Add("coins", UserInformation.coins.ToString());
         dictionary.Add("crystals", UserInformation.upgradeStones.ToString());
         countlyEvent.Segmentation = dictionary;
         countlyEvent.Count = 1;

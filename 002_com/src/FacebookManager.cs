@@ -61,6 +61,7 @@ public class FacebookManager : MonoBehaviour
 				if (check.Length == 0)
 				{
 					GameObject go = new GameObject("FacebookManager");
+					DontDestroyOnLoad(go);
 					_instance = go.AddComponent<FacebookManager>();
 				}
 				else if (check.Length == 1)
@@ -437,8 +438,7 @@ public class FacebookManager : MonoBehaviour
 				
 				string url = NetWorkData.BattleCompanionFriends[i].info.ImageUrl;
 				
-				// GIF avatars are never downloaded or cached; they fall through to the cache path,
-				// which loads a file that is not there.
+				// GIF avatars are never downloaded or cached, so they keep no picture.
 				if (!File.Exists(filePath) && !url.EndsWith("gif"))
 				{
 					picture = new WWW(url);
@@ -451,7 +451,7 @@ public class FacebookManager : MonoBehaviour
 																 ShaderAssetManager.Load("UnlitTransparentVertexColor", typeof(Shader)) as Shader});
 					NetWorkData.BattleCompanionFriends[i].facebookImage = textRegion;
 				}
-				else
+				else if (File.Exists(filePath))
 				{
 					string tempUrl = "file://" + filePath;
 					picture = new WWW(tempUrl);

@@ -6,6 +6,10 @@ using UnityEngine;
 /// </summary>
 public class FightingUIControl : MonoBehaviour 
 {
+    public TouchableObject startButton;
+    public GameWinUI gameWinUI;
+    public GameOverUI gameOverUI;
+
     GameObject _bottom;
     /// <summary>
     /// Child lookups are cached on first use; each child must exist with this exact name.
@@ -81,12 +85,29 @@ public class FightingUIControl : MonoBehaviour
         // referencing a destroyed object.
         BossControl.delegateShowBoss += HideLevelName;
         WaveTipsControl.delegateShowRewardZombieWave += HideLevelName;
+        ZombieSystemManager.delegateGameOver += ShowGameOver;
+        // The end screens wait hidden. The start button ends the device placement and begins the fight.
+        gameWinUI.gameObject.SetActive(false);
+        gameOverUI.gameObject.SetActive(false);
+        startButton.transform.Find("Text").GetComponent<NativeTextSprite>().text = StaticData.textSettings.START_BUTTON;
+        startButton.SetClickEvent(() =>
+        {
+            startButton.gameObject.SetActive(false);
+            Show();
+            GamingUIControler.StartGame();
+        });
 	}
+
+    void ShowGameOver(bool won)
+    {
+        StartCoroutine(won ? gameWinUI.VictoryAnimation() : gameOverUI.Reset());
+    }
 
 	void OnDestroy()
 	{
         BossControl.delegateShowBoss -= HideLevelName;
         WaveTipsControl.delegateShowRewardZombieWave -= HideLevelName;
+        ZombieSystemManager.delegateGameOver -= ShowGameOver;
 
 	}
 

@@ -125,8 +125,6 @@ public class GameOverUI : MonoBehaviour
     void Awake()
     {
         freeRevive.transform.Find("Text").GetComponent<NativeTextSprite>().text = StaticData.textSettings.FREE_BUTTON;
-        // Overwrites the localized text set on the line above.
-        freeRevive.transform.Find("Text").GetComponent<NativeTextSprite>().text = "FREE";
         baseButtonText.GetComponent<NativeTextSprite>().text = StaticData.textSettings.BASE_BUTTON;
         continueText.GetComponent<NativeTextSprite>().text = StaticData.textSettings.TITLE_CONTINUE;
         reviveText.text = StaticData.textSettings.REVIVE_TIPS_LEFT + ConstantData.reviveNeedGems + StaticData.textSettings.REVIVE_TIPS_RIGHT;
@@ -226,8 +224,8 @@ public class GameOverUI : MonoBehaviour
         missionFailedUI.SetActive(true);
         Utils.SetPosition(missionFailedUI, new Vector2(0, -20));
         // ignoretimescale keeps these tweens running while the game's time scale is changed.
-        iTween.MoveTo(missionFailedUI, iTween.Hash("y", 50, "time", 1, "essetype", iTween.EaseType.linear, "ignoretimescale", true));
-        iTween.ValueTo(this.gameObject, iTween.Hash("from", 0, "to", 1, "time", 1.5f, "essetype", iTween.EaseType.linear, "onupdate", "OnMissionFailed", "oncomplete", "OnMissionFailedEnd", "ignoretimescale", true));
+        iTween.MoveTo(missionFailedUI, iTween.Hash("y", 50, "time", 1, "easetype", iTween.EaseType.linear, "ignoretimescale", true));
+        iTween.ValueTo(this.gameObject, iTween.Hash("from", 0, "to", 1, "time", 1.5f, "easetype", iTween.EaseType.linear, "onupdate", "OnMissionFailed", "oncomplete", "OnMissionFailedEnd", "ignoretimescale", true));
         yield return new WaitForSeconds(1.5f);
     }
 
@@ -252,7 +250,7 @@ public class GameOverUI : MonoBehaviour
             }
             
             number.SetImageRegion(digits[_current]);
-            iTween.ValueTo(this.gameObject, iTween.Hash("from", 0, "to", 1, "time", 1f, "essetype", iTween.EaseType.linear, "onupdate", "OnDigitScaleChange","ignoretimescale",true));
+            iTween.ValueTo(this.gameObject, iTween.Hash("from", 0, "to", 1, "time", 1f, "easetype", iTween.EaseType.linear, "onupdate", "OnDigitScaleChange","ignoretimescale",true));
             SoundManager.GetInstance().Play("fail_count", 1);
             _t = Time.realtimeSinceStartup;
         }

@@ -129,10 +129,10 @@ public class GameWinUI : BaseMonoBehaviour
             return true;
         });
 
-        // Tapping the victory banner is what sends the win request. A second tap would call
-        // InitialData again and send it again.
+        // Tapping the victory banner is what sends the win request, once.
         victoryUI.GetComponent<TouchableObject>().SetClickEvent(() =>
         {
+            victoryUI.GetComponent<TouchableObject>().isTouchAble = false;
             InitialData();
         });
     }

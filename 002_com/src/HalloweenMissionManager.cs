@@ -65,7 +65,7 @@ public class HalloweenMissionManager : MonoBehaviour
                 TipsWordsView.GetInstance().Show(StaticData.textSettings.HALLOWEEN_TIPS_LOCK, TipsColor.Red); 
             }
         });
-        leftCount.text = MissionData.leftHalloweenCount.ToString() + "/5";
+        leftCount.text = MissionData.leftHalloweenCount.ToString() + "/" + UserInformation.halloweenCount;
         
         // Both subscriptions are removed in OnDestroy. Adding a handler here without removing it
         // there would leave it firing on a destroyed screen.
@@ -97,10 +97,10 @@ public class HalloweenMissionManager : MonoBehaviour
                 NetworkCenter.RequestAddFightChances(delegate
                 {
                     DataAnalysis.BuyHalloweenCount(UserInformation.buyChancesPrice);
-                    // The count is reset to the full 5 only inside the server callback, after the
-                    // purchase succeeds.
-                    MissionData.leftHalloweenCount = 5;
-                    leftCount.text = MissionData.leftHalloweenCount.ToString() + " / 5";
+                    // The count is reset to the full count only inside the server callback, after
+                    // the purchase succeeds.
+                    MissionData.leftHalloweenCount = UserInformation.halloweenCount;
+                    leftCount.text = MissionData.leftHalloweenCount.ToString() + "/" + UserInformation.halloweenCount;
                 });
             }
         });
@@ -121,6 +121,7 @@ public class HalloweenMissionManager : MonoBehaviour
                         delegate
                         {
                             PlayerPrefControler.firstInHalloweenTask = 1;
+                            PlayerPrefControler.SavePrefs();
                         });
                 }, true);
         else

@@ -98,12 +98,12 @@ public class Hero : MonoBehaviour
     //<<title
     if(GameGlobal.usingTitle == TitleType.Doctor) 
     {
-      StartCoroutine(RecoverLifeCorutine());
+      StartCoroutine(RecoverLifeCorutine(GameGlobal.usingTitleLevel));
     }
     //<<title
     if(GameGlobal.helpTitle == TitleType.Doctor) 
     {
-      StartCoroutine(RecoverLifeCorutine());
+      StartCoroutine(RecoverLifeCorutine(GameGlobal.helpTitleLevel));
     }
     StartCoroutine(ShowZeroLevelTutorial());
 
@@ -245,7 +245,7 @@ public class Hero : MonoBehaviour
   }
   
   //<<title
-  IEnumerator RecoverLifeCorutine ()
+  IEnumerator RecoverLifeCorutine (int titleLevel)
   {
     // Every 3 s this adds data[3,0] + data[3,1]*(helpTitleLevel-1), capped at lifeMax. For
     // example, 20 + 5*(3-1) = 30 per tick.
@@ -254,7 +254,7 @@ public class Hero : MonoBehaviour
       if(life < lifeMax)
       {
         //<<title
-        life += ConstantData.titlePassiveData[3,0] + ConstantData.titlePassiveData[3,1] * (GameGlobal.helpTitleLevel - 1);
+        life += ConstantData.titlePassiveData[3,0] + ConstantData.titlePassiveData[3,1] * (titleLevel - 1);
         if(life >= lifeMax)
         {
           life = lifeMax;

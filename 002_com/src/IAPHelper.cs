@@ -152,14 +152,14 @@ public class IAPHelper
 
 		AmazonIab.SetPurchaseUpdateListener((receipt)=>
 		{
-			var apiVerify = new VerifyPara();
+			var verifyAmazon = new VVerifyAmazon();
+			verifyAmazon.ReciptID = receipt.id;
+			verifyAmazon.UserID = AmazonIab.userId;
 
-			apiVerify.Signature = receipt.id;
+			var list = new List<VVerifyAmazon>();
+			list.Add(verifyAmazon);
 
-			var paras = new List<VerifyPara>();
-			paras.Add(apiVerify);
-
-			NetworkCenter.VerifyConsume(paras,(resp)=>
+			NetworkCenter.VerifyConsumeAmazon(list,(resp)=>
 			{
 				NotifyPurchaseDone(resp);
 			});

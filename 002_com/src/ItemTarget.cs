@@ -46,7 +46,7 @@ public class ItemTarget : MonoBehaviour {
 		}
 	}
 
-	public void Init(int index,short id,string titleString,string describe,int currentNum,int targetNum,bool hasGot,TaskType type){
+	public void Init(int index,short id,string titleString,string describe,int currentNum,int targetNum,bool hasGot,com.lantevan.logon.TaskType type){
 		goButton.transform.Find("Text").GetComponent<NativeTextSprite>().text = StaticData.textSettings.GO_BUTTON;
 
 		NativeTextSprite text = reward.transform.Find("Text").GetComponent<NativeTextSprite>();
@@ -110,7 +110,7 @@ public class ItemTarget : MonoBehaviour {
 		this.title.text = titleString;
 	}
 
-	public void SetProgress(short id,int currentNum,int targetNum,bool hasGot,TaskType type){
+	public void SetProgress(short id,int currentNum,int targetNum,bool hasGot,com.lantevan.logon.TaskType type){
 
 		// The fill width is the completion fraction, 3 of 5 giving 0.6; targetNum must not be
 		// zero.
@@ -136,18 +136,18 @@ public class ItemTarget : MonoBehaviour {
 		goButton.SetClickEvent(()=>{
 
 			switch(type){
-			case TaskType.Kill:
-			case TaskType.CompleteMission:
-			case TaskType.CostValue:
+			case com.lantevan.logon.TaskType.Kill:
+			case com.lantevan.logon.TaskType.CompleteMission:
+			case com.lantevan.logon.TaskType.CostValue:
 				LoadingView.LoadLevelAsync(SceneType.WorldScene,null);
 				break;
-			case TaskType.Offerwall:
+			case com.lantevan.logon.TaskType.Offerwall:
 				FreeGems.ShowOffWall("TaskButton");
 				break;
-			case TaskType.WatchVideo:
+			case com.lantevan.logon.TaskType.WatchVideo:
 				VedioButton.ShowVideo();
 				break;
-			case TaskType.GetResource:
+			case com.lantevan.logon.TaskType.GetResource:
 				LoadingView.LoadLevelAsync(SceneType.WorldScene,null);
 				break;
 			}

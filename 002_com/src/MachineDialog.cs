@@ -49,13 +49,13 @@ public class MachineDialog : CommonDialog {
 		iTween.ValueTo (gameObject, iTween.Hash ("from", 0, "to", 1, 
 		    "time", 0.2f, 
 		    "delay", 0.1f,
-		    "essetype", iTween.EaseType.easeInCubic,
+		    "easetype", iTween.EaseType.easeInCubic,
 		    "onupdate", "OnAppearAnimationOne"));
 
 		iTween.ValueTo (gameObject, iTween.Hash ("from", 0, "to", 1, 
 		    "time", 0.2f, 
 		    "delay", 0.3f,
-		    "essetype", iTween.EaseType.easeOutBack,
+		    "easetype", iTween.EaseType.easeOutBack,
 		    "onupdate", "OnAppearAnimationTwo"));
 
 		// The same handler is driven twice, 1 to -1 and then -1 to 0, giving arm1 angles of 2, -2
@@ -63,13 +63,13 @@ public class MachineDialog : CommonDialog {
 		iTween.ValueTo (gameObject, iTween.Hash ("from", 1, "to", -1f, 
 		    "time", 0.1f, 
 		    "delay", 0.5f,
-		    "essetype", iTween.EaseType.easeOutBack,
+		    "easetype", iTween.EaseType.easeOutBack,
 		    "onupdate", "OnAppearAnimationTree"));
 
 		iTween.ValueTo (gameObject, iTween.Hash ("from", -1f, "to", 0, 
 		    "time", 0.1f, 
 		    "delay", 0.6f,
-		    "essetype", iTween.EaseType.easeOutBack,
+		    "easetype", iTween.EaseType.easeOutBack,
 		    "onupdate", "OnAppearAnimationTree"));
 	}
 
@@ -81,7 +81,7 @@ public class MachineDialog : CommonDialog {
 		// t runs from 1 to 0, so both arms go from 0 to -90 before the object is turned off.
 		iTween.ValueTo (gameObject, iTween.Hash ("from", 1, "to", 0, 
 		    "time", 0.5f, 
-		    "essetype", iTween.EaseType.easeOutQuad,
+		    "easetype", iTween.EaseType.easeOutQuad,
 		    "onupdate", "OnDisappearAnimation" ,
 		    "oncomplete","OnDisappearAnimationEnd"));
 	}

@@ -46,7 +46,7 @@ public class Mask : MonoBehaviour {
 			"from", fromAlpha, 
 			"to", toAlpha,
 			"time", t,
-			"essetype", iTween.EaseType.linear,
+			"easetype", iTween.EaseType.linear,
 			"onupdate", "AlphaChangeAnimation",
 			"ignoretimescale",true));
 	}
@@ -56,7 +56,7 @@ public class Mask : MonoBehaviour {
 		iTween.ValueTo (gameObject, iTween.Hash ("from", 0.7f, 
 		    "to", 0, 
 		    "time", time, 
-		    "essetype", iTween.EaseType.linear, 
+		    "easetype", iTween.EaseType.linear, 
 		    "onupdate", "AlphaChangeAnimation",
 		    "ignoretimescale",true));
 	}

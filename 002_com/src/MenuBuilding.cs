@@ -11,8 +11,8 @@ using UnityEngine;
 public class MenuBuilding : MonoBehaviour
 {
     public GameObject PrefabBaseBuilding;
-    private GameObject PrefabJunor;
-    private GameObject PrefabMiddle;
+    public GameObject PrefabJunor;
+    public GameObject PrefabMiddle;
     public GameObject PrefabAdvanced;
     public GameObject PrefabUpdateDeviceJunor;
     public GameObject PrefabUpdateDevice;
@@ -141,7 +141,8 @@ public class MenuBuilding : MonoBehaviour
 
     private void OnWaitting(float timePassed)
     {
-        // Passes elapsed and total time so the bar can show progress, e.g. 30 of 120 seconds.
+        // GameTimer passes the time left; with the total the bar can show progress, e.g. 90 of
+        // 120 seconds left.
         float constTime = MenuController.GetUpgradeTimeConst(buildingType);
         _time.UpdateView(timePassed, constTime);
     }

@@ -25,7 +25,7 @@ public class Missile : BaseMonoBehaviour
     private void End()
     {
         List<Zombie> zombieList = ZombieSystemManager.instance.zombieList;
-        for (int i = 0; i < zombieList.Count; i++)
+        for (int i = zombieList.Count - 1; i >= 0; i--)
         {
             // Every zombie within 100 units of the impact takes the missile damage.
             if ((Vector2.Distance(Position, zombieList[i].Position)) <= 100.0f) //临近距离， 

@@ -89,8 +89,6 @@ public class MissionUIManager : MonoBehaviour
             ShowWorld();
         });
 
-        ShowNewIcon();
-
         MissionUIControler.delegateOnTaskSelected += SelectTask;
         MissionUIControler.delegateOnShowTaskById += ShowTaskByID;
         MissionUIControler.delegateOnMissionSelected += SelectMission;
@@ -258,6 +256,7 @@ public class MissionUIManager : MonoBehaviour
                 else if (GameGlobal.missionType == MissionType.ActivityMission)
                 {
                     ShowHalloweenUI(true);
+                    MissionUIControler.toMissionType = MissionUIType.WorldMap;
                 }
                 NetworkCenter.UpdateWP(UpdateWPType.UpdateWP, (rsp) =>
                       {
@@ -309,7 +308,7 @@ public class MissionUIManager : MonoBehaviour
         {
             EventOnTaskPrefab preTask = _taskMapList[GameGlobal.currentSeries - 1].
                 GetTaskPoint(MissionData.currentChapter - 1, MissionData.currentTask - 2);
-            if (preTask != null)
+            if (preTask != null && MissionData.currentTask > 1)
             {
                 backArrow.SetActive(true);
                 backArrow.transform.parent = preTask.transform;
@@ -378,6 +377,7 @@ public class MissionUIManager : MonoBehaviour
     /// </summary>
     private void InitialMissionState()
     {
+        ShowNewIcon();
         if (_seriesAmount > keyMissionPoint.Length)
         {
             _seriesAmount = keyMissionPoint.Length;
@@ -515,6 +515,7 @@ public class MissionUIManager : MonoBehaviour
                 if (_taskMapList.Count < series)
                 {
                     series = _taskMapList.Count;
+                    GameGlobal.currentSeries = series;
                 }
                 // The current chapter is kept only on the player's own series. Other series open
                 // at chapter 0.
@@ -547,7 +548,7 @@ public class MissionUIManager : MonoBehaviour
         {
             case MissionType.KeyMission:
                 tasksUI.SetActive(true);
-                StartCoroutine(AnimationForCoroutine.RectMeshFadeIn(tasksUI.transform, 1.0f, 1, 0));
+                StartCoroutine(AnimationForCoroutine.RectMeshFadeIn(tasksUI.transform, 1.0f, 0, 1));
 
                 if (PlayerPrefControler.needRated == 1 && PlayerPrefControler.haveRated == 0)
                 {
@@ -568,7 +569,7 @@ public class MissionUIManager : MonoBehaviour
 
             case MissionType.ActivityMission:
                 halloweenUI.SetActive(true);
-                StartCoroutine(AnimationForCoroutine.RectMeshFadeIn(halloweenUI.transform, 1.0f, 1, 0));
+                StartCoroutine(AnimationForCoroutine.RectMeshFadeIn(halloweenUI.transform, 1.0f, 0, 1));
 
                 break;
 
@@ -578,8 +579,8 @@ public class MissionUIManager : MonoBehaviour
 
 
         // missionUI is turned off only after its fade has had time to run.
-        missionUI.SetActive(false);
         yield return new WaitForSeconds(0.5f);
+        missionUI.SetActive(false);
     }
 
     private IEnumerator ShowWorldAnimation()

@@ -21,7 +21,7 @@ public class NavigationControl : MonoBehaviour
     {
 		// These change the view and must run on the Android UI thread; the wrappers below post
 		// them there.
-		NavigationControl.viewInstance.Call ("setSystemUiVisibility", 1);
+		NavigationControl.viewInstance.Call ("setSystemUiVisibility", SYSTEM_UI_FLAG_HIDE_NAVIGATION);
     }
 
     public static void ShowNav()

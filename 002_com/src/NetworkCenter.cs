@@ -129,14 +129,14 @@ public class NetworkCenter
 
 		public static void ConnectServerAndLogin ()
 		{
+				System.Action pendingRequest = delegateAfterReconnect;
 				ConnectServer (delegate {
                        _connectCount=0;
 						UnityEngine.Debug.Log ("Login...");
 						Login (delegate {
 								InitialGameData (delegate() {
-										if (delegateAfterReconnect != null) {
-												delegateAfterReconnect ();
-												delegateAfterReconnect = null;
+										if (pendingRequest != null) {
+												pendingRequest ();
 										}
 										Debug.Log ("Login success...");
 									Log.Normal ("DynamicResources.downloadCallBack!=null=="+(DynamicResources.downloadCallBack != null));
@@ -382,7 +382,7 @@ public class NetworkCenter
 				
 				client.sendRequest (0, request, delegate(TBase message, object status) {
 						MainThreadRunner.Run (delegate {
-								ResponseStatus data = (ResponseStatus)message;
+								ResponseStatus data = message as ResponseStatus;
 						
 								if (CheckServerError (message,null,true)) {
 										return;
@@ -1284,6 +1284,7 @@ public class NetworkCenter
 
 				if(message is ResponseWithStatus && ((ResponseWithStatus)message).Result==false)
 				{
+					NetWorkMask.Hide();
 					return;
 				}
 
@@ -1312,7 +1313,7 @@ public class NetworkCenter
 		{
 				NetWorkMask.GetInstance ().Show ();
 				RequestBeginBattle request = new RequestBeginBattle ();
-				request.MissionType = (MissionType)((int)(taskId / 100000));
+				request.MissionType = (MissionType)((int)(taskId / 100000) - 1);
 				request.UserId = userId;
 				request.TaskId = taskId;
 				request.FriendId = friendId;
@@ -1369,7 +1370,7 @@ public class NetworkCenter
 				}, true)) {
 										return;
 								}
-				
+								_connectCount = 0;
 								callBack ((RspOnFinishBattle)message);
 							
 
@@ -1431,6 +1432,8 @@ public class NetworkCenter
 		
 				if (hasError && flag) {
 						ToFirstPage ();
+				} else if (hasError) {
+						TipsWordsView.GetInstance ().Show (failMessage, TipsColor.Red);
 				}
 		
 				return hasError;
@@ -1603,8 +1606,9 @@ public class NetworkCenter
 		request.IsBuy = true;
 		_client.sendRequest (0, request,  delegate(TBase message, object status) {
 
-			onDone(message as ResponseVerifyIAP);
-			
+			if (message is ResponseVerifyIAP) {
+				onDone((ResponseVerifyIAP)message);
+			}
 		}, null);
 	}
 
@@ -1732,7 +1736,7 @@ public class NetworkCenter
 		request.SpId = spId;
 		_client.sendRequest (0, request, delegate(TBase message, object status) {
 			MainThreadRunner.Run (delegate {
-				ResponseWithStatus result = (ResponseWithStatus)message;
+				ResponseWithStatus result = message as ResponseWithStatus;
 				if (result != null && result.Result == false) {
 					NetWorkMask.Hide ();
 					return;

@@ -41,7 +41,7 @@ public class NumberCreater : MonoBehaviour {
 				InitialNumbers();		
 			}
 			
-			if (defaltValue == number) {
+			else if (defaltValue == number) {
 				return;		
 			}
 

@@ -48,7 +48,7 @@ public class PowerData
                 string[] unlockGunPower = values[2].Split(':');
 
                 LevelStaticData data = new LevelStaticData(int.Parse(unlockLevel[0]), int.Parse(unlockLevel[1]),
-                                                           int.Parse(unlockGunPower[0]), int.Parse(unlockGunPower[1]), int.Parse(unlockGunPower[2]), int.Parse(values[3]), int.Parse(values[5]), values[4], values[6], values[7],int.Parse(values[8]), int.Parse(values[9]));
+                                                           int.Parse(unlockGunPower[0]), int.Parse(unlockGunPower[1]), int.Parse(unlockGunPower[2]), int.Parse(values[3]), int.Parse(values[5]), int.Parse(values[8]), int.Parse(values[9]));
                 _gamingData.Add(indexId, data);
             }
         }

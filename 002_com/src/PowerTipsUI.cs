@@ -95,6 +95,7 @@ public class PowerTipsUI : MonoBehaviour
                                 {
                                     DeviceResearchManager.inTutorial = true;
                                     PlayerPrefControler.researchTrigger = 1;
+                                    PlayerPrefControler.SavePrefs();
                                 });
                         });
         }
@@ -112,6 +113,7 @@ public class PowerTipsUI : MonoBehaviour
                                 {
                                     GunDialogManager.inTutorial = true;
                                     PlayerPrefControler.buyAkTrigger = 1;
+                                    PlayerPrefControler.SavePrefs();
                                 });
                         });
         }

@@ -33,10 +33,8 @@ public class PutNamePage : MonoBehaviour
 
         _sifter.SetClickEvent(() =>
         {
-            // Each GetRandomName call is separate, so the displayed label and the input field can
-            // get different names.
             _name.text = NameSettingData.GetRandomName();
-            _inputUI.text = NameSettingData.GetRandomName();
+            _inputUI.text = _name.text;
             _inputUI.isCursoVisiable = false;
         });
 
@@ -44,15 +42,13 @@ public class PutNamePage : MonoBehaviour
         {
             SoundManager.GetInstance().Play("button", 1);
 
-            // The empty check reads the input field, while the character checks below read the
-            // label.
             if (_inputUI.text.Trim() == string.Empty)
             {
                 ConfirmWindow.GetInstance().InitialWindow(StaticData.textSettings.UPDATE_NAME_TIPS, null, null,null,false);
             }
             else
             {
-                char[] array = _name.text.Trim().ToCharArray();
+                char[] array = _inputUI.text.Trim().ToCharArray();
                 bool flag = true;
                 for (int i = 0; i < array.Length; i++)
                 {
@@ -64,7 +60,7 @@ public class PutNamePage : MonoBehaviour
                     }
                 }
 
-                if (_name.text.Trim() == string.Empty)
+                if (_inputUI.text.Trim() == string.Empty)
                 {
                     flag = false;
                 }
@@ -76,8 +72,8 @@ public class PutNamePage : MonoBehaviour
                     return;
                 }
 
-                // The untrimmed label text is the value stored.
-                GameGlobal.registerName = _name.text;
+                // The untrimmed text is the value stored.
+                GameGlobal.registerName = _inputUI.text;
                 if (delegateNext != null)
                 {
                     delegateNext();

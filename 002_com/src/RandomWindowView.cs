@@ -22,7 +22,7 @@ public class RandomWindowView : MonoBehaviour
         targetText.text = StaticData.textSettings.TEXT_TARGET;
         title.text = StaticData.textSettings.RANDOM_MISSION;
         description.text = StaticData.textSettings.RANDOM_MISSION_DES;
-        description.GetPlusStringByTotal(220);
+        AnimationForCoroutine.GetPlusStringByTotal(description, 220);
         rewardText.text = StaticData.textSettings.GET_REWARD_BT;
 
         goBt.transform.FindChild("Text").GetComponent<NativeTextSprite>().text = StaticData.textSettings.GO_BUTTON;

@@ -98,6 +98,7 @@ public class Sniper : BaseMonoBehaviour {
 				head.transform.up = bulletCreater.V;
 
 				//攻击线
+				lightLine.gameObject.SetActive(true);
 				float without_scale = Vector2.Distance(beAttack.Position,Position) / 100.0f;
 				// Placed at the midpoint so the stretched line spans from the sniper to the
 				// target.

@@ -114,7 +114,7 @@ public class Tank : BaseMonoBehaviour
 
         // Splash is measured from the target, so the target itself is always hit. The radius 80
         // matches the explosion size.
-        for (int i = 0; i < temp.Count; i++)
+        for (int i = temp.Count - 1; i >= 0; i--)
         {
             if (Vector2.Distance(_target.transform.position, temp[i].transform.position) <= (80))
             {

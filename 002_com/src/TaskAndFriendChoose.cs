@@ -69,9 +69,8 @@ public class TaskAndFriendChoose : MonoBehaviour
          {
             SoundManager.GetInstance().Play("button", 1);
 
-            // This compares against the base cost, while ShowTask displays the cost scaled by
-            // wpCostPercent, so the shown number and the checked number can differ.
-            if (UserInformation.warPoint >= LevelData.gamingData[GameGlobal.currentTaskID].wpCost)
+            // The same cost as ShowTask displays, scaled by wpCostPercent and rounded up.
+            if (UserInformation.warPoint >= Mathf.CeilToInt(LevelData.gamingData[GameGlobal.currentTaskID].wpCost * NoticeAndActivityData.wpCostPercent))
             {
                 CheckPower();
            }
@@ -192,11 +191,14 @@ public class TaskAndFriendChoose : MonoBehaviour
             taskTitle.text = MissionData.GetCityName(GameGlobal.currentTask);
         }
 
-        // Titles over 13 characters are narrowed to 70% width. The scale is never set back to 1
-        // here, so a short title after a long one stays narrowed.
+        // Titles over 13 characters are narrowed to 70% width.
         if (taskTitle.text.Length > 13)
         {
             taskTitle.transform.localScale = new Vector3(0.7f, 1, 1);
+        }
+        else
+        {
+            taskTitle.transform.localScale = Vector3.one;
         }
 
         transform.position = new Vector3(0, _offsetY, -210);

@@ -255,7 +255,7 @@ public class TaskUtils
 
     public static MissionType GetMissionType(int id)
     {
-        return (MissionType)(id % 100000 + 1);
+        return (MissionType)(id / 100000 - 1);
     }
 
     public static int GetMissionChapter(int id)

@@ -6,8 +6,10 @@ using UnityEngine;
 /// </summary>
 public class TutorialTipsView : MonoBehaviour
 {
-	public Sprite personImage;
-	public TextureRegion[] personImages;
+	/// <summary>
+	/// One portrait per PersonType, in its order; only the speaker's shows.
+	/// </summary>
+	public Sprite[] persons;
 	public NativeTextSprite tipsText;
 
 	public void Show(PersonType person, string text, Vector2 position)
@@ -19,9 +21,9 @@ public class TutorialTipsView : MonoBehaviour
 			return;
 		}
 		tipsText.text = text;
-		if ((int)person < personImages.Length)
+		for (int i = 0; i < persons.Length; i++)
 		{
-			personImage.SetImageRegion(personImages[(int)person]);
+			persons[i].gameObject.SetActive(i == (int)person);
 		}
 		Utils.SetPosition(gameObject, new Vector2(position.x >= 0 ? position.x - 270 : position.x + 270, position.y));
 		gameObject.SetActive(true);

@@ -150,6 +150,9 @@ public class UserDetailWindow : MonoBehaviour
         userId.text = idStr;
         userLevel.text = "Lv. " + UserInformation.level;
         friendPoints.text = UserInformation.friendPoints.ToString();
+        coins.text = UserInformation.coins.ToString();
+        diamonds.text = UserInformation.diamond.ToString();
+        crystals.text = UserInformation.upgradeStones.ToString();
         warPoint.text = UserInformation.warPoint.ToString() + "/" + UserInformation.fullWP;
         for (int i = 0; i < 4; i++)
         {

@@ -565,6 +565,7 @@ public class Zombie : BaseMonoBehaviour
 		// so they still see its current state.
 		if (delegateDead != null) delegateDead();
 		++NoticeAndActivityData.killZombieTotalAmount;
+		++GameGlobal.killZombieAmount;
 		if (_isFly)
 		{
 			++NoticeAndActivityData.killZombieFlyAmount;

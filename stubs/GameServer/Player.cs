@@ -82,9 +82,9 @@ namespace GameServer
 			info.Mission.Chapter = 1;
 			info.Mission.TaskIndex = 1;
 
-			dailyTasks.Add(Task(1, TaskType.Kill, 100));
-			dailyTasks.Add(Task(2, TaskType.CompleteMission, 3));
-			dailyTasks.Add(Task(3, TaskType.WatchVideo, 1));
+			dailyTasks.Add(Task(1, com.lantevan.logon.TaskType.Kill, 100));
+			dailyTasks.Add(Task(2, com.lantevan.logon.TaskType.CompleteMission, 3));
+			dailyTasks.Add(Task(3, com.lantevan.logon.TaskType.WatchVideo, 1));
 
 			GiftItem gift = new GiftItem();
 			gift.GiftId = "1";
@@ -111,7 +111,7 @@ namespace GameServer
 			return gun;
 		}
 
-		private static DailyTask Task(short id, TaskType type, int target)
+		private static DailyTask Task(short id, com.lantevan.logon.TaskType type, int target)
 		{
 			DailyTask task = new DailyTask();
 			task.TaskID = id;

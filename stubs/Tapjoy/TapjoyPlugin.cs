@@ -51,6 +51,12 @@ public class TapjoyPlugin
 			spendTapPointsFailed();
 	}
 
+	public static void ShowOffers()
+	{
+		if (showOffersFailed != null)
+			showOffersFailed();
+	}
+
 	public static void ShowDefaultEarnedCurrencyAlert()
 	{
 	}

@@ -471,6 +471,13 @@ namespace UnityEngine
 				{
 					f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
 				}
+				else if (value != null && ft.IsArray && IsObjectRef(ft.GetElementType()) && depth < MaxDepth)
+				{
+					// An array the script sized itself (new X[4]) gets its empty slots wired: children name0, name1...
+					Array slots = (Array)value;
+					for (int i = 0; i < slots.Length; i++)
+						if (slots.GetValue(i) == null) slots.SetValue(Make(c, f.Name + i, ft.GetElementType()), i);
+				}
 				else if (value == null && ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsObjectRef(ft.GetGenericArguments()[0]))
 				{
 					f.SetValue(c, Activator.CreateInstance(ft));

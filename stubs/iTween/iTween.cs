@@ -50,6 +50,7 @@ public class iTween : MonoBehaviour
 	public static void MoveFrom(GameObject target, Vector3 position, float time) { Launch(target, Kind.Move, Hash("position", position, "time", time), "from"); }
 	public static void ScaleTo(GameObject target, Hashtable args) { Launch(target, Kind.Scale, args, "to"); }
 	public static void ScaleTo(GameObject target, Vector3 scale, float time) { ScaleTo(target, Hash("scale", scale, "time", time)); }
+	public static void ScaleFrom(GameObject target, Hashtable args) { Launch(target, Kind.Scale, args, "from"); }
 	public static void ScaleFrom(GameObject target, Vector3 scale, float time) { Launch(target, Kind.Scale, Hash("scale", scale, "time", time), "from"); }
 	public static void RotateBy(GameObject target, Hashtable args) { Launch(target, Kind.Rotate, args, "by"); }
 	public static void ValueTo(GameObject target, Hashtable args) { Launch(target, Kind.Value, args, "to"); }
