@@ -156,7 +156,7 @@ public class DeviceResearchView : MonoBehaviour
         ShaderAssetManager.ChangeSpriteShader(image, "UnlitTransparentVertexColor"); 
         // delegateOnResearch is called without a null check, so it must be assigned before any
         // research or upgrade succeeds.
-        delegateOnResearch(); 
+        if (delegateOnResearch != null) delegateOnResearch(); 
         backButton.isTouchAble = true;
         // Shows the counts after consumption, because the boxes still hold the amounts from before
         // research.
@@ -191,7 +191,7 @@ public class DeviceResearchView : MonoBehaviour
     private IEnumerator CreateParticle(Vector3 p)
     {
         var clone = (GameObject)Instantiate(prefabOfAnimationParticle);
-        prefabOfAnimationParticle.SetActive(true);
+        clone.SetActive(true);
         clone.transform.position = p;
         var mesh = clone.GetComponent<RectMesh>();
         mesh.Color = new Color(1.0f, 1.0f, 1.0f, 0.0f);
@@ -232,7 +232,7 @@ public class DeviceResearchView : MonoBehaviour
         explosionPaticle.SetActive(true);
         explosionPaticle.particleSystem.Play();
         RefreshDeviceData(true);
-        delegateOnResearch();
+        if (delegateOnResearch != null) delegateOnResearch();
         yield return new WaitForSeconds(1.0f);
         upgradeAnimation.SetActive(false);
         upgradeButton.isTouchAble = true;

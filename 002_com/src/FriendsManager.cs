@@ -2,8 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
-/// The friend list of the briefing panel: one FriendItem per battle companion from the server,
-/// with a warning instead when there is none.
+/// The companion list of the briefing panel: one FriendItem per battle companion from the
+/// server, with a warning instead when there is none.
 /// </summary>
 public class FriendsManager : MonoBehaviour
 {
@@ -36,12 +36,20 @@ public class FriendsManager : MonoBehaviour
 		return _items[index];
 	}
 
+	/// <summary>
+	/// Friends first, then the strangers the server offers, as NetWorkData picks the carried one.
+	/// </summary>
 	public void ShowFriends()
 	{
 		NetworkCenter.GetBattleCompanionFriends(true, () =>
 		{
-			if (this == null) return;
-			Refresh(NetWorkData.BattleCompanionFriends);
+			NetworkCenter.GetBattleCompanionFriends(false, () =>
+			{
+				if (this == null) return;
+				List<Friend> companions = new List<Friend>(NetWorkData.BattleCompanionFriends);
+				companions.AddRange(NetWorkData.BattleCompanionStrangers);
+				Refresh(companions);
+			});
 		});
 	}
 

@@ -145,6 +145,24 @@ public class GameOverUI : MonoBehaviour
                 StartCoroutine(MissionFailedAppear());
             }
         );
+        reviveButton.SetClickEvent(() =>
+            {
+                SoundManager.GetInstance().Play("title_button", 1);
+                NetworkCenter.RequestRevive(ConstantData.reviveNeedGems, GamingUIControler.Revive);
+            }
+        );
+        GamingUIControler.delegateAfterRevive += AfterRevive;
+    }
+
+    /// <summary>
+    /// The hero lives again (Hero.Revive): the countdown stops, this screen goes and the battle goes on.
+    /// </summary>
+    void AfterRevive()
+    {
+        _isOver = true;
+        GameFlag.duringRevive = false;
+        GameFlag.isGameOver = false;
+        gameObject.SetActive(false);
     }
 
 	void ReviveByShare()
@@ -265,6 +283,7 @@ public class GameOverUI : MonoBehaviour
     }
     void OnDestroy()
     {
+        GamingUIControler.delegateAfterRevive -= AfterRevive;
         // Restores time scale so a paused game does not carry over after this screen is destroyed.
         GameGlobal.SetTimeScale(true);
     }

@@ -61,9 +61,9 @@ public class GoodsGunView : MonoBehaviour
         // tech bonus.
         float damage = data.damage * (1f + data.qualityAddRate * (float)quality) * (1f + data.upgradeAddRate * (float)level);
         float reloadRate;
-        // For rifles and grenade guns, the reload tech level divides the value. For every other
+        // For machine guns and grenade guns, the reload tech level divides the value. For every other
         // category it multiplies it.
-        if (data.category == GunCategory.Rifle || data.category == GunCategory.GrenadeGun)
+        if (data.category == GunCategory.MachineGun || data.category == GunCategory.GrenadeGun)
         {
             reloadRate = data.reload / (1f + StaticData.gunTecAddPercent * (float)UserInformation.weaponLevel[category, 3]);
         }
@@ -96,7 +96,7 @@ public class GoodsGunView : MonoBehaviour
             }));
             base.StartCoroutine(AnimationForCoroutine.RoutineValueAnimation(float.Parse(this.gunPros[4].proValue.text), specialValue, 1f, delegate(float current)
             {
-                if (damage >= 100f) {
+                if (specialValue >= 100f) {
                     this.gunPros[4].proValue.text = ((int)current).ToString();
                 }
                 else {
@@ -109,7 +109,7 @@ public class GoodsGunView : MonoBehaviour
             // the value at level 5.
             yield return base.StartCoroutine(AnimationForCoroutine.RoutineValueAnimation(data.GetPowerValue(level - 1, quality), power, 1f, delegate(float current)
             {
-                if (damage >= 100f) {
+                if (power >= 100f) {
                     this.gunPower.text = ((int)current).ToString() + "  (" + UtilForCaculation.GetNumberString(((int)data.GetPowerValue(5, quality)).ToString()) + ")";
                 }
                 else {

@@ -51,7 +51,7 @@ public class GoodsItem : BaseMonoBehaviour
         // Discount is a price multiplier. 0.7 shows a 30 badge and a green price.
         if (commodity.Discount < 1)
         {
-            this.discountValue.text = ((int)(100 - commodity.Discount * 100)).ToString();
+            this.discountValue.text = Mathf.RoundToInt((float)(100 - commodity.Discount * 100)).ToString();
             this.discountTag.SetActive(true);
             this.price.textMesh.Color = Color.green;
         }
@@ -95,10 +95,17 @@ public class GoodsItem : BaseMonoBehaviour
         if (commodity.Price == 0)
         {
             this.price.text = StaticData.textSettings.FREE_BUTTON;
-            this.price.text = "free";
         }
-        // Without an image region this returns early. The image scale and the sold-out tag then
-        // keep their previous state.
+        if (commodity.SoldOut)
+        {
+            this.SetGoodsSoldOut();
+        }
+        else
+        {
+            this.soldOutTag.SetActive(false);
+        }
+        // Without an image region this returns early. The image scale then keeps its previous
+        // state.
         if (this.image.imageRegion == null)
         {
             return;
@@ -126,14 +133,6 @@ public class GoodsItem : BaseMonoBehaviour
         }
         catch (Exception)
         {
-        }
-        if (commodity.SoldOut)
-        {
-            this.SetGoodsSoldOut();
-        }
-        else
-        {
-            this.soldOutTag.SetActive(false);
         }
     }
 }

@@ -51,7 +51,7 @@ public class HeartScaleAnimation : BaseMonoBehaviour
 		// itself waits animationTime before growing.
 		iTween.ScaleFrom(fadeBody.gameObject, iTween.Hash("scale", new Vector3(1.7f * toX, 1.7f * toY, 1), "time", animationTime/2, "easetype", iTween.EaseType.easeOutElastic, "looptype", iTween.LoopType.loop));
 
-		iTween.ScaleTo(gameObject, iTween.Hash("scale", new Vector3(1.5f*toX, 1.5f*toY, 1), "delay", animationTime, "time", 0.2f, "easetype", iTween.EaseType.linear, "oncomplete", "OnEnd"));
+		iTween.ScaleTo(gameObject, iTween.Hash("scale", new Vector3(toScale*toX, toScale*toY, 1), "delay", animationTime, "time", 0.2f, "easetype", iTween.EaseType.linear, "oncomplete", "OnEnd"));
 		
 		yield return new WaitForSeconds(animationTime);
 	}

@@ -89,6 +89,7 @@ public class Hero : MonoBehaviour
     // called.
     GamingUIControler.delegateOnShowShell += SetBulletShells;
     GamingUIControler.delegateOnAddResouce += AddResource;
+    GamingUIControler.delegateAfterRevive += Revive;
   }
 
   private void Start ()
@@ -247,7 +248,7 @@ public class Hero : MonoBehaviour
   //<<title
   IEnumerator RecoverLifeCorutine (int titleLevel)
   {
-    // Every 3 s this adds data[3,0] + data[3,1]*(helpTitleLevel-1), capped at lifeMax. For
+    // Every 3 s this adds data[3,0] + data[3,1]*(titleLevel-1), capped at lifeMax. For
     // example, 20 + 5*(3-1) = 30 per tick.
     while (true)
     {
@@ -702,5 +703,6 @@ public class Hero : MonoBehaviour
     life = lifeMax;
     GamingUIControler.delegateOnShowShell -= SetBulletShells;
     GamingUIControler.delegateOnAddResouce -= AddResource;
+    GamingUIControler.delegateAfterRevive -= Revive;
   }
 }

@@ -28,7 +28,7 @@ public class LightRotateAnimation : MonoBehaviour {
 		}
 		if (enableFade)
 		{
-			_mesh.Color += new Color(1, 1, 1, Time.deltaTime*_flag);
+			_mesh.Color += new Color(0, 0, 0, Time.deltaTime*_flag);
 		}
 		
 	}

@@ -7,7 +7,8 @@ using UnityEngine;
 /// Scene changes behind the loading screen. LoadLevelAsync shows the loading screen for a frame,
 /// then loads the scene asynchronously; the scene it leaves goes on a page stack so that
 /// LoadLevelBack (the back key) returns to it. One load at a time: a request during a load is
-/// ignored. The loading screen object is kept across scenes.
+/// ignored. The loading screen object is kept across scenes. In the boot scene it also runs the
+/// boot, each time that scene is loaded.
 /// </summary>
 public class LoadingView : MonoBehaviour
 {
@@ -62,6 +63,37 @@ public class LoadingView : MonoBehaviour
 		DontDestroyOnLoad(gameObject);
 	}
 
+	void Start()
+	{
+		// The first scene is loaded by the player, not here.
+		if (_instance == this && Application.loadedLevelName == SceneType.BootStrap.ToString())
+			StartCoroutine(RoutineBoot());
+	}
+
+	/// <summary>
+	/// Binds the shipped data bundle, checks the version (which gives the game server's address),
+	/// connects, then waits for the log-in choice; once the player's data is in, the tutorial battle
+	/// or the menu loads.
+	/// </summary>
+	private IEnumerator RoutineBoot()
+	{
+		AssetBundle bundle = AssetBundle.CreateFromFile(Application.streamingAssetsPath);
+		DataAssetManager.Bind(bundle);
+		PrefabAssetManager.Bind(bundle);
+		yield return AssetDownLoadControl.UpdateApk();
+		NetworkCenter.Connect();
+		while (NetworkCenter.CheckNetWorkConnectError())
+			yield return null;
+		ChooseLogon choose = (ChooseLogon)FindObjectOfType(typeof(ChooseLogon));
+		choose.delegateGuest = () => NetworkCenter.Login(() => NetworkCenter.InitialGameData(EnterGame, true));
+		choose.delegateFBLogon = () => FacebookManager.instance.FBLogin(EnterGame);
+	}
+
+	private static void EnterGame()
+	{
+		LoadLevelAsync(TutorialsControler.GetCurrentStep() <= 1 ? SceneType.Test_Qi : SceneType.Menu);
+	}
+
 	private IEnumerator RoutineLoad(SceneType scene, Action onLoaded)
 	{
 		// The loading screen is drawn for one frame before the load starts.
@@ -70,6 +102,8 @@ public class LoadingView : MonoBehaviour
 		currentScene = scene;
 		SceneController.currentScene = scene;
 		isLoading = false;
+		if (scene == SceneType.BootStrap)
+			StartCoroutine(RoutineBoot());
 		if (onLoaded != null)
 			onLoaded();
 	}

@@ -9,6 +9,7 @@ using UnityEngine;
 public class Obstacle : ObstacleUnit
 {
 	public ScriptableObstacle obstacleData;
+	[NonSerialized]
 	public ZombieEvilMapEditor mapEditor;
 
 	public float life;

@@ -108,6 +108,7 @@ public class RewardWindowView : MonoBehaviour {
 				// callback is never run.
 				if(UserInformation.CheckHasTitle(rewardID))
 				{
+					Hide();
 					return;
 				}
 			}

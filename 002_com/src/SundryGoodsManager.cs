@@ -134,7 +134,7 @@ public class SundryGoodsManager : MonoBehaviour
             }
             // The price is rounded up after the discount, so a price of 10 with discount 0.55
             // costs 6, not 5.5.
-            var cost = Mathf.CeilToInt(selectedGoods.goodsData.Price * (float)selectedGoods.goodsData.Discount);
+            var cost = Mathf.CeilToInt((float)(selectedGoods.goodsData.Price * selectedGoods.goodsData.Discount));
             CostType costType = selectedGoods.goodsData.CostType;
             if (CommonUIControler.CheckEnough(cost, costType))
             {
@@ -551,6 +551,8 @@ public class SundryGoodsManager : MonoBehaviour
         {
             _goodsList[i].InitialGoods(commodities[i]);
         }
+        selectedGoods = _goodsList[0];
+        selectedBoard.gameObject.SetActive(false);
         ShowGoodsDetail(_goodsList[0].goodsData);
     }
 
@@ -560,7 +562,7 @@ public class SundryGoodsManager : MonoBehaviour
         {
             case CostType.FriendPoint:
                 // Of the cost types, only friend points are taken off locally here.
-                UserInformation.friendPoints -= Mathf.CeilToInt(commodity.Price * (float)commodity.Discount);
+                UserInformation.friendPoints -= Mathf.CeilToInt((float)(commodity.Price * commodity.Discount));
                 break;
         }
         switch (commodity.CommodityType)
@@ -597,6 +599,9 @@ public class SundryGoodsManager : MonoBehaviour
                 break;
             case CommodityType.KeyMaterial:
                 UserInformation.AddKeyMaterial(commodity.SubId);
+                break;
+            case CommodityType.Ticket:
+                UserInformation.tickets += commodity.Amount;
                 break;
         }
         // Marks the slot sold out after every successful purchase, which the buy button then

@@ -151,7 +151,7 @@ public class WeaponUIManager : BaseMonoBehaviour
             iTween.Hash ("from", 1,
                 "to", 0,
                 "time", 0.2f,
-                "essetype", iTween.EaseType.linear,
+                "easetype", iTween.EaseType.linear,
                 "onupdate", "OnImageScale"));
         yield return new WaitForSeconds (0.2f);
 
@@ -162,7 +162,7 @@ public class WeaponUIManager : BaseMonoBehaviour
             iTween.Hash ("from", 0,
                 "to", 1,
                 "time", 0.3f,
-                "essetype", iTween.EaseType.linear,
+                "easetype", iTween.EaseType.linear,
                 "onupdate", "OnImageScale"));
 
         yield return new WaitForSeconds (0.3f);

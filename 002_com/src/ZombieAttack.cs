@@ -7,7 +7,9 @@ using UnityEngine;
 /// </summary>
 public class ZombieAttack : MonoBehaviour
 {
+	[System.NonSerialized]
 	public bool isAttackObstacle;
+	[System.NonSerialized]
 	public Obstacle targetObstacle;
 
 	private Zombie _zombie;

@@ -76,6 +76,7 @@ public class ZombieMissile : BaseMonoBehaviour
 		GameObject missileExplosion = ZombieFactory.instance.CreateMissileExplosion ();
 		missileExplosion.transform.position = new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z);
 		ZombieFactory.instance.DestroyMissileFront (gameObject);
+		ZombieSystemManager.instance.zombieMissleList.Remove (this);
 		missileExplosion.GetComponent<SpriteAnimation> ().delegateSequenceEnd = (name) => {
 			ZombieFactory.instance.DestroyMissileExplosion (missileExplosion);
 		};
@@ -86,7 +87,6 @@ public class ZombieMissile : BaseMonoBehaviour
 		GameObject missileExplosion = ZombieFactory.instance.CreateMissileExplosion ();
 		missileExplosion.transform.position = new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z);
 		ZombieFactory.instance.DestroyMissileFront (gameObject);
-		// Only this path removes the missile from the manager's list.
 		ZombieSystemManager.instance.zombieMissleList.Remove (this);
 		missileExplosion.GetComponent<SpriteAnimation> ().delegateSequenceEnd = (name) => {
 			ZombieFactory.instance.DestroyMissileExplosion (missileExplosion);

@@ -207,9 +207,8 @@ public class ZombieSpot : MonoBehaviour
 	  }
 
 	/// <summary>
-	/// Spawns only the first group, two seconds per zombie. After each type it queues the wave with
-	/// the endless mode and drops its first group; the success flag makes Update start the next
-	/// run.
+	/// Spawns only the first group, two seconds per zombie. Then it queues the wave with the endless
+	/// mode and drops its first group; the success flag makes Update start the next run.
 	/// </summary>
 	IEnumerator GenerateZombieEndless (ZombieSpotInfo spot, SpotWaves wave)
 	{
@@ -229,10 +228,10 @@ public class ZombieSpot : MonoBehaviour
 				CountNum();
 				yield return new WaitForSeconds(2f);
 			}
-			ZombieEndlessMode.AddGroup(wave);
-			_addWaveSuccess = true;
-			wave.waves.RemoveAt(0);
 		}
+		ZombieEndlessMode.AddGroup(wave);
+		_addWaveSuccess = true;
+		wave.waves.RemoveAt(0);
 	}
 	#endregion
 

@@ -20,6 +20,8 @@ namespace GameServer
 	public class Server
 	{
 		public readonly Player player = new Player();
+		// Every request received, in order, so that a test can see what the game sent.
+		public readonly List<TBase> received = new List<TBase>();
 
 		private readonly com.lantevan.zeo.MessageFactory factory = new com.lantevan.zeo.MessageFactory();
 		private readonly com.lantevan.message.common.MessageFactory versionFactory = new com.lantevan.message.common.MessageFactory();
@@ -127,7 +129,11 @@ namespace GameServer
 				TBase request = factory.create(frame.MessageId, frame.Payload);
 				TBase response;
 				lock (player)
+				{
+					if (request != null)
+						received.Add(request);
 					response = request == null ? null : player.Handle(request);
+				}
 				if (response == null || frame.RequestNo == 0)
 					continue;
 				Frame reply = new Frame();

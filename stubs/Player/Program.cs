@@ -1,16 +1,87 @@
 // The start: does the Unity player's part for the game's scripts on this machine.
 using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Threading;
 using UnityEngine;
 
 namespace Player
 {
 	public static class Program
 	{
+		const float FrameTime = 1f / 30;
+
 		public static int Main(string[] args)
 		{
+			GameServer.Server server = new GameServer.Server();
+			server.Start();
+			int id;
+			// A player past the tutorial, so that the boot ends in the menu.
+			lock (server.player)
+			{
+				server.player.info.Tutorial = 17;
+				id = server.player.info.UserId;
+			}
+			try
+			{
+				string scene = Boot(server, 30 * 30);
+				if (scene != SceneType.Menu.ToString() || UserInformation.userID != id)
+				{
+					Console.WriteLine("Player: the menu wasn't reached (scene " + scene + ")");
+					return 1;
+				}
+				Console.WriteLine("Player: in the Menu as player " + UserInformation.userID + " (" + UserInformation.nickName
+					+ "), coins " + UserInformation.coins + ", level " + UserInformation.level);
+				return 0;
+			}
+			finally
+			{
+				EngineHost.Quit();
+				server.Stop();
+			}
+		}
+
+		/// <summary>
+		/// Points the game at the server stand-ins, builds the BootStrap scene and runs frames of real
+		/// time, choosing Guest when the log-in choice takes it, until the boot has loaded its next scene
+		/// or maxFrames have run. Returns the scene loaded then.
+		/// </summary>
+		public static string Boot(GameServer.Server server, int maxFrames)
+		{
+			Environment.SetEnvironmentVariable("ZD_VERSION_URL", server.VersionUrl);
+			Environment.SetEnvironmentVariable("ZD_GAME_SERVER_IP", "127.0.0.1");
+			Environment.SetEnvironmentVariable("ZD_GAME_SERVER_PORT", server.GamePort.ToString());
+			EngineHost.SetPaths(Path.Combine(Path.GetTempPath(), "player-" + Guid.NewGuid().ToString("N")), DataFolder());
 			EngineHost.SceneBuilder = Scenes.Build;
-			Console.WriteLine("Player: not wired yet");
-			return 0;
+			Application.LoadLevel(SceneType.BootStrap.ToString());
+			bool chosen = false;
+			for (int frame = 0; frame < maxFrames; frame++)
+			{
+				Thread.Sleep((int)(FrameTime * 1000));
+				EngineHost.RunFrame(FrameTime);
+				ChooseLogon choose = UnityEngine.Object.FindObjectOfType<ChooseLogon>();
+				if (!chosen && choose != null && choose.delegateGuest != null)
+				{
+					Console.WriteLine("Player: choosing Guest");
+					choose.transform.Find("Guest").GetComponent<BaseButton>().delegateUpEvent();
+					chosen = true;
+				}
+				if (Application.loadedLevelName != SceneType.BootStrap.ToString() && !LoadingView.isLoading)
+					break;
+			}
+			return Application.loadedLevelName;
+		}
+
+		// The shipped data, found from the program, the current folder or this file.
+		static string DataFolder([CallerFilePath] string source = "")
+		{
+			foreach (string start in new[] { AppContext.BaseDirectory, Directory.GetCurrentDirectory(), Path.GetDirectoryName(source) })
+				for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)
+				{
+					string p = Path.Combine(d.FullName, "002_com", "data");
+					if (Directory.Exists(p)) return p;
+				}
+			throw new DirectoryNotFoundException("002_com/data");
 		}
 	}
 }
