@@ -72,8 +72,8 @@ public class LoadingView : MonoBehaviour
 
 	/// <summary>
 	/// Binds the shipped data bundle, checks the version (which gives the game server's address),
-	/// connects, then waits for the log-in choice; once the player's data is in, the tutorial battle
-	/// or the menu loads.
+	/// connects, then waits for the log-in choice (Guest); once the player's data is in, the
+	/// tutorial battle or the menu loads.
 	/// </summary>
 	private IEnumerator RoutineBoot()
 	{
@@ -86,7 +86,6 @@ public class LoadingView : MonoBehaviour
 			yield return null;
 		ChooseLogon choose = (ChooseLogon)FindObjectOfType(typeof(ChooseLogon));
 		choose.delegateGuest = () => NetworkCenter.Login(() => NetworkCenter.InitialGameData(EnterGame, true));
-		choose.delegateFBLogon = () => FacebookManager.instance.FBLogin(EnterGame);
 	}
 
 	private static void EnterGame()

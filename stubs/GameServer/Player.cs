@@ -85,6 +85,8 @@ namespace GameServer
 			dailyTasks.Add(Task(1, com.lantevan.logon.TaskType.Kill, 100));
 			dailyTasks.Add(Task(2, com.lantevan.logon.TaskType.CompleteMission, 3));
 			dailyTasks.Add(Task(3, com.lantevan.logon.TaskType.WatchVideo, 1));
+			dailyTasks.Add(Task(4, com.lantevan.logon.TaskType.GetResource, 1));
+			dailyTasks.Add(Task(5, com.lantevan.logon.TaskType.GetResource, 2));
 
 			GiftItem gift = new GiftItem();
 			gift.GiftId = "1";
@@ -395,6 +397,14 @@ namespace GameServer
 				{
 					ResponseBattleCompanion response = new ResponseBattleCompanion();
 					response.BattleCompanions = new List<FriendInfo>();
+					if (!r.IsFriends)
+					{
+						FriendInfo stranger = new FriendInfo();
+						stranger.UserId = 2;
+						stranger.NickName = "Stranger";
+						stranger.Level = 1;
+						response.BattleCompanions.Add(stranger);
+					}
 					return response;
 				}
 				case RequestUpdateFBFriends r:
