@@ -62,7 +62,7 @@ namespace GameServer
 			info.RefulePoint = 0;
 			info.LogonDay = 1;
 			info.Tutorial = 0;
-			info.Guns = new List<GunInformation> { Gun(1, 1) };
+			info.Guns = new List<GunInformation> { Gun(1, 1101) };
 			info.EquippedGuns = new List<int> { 1 };
 			info.GunTechLevels = new Dictionary<int, int>();
 			info.Devices = new List<DeviceInformation>();
@@ -92,15 +92,23 @@ namespace GameServer
 			gift.GiftId = "1";
 			gift.SenderName = "Zombie Defence";
 			gift.Description = "Welcome";
-			gift.Commodity = Item(0, CommodityType.Diamond, 0, 10, CostType.Coin, 0);
+			gift.Commodity = Item(0, CommodityType.Diamond, 9002, 10, CostType.Coin, 0);
 			gifts.Add(gift);
 
-			shop.Add(Item(1, CommodityType.UpgradeStone, 0, 5, CostType.Coin, 500));
-			shop.Add(Item(2, CommodityType.Ticket, 0, 1, CostType.Coin, 800));
-			shop.Add(Item(3, CommodityType.Gun, 2, 1, CostType.UpgradeStone, 20));
-			gachaRewards.Add(Item(11, CommodityType.Coin, 0, 500, CostType.Coin, 0));
-			gachaRewards.Add(Item(12, CommodityType.UpgradeStone, 0, 3, CostType.Coin, 0));
-			gachaRewards.Add(Item(13, CommodityType.Diamond, 0, 5, CostType.Coin, 0));
+			// The shop shows 12 offers and the gacha board 14 rewards. Sub ids are the game's reward
+			// ids: a gun's id, 9001 coins, 9002 gems, 9003 crystals, 9005 tickets.
+			shop.Add(Item(1, CommodityType.Gun, 1201, 1, CostType.UpgradeStone, 20));
+			for (int i = 2; i <= 12; i++)
+				shop.Add(i % 2 == 0 ? Item(i, CommodityType.UpgradeStone, 9003, 5, CostType.Coin, 500) : Item(i, CommodityType.Ticket, 9005, 1, CostType.Coin, 800));
+			for (int i = 0; i < 14; i++)
+			{
+				switch (i % 3)
+				{
+					case 0: gachaRewards.Add(Item(11 + i, CommodityType.Coin, 9001, 500, CostType.Coin, 0)); break;
+					case 1: gachaRewards.Add(Item(11 + i, CommodityType.UpgradeStone, 9003, 3, CostType.Coin, 0)); break;
+					default: gachaRewards.Add(Item(11 + i, CommodityType.Diamond, 9002, 5, CostType.Coin, 0)); break;
+				}
+			}
 		}
 
 		private GunInformation Gun(int uid, int gunId)
@@ -241,7 +249,7 @@ namespace GameServer
 			return 100000 + info.Mission.Series * 1000 + info.Mission.Chapter * 100 + info.Mission.TaskIndex;
 		}
 
-		/// <summary>Game prices per level 1..10, the same simple table for every gun and device.</summary>
+		/// <summary>Game prices per level 1..10, the same simple table for every gun and device id.</summary>
 		private static Dictionary<int, ZWeaponData> CostTable(IEnumerable<int> ids)
 		{
 			Dictionary<int, ZWeaponData> table = new Dictionary<int, ZWeaponData>();
@@ -279,10 +287,16 @@ namespace GameServer
 			init.BindGems = BindGems;
 			init.WeaponUpgradeTecCoins = new Dictionary<byte, List<int>>();
 			for (byte level = 1; level <= 10; level++)
-				init.WeaponUpgradeTecCoins[level] = new List<int> { level * 100, level * 100, level * 100, level * 100 };
+			{
+				// One price per GunProperty: Damage, FIRINGRARE, ClipSize, ReloadRate, Specialty.
+				init.WeaponUpgradeTecCoins[level] = new List<int>();
+				for (int property = 0; property < 5; property++)
+					init.WeaponUpgradeTecCoins[level].Add(level * 100);
+			}
 			init.ExchangeGems = new Dictionary<int, double>();
-			init.DeviceCostData = CostTable(new[] { 1, 2, 3, 4, 5, 6 });
-			init.GunCostData = CostTable(new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 });
+			// Keyed by the ids of the guns and devices that the shipped data holds.
+			init.DeviceCostData = CostTable(new[] { 2001 });
+			init.GunCostData = CostTable(new[] { 1101, 1201, 1303, 1404 });
 			init.ReseachDevPrice = new Dictionary<int, int>();
 			init.ReseachDevPriceNew = new Dictionary<int, Dictionary<int, int>>();
 			for (int level = 1; level <= 10; level++)
@@ -469,7 +483,7 @@ namespace GameServer
 					response.Result = halloweenExchange.TryGetValue(r.Index, out cost) && Pay(r.CostType, cost);
 					if (response.Result)
 					{
-						response.Commodity = Item(0, CommodityType.Diamond, 0, 10 * (r.Index + 1), r.CostType, cost);
+						response.Commodity = Item(0, CommodityType.Diamond, 9002, 10 * (r.Index + 1), r.CostType, cost);
 						Grant(response.Commodity);
 					}
 					response.LeftAmount = soulStones;
@@ -525,7 +539,8 @@ namespace GameServer
 					response.GachaInfo.LeftCount = info.Tickets;
 					response.GachaInfo.Rewards = gachaRewards;
 					response.DiamondsInfo = new DiamondsInfo();
-					response.DiamondsInfo.RewardPercent = new List<double> { 0, 0, 0, 0, 0, 0 };
+					// A gem multiplier for each of the six packs, read from entry 1; 1 is no bonus.
+					response.DiamondsInfo.RewardPercent = new List<double> { 1, 1, 1, 1, 1, 1, 1 };
 					return response;
 				}
 				case RequestBuyCommodity r:
@@ -573,7 +588,7 @@ namespace GameServer
 						return Ok(false);
 					task.GotRewards = true;
 					ResponseGetReward response = new ResponseGetReward();
-					response.Commodity = Item(0, CommodityType.Coin, 0, 100 * task.RewardLevel, CostType.Coin, 0);
+					response.Commodity = Item(0, CommodityType.Coin, 9001, 100 * task.RewardLevel, CostType.Coin, 0);
 					Grant(response.Commodity);
 					return response;
 				}

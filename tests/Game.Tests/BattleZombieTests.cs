@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Runtime.CompilerServices;
 using com.lantevan.battle;
 using UnityEngine;
 using Xunit;
@@ -9,30 +7,15 @@ public class BattleZombieTests
 {
 	const float Dt = 0.05f;
 
-	// The shipped data folder, found from this file's place in the repository.
-	static string DataFolder([CallerFilePath] string here = null)
+	public BattleZombieTests()
 	{
-		for (DirectoryInfo d = new DirectoryInfo(Path.GetDirectoryName(here)); d != null; d = d.Parent)
-		{
-			string p = Path.Combine(d.FullName, "002_com", "data");
-			if (Directory.Exists(p)) return p;
-		}
-		throw new DirectoryNotFoundException("002_com/data");
+		TestWorld.Reset();
+		TestWorld.BindData();
 	}
 
 	// The battle scene of a task as the start builds it, over the shipped data, run until its pools are made.
 	static void StartScene(int taskId)
 	{
-		// The last test's scene goes as a scene change takes it, so its static subscriptions go too.
-		foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(GameObject))) UnityEngine.Object.Destroy(o);
-		EngineHost.RunFrame(Dt);
-		EngineHost.Reset();
-		string data = DataFolder();
-		EngineHost.SetPaths(Path.Combine(Path.GetTempPath(), "battle-zombie-tests"), data);
-		AssetBundle bundle = AssetBundle.CreateFromFile(data);
-		PrefabAssetManager.Bind(bundle);
-		PrefabAssetManager.Bind(bundle, true);
-		DataAssetManager.Bind(bundle);
 		GameGlobal.currentTaskID = taskId;
 		GameGlobal.missionType = MissionType.KeyMission;
 		MissionData.currentSeries = 1;

@@ -1,26 +1,16 @@
 using System;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
 public class BootTests
 {
-	static int versionPort;
+	// NetworkCenter reads the version server's address once, so the boot's server takes the port that
+	// TestWorld fixed for it before any test ran.
 	static GameServer.Server server;
 
-	// NetworkCenter reads the version server's address once, when a test first touches it, so the
-	// address is fixed before any test runs: a free port here, which the boot's server then takes.
-	[ModuleInitializer]
-	internal static void FixVersionServer()
+	public BootTests()
 	{
-		TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-		free.Start();
-		versionPort = ((IPEndPoint)free.LocalEndpoint).Port;
-		free.Stop();
-		Environment.SetEnvironmentVariable("ZD_VERSION_URL", "http://127.0.0.1:" + versionPort);
+		TestWorld.Reset();
 	}
 
 	// The start's boot, from a clean engine and no connection, against the server with this player.
@@ -28,7 +18,7 @@ public class BootTests
 	{
 		if (server == null)
 		{
-			server = new GameServer.Server(0, versionPort);
+			server = new GameServer.Server(0, TestWorld.VersionPort);
 			server.Start();
 		}
 		lock (server.player)
@@ -39,11 +29,6 @@ public class BootTests
 			server.player.info.Level = 3;
 			server.player.info.Tutorial = tutorialStep;
 		}
-		EngineHost.Reset();
-		typeof(NetworkCenter).GetField("_client", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-		LoadingView.isLoading = false;
-		LoadingView.currentScene = SceneType.None;
-		UserInformation.userID = 0;
 		try
 		{
 			return Player.Program.Boot(server, 300);

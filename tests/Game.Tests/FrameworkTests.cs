@@ -6,6 +6,11 @@ public class FrameworkTests
 {
 	const float Dt = 0.02f;
 
+	public FrameworkTests()
+	{
+		TestWorld.Reset();
+	}
+
 	static Touch TouchAt(Vector2 world, TouchPhase phase)
 	{
 		Vector3 screen = Camera2D.instance.camera.WorldToScreenPoint(new Vector3(world.x, world.y, 0));
@@ -38,7 +43,6 @@ public class FrameworkTests
 	[Fact]
 	public void TapInsideFiresClickAndButtonUp_OutsideFiresNothing()
 	{
-		EngineHost.Reset();
 		GameObject go = Touchable("Button", new Vector2(100, 50), new Vector3(100, 0, 0), typeof(BaseButton));
 		int clicks = 0, downs = 0, ups = 0;
 		go.GetComponent<TouchableObject>().SetClickEvent(delegate { clicks++; });
@@ -56,7 +60,6 @@ public class FrameworkTests
 	[Fact]
 	public void DownKeptByTheNearerObjectDoesNotReachTheOneBehind()
 	{
-		EngineHost.Reset();
 		GameObject back = Touchable("Back", new Vector2(100, 100), new Vector3(0, 0, 0));
 		GameObject front = Touchable("Front", new Vector2(100, 100), new Vector3(0, 0, -10));
 		var got = new List<string>();
@@ -80,7 +83,6 @@ public class FrameworkTests
 	[Fact]
 	public void ContainerClipBoundsLimitItsItemsUntilRemoved()
 	{
-		EngineHost.Reset();
 		UIContainer container = Container(new Vector2(200, 100)).GetComponent<UIContainer>();
 		GameObject item = Touchable("Item", new Vector2(50, 50), new Vector3(110, 0, -1));
 		item.transform.parent = container.transform;
@@ -101,7 +103,6 @@ public class FrameworkTests
 	[Fact]
 	public void RemoveAllEmptiesTheContainerAndReportsEachChild()
 	{
-		EngineHost.Reset();
 		UIContainer container = Container(new Vector2(200, 100)).GetComponent<UIContainer>();
 		var items = new List<GameObject>();
 		for (int i = 0; i < 3; i++)
@@ -121,7 +122,6 @@ public class FrameworkTests
 	[Fact]
 	public void AnimationPlayedOnceEndsWithItsNameAfterItsFrames()
 	{
-		EngineHost.Reset();
 		var frames = new TextureRegion[3];
 		for (int i = 0; i < frames.Length; i++)
 			frames[i] = ScriptableObject.CreateInstance<TextureRegion>();
@@ -152,7 +152,6 @@ public class FrameworkTests
 	[Fact]
 	public void LoopingAnimationEndsEveryPass()
 	{
-		EngineHost.Reset();
 		var sequences = ScriptableObject.CreateInstance<FrameSequences>();
 		sequences.sequences = new[] { new FrameSequences.Sequence { name = "walk", frames = new[] {
 			ScriptableObject.CreateInstance<TextureRegion>(), ScriptableObject.CreateInstance<TextureRegion>() } } };
@@ -173,7 +172,6 @@ public class FrameworkTests
 	[Fact]
 	public void DraggedLandscapeListSettlesOnAnItemBoundary()
 	{
-		EngineHost.Reset();
 		GameObject go = Touchable("List", new Vector2(300, 100), Vector3.zero,
 			typeof(UIContainer), typeof(UILandscapeList), typeof(UILandscapeListDefalutController));
 		UILandscapeList list = go.GetComponent<UILandscapeList>();

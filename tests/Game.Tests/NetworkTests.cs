@@ -11,6 +11,11 @@ using Xunit;
 
 public class NetworkTests
 {
+	public NetworkTests()
+	{
+		TestWorld.Reset();
+	}
+
 	static Client Connected(int port, int timeoutSeconds, List<string> log)
 	{
 		Client client = new Client(timeoutSeconds, new com.lantevan.zeo.MessageFactory());
@@ -35,51 +40,35 @@ public class NetworkTests
 	[Fact]
 	public void LogonRequestComesBackAsLogonResponse()
 	{
-		GameServer.Server server = new GameServer.Server();
-		server.Start();
-		try
-		{
-			List<string> log = new List<string>();
-			Client client = Connected(server.GamePort, 5, log);
-			Assert.True(client.hasConnected());
-			LogonRequest request = new LogonRequest();
-			request.Guid = "guid-1";
-			object state;
-			LogonResponse response = Assert.IsType<LogonResponse>(Request(client, request, out state));
-			Assert.Equal(server.player.info.UserId, response.Uid);
-			Assert.Equal("state", state);
-			Assert.Equal("guid-1", server.player.guid);
-			client.disconnect();
-		}
-		finally
-		{
-			server.Stop();
-		}
+		GameServer.Server server = TestWorld.StartServer();
+		List<string> log = new List<string>();
+		Client client = Connected(server.GamePort, 5, log);
+		Assert.True(client.hasConnected());
+		LogonRequest request = new LogonRequest();
+		request.Guid = "guid-1";
+		object state;
+		LogonResponse response = Assert.IsType<LogonResponse>(Request(client, request, out state));
+		Assert.Equal(server.player.info.UserId, response.Uid);
+		Assert.Equal("state", state);
+		Assert.Equal("guid-1", server.player.guid);
+		client.disconnect();
 	}
 
 	[Fact]
 	public void InfoReachesTheServerAndGetsNoReply()
 	{
-		GameServer.Server server = new GameServer.Server();
-		server.Start();
-		try
-		{
-			List<string> log = new List<string>();
-			Client client = Connected(server.GamePort, 5, log);
-			RequestUpdateTutorial tutorial = new RequestUpdateTutorial();
-			tutorial.Tutorial = 7;
-			client.sendInfo(tutorial);
-			// Frames are handled in order, so the tutorial is stored once this reply is in.
-			object state;
-			Assert.IsType<LogonResponse>(Request(client, new LogonRequest(), out state));
-			Assert.Equal(7, server.player.info.Tutorial);
-			Assert.DoesNotContain(log, line => line.Contains("unexpected"));
-			client.disconnect();
-		}
-		finally
-		{
-			server.Stop();
-		}
+		GameServer.Server server = TestWorld.StartServer();
+		List<string> log = new List<string>();
+		Client client = Connected(server.GamePort, 5, log);
+		RequestUpdateTutorial tutorial = new RequestUpdateTutorial();
+		tutorial.Tutorial = 7;
+		client.sendInfo(tutorial);
+		// Frames are handled in order, so the tutorial is stored once this reply is in.
+		object state;
+		Assert.IsType<LogonResponse>(Request(client, new LogonRequest(), out state));
+		Assert.Equal(7, server.player.info.Tutorial);
+		Assert.DoesNotContain(log, line => line.Contains("unexpected"));
+		client.disconnect();
 	}
 
 	[Fact]
@@ -100,28 +89,19 @@ public class NetworkTests
 	[Fact]
 	public void UnansweredRequestTimesOutWithNull()
 	{
-		GameServer.Server server = new GameServer.Server();
-		server.Start();
-		try
-		{
-			Client client = Connected(server.GamePort, 1, new List<string>());
-			// The game server stand-in has no answer for an asset-version request.
-			object state;
-			Assert.Null(Request(client, new RequestAssetVersion(), out state));
-			Assert.True(client.hasConnected());
-			client.disconnect();
-		}
-		finally
-		{
-			server.Stop();
-		}
+		GameServer.Server server = TestWorld.StartServer();
+		Client client = Connected(server.GamePort, 1, new List<string>());
+		// The game server stand-in has no answer for an asset-version request.
+		object state;
+		Assert.Null(Request(client, new RequestAssetVersion(), out state));
+		Assert.True(client.hasConnected());
+		client.disconnect();
 	}
 
 	[Fact]
 	public void DisconnectCallbackRunsOnlyWhenTheConnectionDrops()
 	{
-		GameServer.Server server = new GameServer.Server();
-		server.Start();
+		GameServer.Server server = TestWorld.StartServer();
 		ManualResetEventSlim dropped = new ManualResetEventSlim();
 
 		Client first = Connected(server.GamePort, 5, new List<string>());
@@ -139,27 +119,19 @@ public class NetworkTests
 	[Fact]
 	public void VersionCheckGivesTheGameServerAddress()
 	{
-		GameServer.Server server = new GameServer.Server();
-		server.Start();
-		try
-		{
-			HttpClient.VersionCheck check = new HttpClient.VersionCheck(server.VersionUrl, "Android", new com.lantevan.message.common.MessageFactory());
-			ManualResetEventSlim done = new ManualResetEventSlim();
-			HttpClient.VersionResponse version = null;
-			check.asynCheckVersion(3, "com.lantevan.zew", "1.0.10", (response, state) => { version = response; done.Set(); }, null);
-			Assert.True(done.Wait(5000));
-			Assert.Equal("127.0.0.1:" + server.GamePort, version.serverUrl);
-			Assert.Equal("1.0.10", version.version);
+		GameServer.Server server = TestWorld.StartServer();
+		HttpClient.VersionCheck check = new HttpClient.VersionCheck(server.VersionUrl, "Android", new com.lantevan.message.common.MessageFactory());
+		ManualResetEventSlim done = new ManualResetEventSlim();
+		HttpClient.VersionResponse version = null;
+		check.asynCheckVersion(3, "com.lantevan.zew", "1.0.10", (response, state) => { version = response; done.Set(); }, null);
+		Assert.True(done.Wait(5000));
+		Assert.Equal("127.0.0.1:" + server.GamePort, version.serverUrl);
+		Assert.Equal("1.0.10", version.version);
 
-			done.Reset();
-			TBase assets = null;
-			check.asynCheckResourceVersion("com.lantevan.zew", 1, 0, (message, state) => { assets = message; done.Set(); }, null);
-			Assert.True(done.Wait(5000));
-			Assert.Empty(Assert.IsType<Lantevan.common.AssetVersionInfo>(assets).AssetMap);
-		}
-		finally
-		{
-			server.Stop();
-		}
+		done.Reset();
+		TBase assets = null;
+		check.asynCheckResourceVersion("com.lantevan.zew", 1, 0, (message, state) => { assets = message; done.Set(); }, null);
+		Assert.True(done.Wait(5000));
+		Assert.Empty(Assert.IsType<Lantevan.common.AssetVersionInfo>(assets).AssetMap);
 	}
 }

@@ -13,6 +13,11 @@ public class ServicesTests
 {
 	const float Dt = 0.05f;
 
+	public ServicesTests()
+	{
+		TestWorld.Reset();
+	}
+
 	static void BindEmptyPrefabBundle()
 	{
 		string folder = Path.Combine(Path.GetTempPath(), "services-tests-bundle");
@@ -32,7 +37,6 @@ public class ServicesTests
 
 	static ConfirmWindow ShownConfirmWindow(System.Action ok, System.Action cancel)
 	{
-		EngineHost.Reset();
 		BindEmptyPrefabBundle();
 		ConfirmWindow window = ConfirmWindow.GetInstance();
 		window.InitialWindow("Sure?", ok, cancel);
@@ -154,59 +158,40 @@ public class ServicesTests
 	[Fact]
 	public void UnpaidPurchaseAddsNoGemsAndSendsNoVerification()
 	{
-		EngineHost.Reset();
 		BindEmptyPrefabBundle();
 		MainThreadRunner.GetInstance();
-		GameServer.Server server = new GameServer.Server();
-		server.Start();
-		try
-		{
-			UserInformation.diamond = 100;
-			int serverGems = server.player.info.Diamonds;
+		GameServer.Server server = TestWorld.StartServer();
+		UserInformation.diamond = 100;
+		int serverGems = server.player.info.Diamonds;
 
-			RecordingClient recorder = Purchase(server, IAPHelper.iapEvent[0]);
+		RecordingClient recorder = Purchase(server, IAPHelper.iapEvent[0]);
 
-			Assert.Empty(recorder.sent);
-			Assert.Equal(100, UserInformation.diamond);
-			Assert.Equal(serverGems, server.player.info.Diamonds);
-		}
-		finally
-		{
-			server.Stop();
-		}
+		Assert.Empty(recorder.sent);
+		Assert.Equal(100, UserInformation.diamond);
+		Assert.Equal(serverGems, server.player.info.Diamonds);
 	}
 
 	[Fact]
 	public void PurchaseTheServerDoesNotConfirmAddsNoGemsAndIsNotConsumed()
 	{
-		EngineHost.Reset();
 		BindEmptyPrefabBundle();
 		MainThreadRunner.GetInstance();
-		GameServer.Server server = new GameServer.Server();
-		server.Start();
+		GameServer.Server server = TestWorld.StartServer();
 		string sku = IAPHelper.iapEvent[0];
 		AndroidIab.TestSetPurchase(new Purchase(sku, "{\"productId\":\"" + sku + "\"}", "signature"));
-		try
-		{
-			UserInformation.diamond = 100;
-			int serverGems = server.player.info.Diamonds;
+		UserInformation.diamond = 100;
+		int serverGems = server.player.info.Diamonds;
 
-			RecordingClient recorder = Purchase(server, sku);
+		RecordingClient recorder = Purchase(server, sku);
 
-			RequestVerifyIAP verify = Assert.IsType<RequestVerifyIAP>(Assert.Single(recorder.sent));
-			Assert.True(verify.IsBuy);
-			Assert.Equal("signature", verify.ParaList[0].Signature);
-			Assert.Equal(1, recorder.replies);
-			Assert.Equal(100, UserInformation.diamond);
-			Assert.Equal(serverGems, server.player.info.Diamonds);
-			bool stillOwned = false;
-			AndroidIab.QueryInventoryAsync((result, inventory) => stillOwned = inventory.HasPurchase(sku));
-			Assert.True(stillOwned);
-		}
-		finally
-		{
-			AndroidIab.TestSetPurchase(null);
-			server.Stop();
-		}
+		RequestVerifyIAP verify = Assert.IsType<RequestVerifyIAP>(Assert.Single(recorder.sent));
+		Assert.True(verify.IsBuy);
+		Assert.Equal("signature", verify.ParaList[0].Signature);
+		Assert.Equal(1, recorder.replies);
+		Assert.Equal(100, UserInformation.diamond);
+		Assert.Equal(serverGems, server.player.info.Diamonds);
+		bool stillOwned = false;
+		AndroidIab.QueryInventoryAsync((result, inventory) => stillOwned = inventory.HasPurchase(sku));
+		Assert.True(stillOwned);
 	}
 }

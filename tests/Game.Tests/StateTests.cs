@@ -7,6 +7,11 @@ using com.lantevan.userinfo;
 
 public class StateTests
 {
+	public StateTests()
+	{
+		TestWorld.Reset();
+	}
+
 	static string NewPrefsDir()
 	{
 		string dir = Path.Combine(Path.GetTempPath(), "state-tests-" + Guid.NewGuid().ToString("N"));
@@ -17,7 +22,6 @@ public class StateTests
 	[Fact]
 	public void UserInformationTakesInitThenStatus()
 	{
-		EngineHost.Reset();
 		UserInfo info = new UserInfo();
 		info.UserId = 42;
 		info.Coins = 1000;
@@ -62,7 +66,6 @@ public class StateTests
 	[Fact]
 	public void PrefsSavedComeBackWithLoadPrefs()
 	{
-		EngineHost.Reset();
 		string dir = NewPrefsDir();
 		PlayerPrefControler.haveRated = 1;
 		PlayerPrefControler.firstOpenRandomMission = 1;
@@ -87,7 +90,6 @@ public class StateTests
 	[Fact]
 	public void LoadPrefsReadsTheFlagsOtherScreensWriteByHand()
 	{
-		EngineHost.Reset();
 		NewPrefsDir();
 		// MissionUIManager and Hero save these two flags with PlayerPrefs directly.
 		PlayerPrefs.SetInt("first_fail", 1);
@@ -102,7 +104,6 @@ public class StateTests
 	[Fact]
 	public void LinkedAccountIdsComeBackAfterRestart()
 	{
-		EngineHost.Reset();
 		string dir = NewPrefsDir();
 		StorageManager.SaveFBID("fb1,guid-a");
 		StorageManager.SaveFBID("fb2,guid-b");
@@ -120,10 +121,6 @@ public class StateTests
 	[Fact]
 	public void LoadLevelAsyncLoadsAfterLoadingStepAndBackReturns()
 	{
-		EngineHost.Reset();
-		LoadingView.isLoading = false;
-		LoadingView.currentScene = SceneType.None;
-		LoadingView.ClearPageStack();
 		List<string> built = new List<string>();
 		EngineHost.SceneBuilder = name => built.Add(name);
 		bool loaded = false;

@@ -8,6 +8,11 @@ using Xunit;
 
 public class ThriftTests
 {
+	public ThriftTests()
+	{
+		TestWorld.Reset();
+	}
+
 	static ResponseUserInit SampleUserInit()
 	{
 		UserInfo user = new UserInfo();
