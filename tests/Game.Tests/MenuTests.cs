@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -13,6 +14,7 @@ using com.lantevan.winGift;
 using Thrift.Protocol;
 using UnityEngine;
 using Xunit;
+using static TestWorld;
 
 public class MenuTests
 {
@@ -20,27 +22,6 @@ public class MenuTests
 
 	static readonly FieldInfo NetworkClient = typeof(NetworkCenter).GetField("_client", BindingFlags.NonPublic | BindingFlags.Static);
 	static readonly FieldInfo NetworkUserId = typeof(NetworkCenter).GetField("userId", BindingFlags.NonPublic | BindingFlags.Static);
-
-	/// <summary>Passes everything to the real client and keeps what NetworkCenter sends.</summary>
-	class RecordingClient : IClient
-	{
-		readonly IClient inner;
-		public readonly List<TBase> sent = new List<TBase>();
-
-		public RecordingClient(IClient inner) { this.inner = inner; }
-		public void setGameID(int gameID) { inner.setGameID(gameID); }
-		public void setUserID(uint userID) { inner.setUserID(userID); }
-		public void regDisconnect(onDisconnect callback) { inner.regDisconnect(callback); }
-		public void regLogCallback(onLogger callback) { inner.regLogCallback(callback); }
-		public void connect(string ip, int port, onConnect callback, object state) { inner.connect(ip, port, callback, state); }
-		public bool hasConnected() { return inner.hasConnected(); }
-		public void disconnect() { inner.disconnect(); }
-		public void sendRequest(int type, TBase message, onMessage callback, object state) { lock (sent) sent.Add(message); inner.sendRequest(type, message, callback, state); }
-		public void sendInfo(int type, TBase message) { lock (sent) sent.Add(message); inner.sendInfo(type, message); }
-		public void sendInfo(TBase message) { lock (sent) sent.Add(message); inner.sendInfo(message); }
-
-		public List<T> Sent<T>() { lock (sent) return sent.OfType<T>().ToList(); }
-	}
 
 	readonly GameServer.Server server;
 	readonly Client client = new Client(5, new com.lantevan.zeo.MessageFactory());
@@ -62,37 +43,6 @@ public class MenuTests
 		NetworkClient.SetValue(null, recorder);
 		// As after logging in.
 		NetworkUserId.SetValue(null, server.player.info.UserId);
-	}
-
-	// Runs frames, letting the server's replies in, until done or the game time is over.
-	static bool RunUntil(Func<bool> done, float seconds = 5)
-	{
-		for (float t = 0; t < seconds; t += Dt)
-		{
-			if (done()) return true;
-			Thread.Sleep(5);
-			EngineHost.RunFrame(Dt);
-		}
-		return done();
-	}
-
-	static void Tap(TouchableObject target)
-	{
-		Vector3 screen = Camera2D.instance.camera.WorldToScreenPoint(target.transform.position);
-		Vector2 point = new Vector2(screen.x, screen.y);
-		EngineHost.SetTouches(new Touch { fingerId = 1, position = point, phase = TouchPhase.Began });
-		EngineHost.RunFrame(Dt);
-		EngineHost.SetTouches(new Touch { fingerId = 1, position = point, phase = TouchPhase.Ended });
-		EngineHost.RunFrame(Dt);
-	}
-
-	// A button as the prefab lays it out: its own spot and size, in front of the windows and their masks.
-	static TouchableObject Button(Component button, float x, float y)
-	{
-		TouchableObject touch = button.GetComponent<TouchableObject>();
-		touch.rectangle.Size = new Vector2(60, 40);
-		button.transform.position = new Vector3(x, y, -500);
-		return touch;
 	}
 
 	// The briefing panel's gear badges and their pictures, as its prefab holds them.

@@ -96,32 +96,6 @@ public class ServicesTests
 		Assert.Equal(new[] { 1, 1, 0 }, new[] { firstOks, secondOks, secondCancels });
 	}
 
-	/// <summary>Passes everything to the real client and keeps what NetworkCenter sends.</summary>
-	class RecordingClient : IClient
-	{
-		public readonly IClient inner;
-		public readonly List<TBase> sent = new List<TBase>();
-		public int replies;
-
-		public RecordingClient(IClient inner) { this.inner = inner; }
-		public void setGameID(int gameID) { inner.setGameID(gameID); }
-		public void setUserID(uint userID) { inner.setUserID(userID); }
-		public void regDisconnect(onDisconnect callback) { inner.regDisconnect(callback); }
-		public void regLogCallback(onLogger callback) { inner.regLogCallback(callback); }
-		public void connect(string ip, int port, onConnect callback, object state) { inner.connect(ip, port, callback, state); }
-		public bool hasConnected() { return inner.hasConnected(); }
-		public void disconnect() { inner.disconnect(); }
-
-		public void sendRequest(int type, TBase message, onMessage callback, object state)
-		{
-			lock (sent) sent.Add(message);
-			inner.sendRequest(type, message, (reply, s) => { callback(reply, s); Interlocked.Increment(ref replies); }, state);
-		}
-
-		public void sendInfo(int type, TBase message) { lock (sent) sent.Add(message); inner.sendInfo(type, message); }
-		public void sendInfo(TBase message) { lock (sent) sent.Add(message); inner.sendInfo(message); }
-	}
-
 	static readonly FieldInfo NetworkClient = typeof(NetworkCenter).GetField("_client", BindingFlags.NonPublic | BindingFlags.Static);
 
 	/// <summary>Runs the purchase against the server stand-in, through a client connected as NetworkCenter's.</summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -13,6 +14,7 @@ using com.lantevan.shop;
 using com.lantevan.userinfo;
 using UnityEngine;
 using Xunit;
+using static TestWorld;
 
 public class ShopTests : IDisposable
 {
@@ -24,28 +26,12 @@ public class ShopTests : IDisposable
 	readonly GameServer.Server server = new GameServer.Server();
 	readonly Client client = new Client(5, new com.lantevan.zeo.MessageFactory());
 
-	static string DataFolder([System.Runtime.CompilerServices.CallerFilePath] string source = "")
-	{
-		foreach (string start in new[] { AppContext.BaseDirectory, Path.GetDirectoryName(source) })
-			for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)
-			{
-				string p = Path.Combine(d.FullName, "002_com", "data");
-				if (Directory.Exists(p)) return p;
-			}
-		throw new DirectoryNotFoundException("002_com/data");
-	}
-
 	// The shipped data as the bundles, NetworkCenter talking to the server stand-in, and the player
 	// and the price tables as the game's start leaves them.
 	public ShopTests()
 	{
-		EngineHost.Reset();
-		string data = DataFolder();
-		EngineHost.SetPaths(Path.Combine(Path.GetTempPath(), "shop-tests-" + Guid.NewGuid().ToString("N")), data);
-		AssetBundle bundle = AssetBundle.CreateFromFile(data);
-		PrefabAssetManager.Bind(bundle);
-		PrefabAssetManager.Bind(bundle, true);
-		DataAssetManager.Bind(bundle);
+		TestWorld.Reset();
+		TestWorld.BindData();
 		MainThreadRunner.GetInstance();
 		PlayerPrefControler.firstInGacha = 1;
 		PlayerPrefControler.firstInWeapon = 1;
@@ -81,36 +67,6 @@ public class ShopTests : IDisposable
 		NetworkUserId.SetValue(null, 0);
 		client.disconnect();
 		server.Stop();
-	}
-
-	static bool RunUntil(Func<bool> done, float seconds = 5)
-	{
-		for (float t = 0; t < seconds; t += Dt)
-		{
-			if (done()) return true;
-			Thread.Sleep(5);
-			EngineHost.RunFrame(Dt);
-		}
-		return done();
-	}
-
-	static void Tap(TouchableObject target)
-	{
-		Vector3 screen = Camera2D.instance.camera.WorldToScreenPoint(target.transform.position);
-		Vector2 point = new Vector2(screen.x, screen.y);
-		EngineHost.SetTouches(new Touch { fingerId = 1, position = point, phase = TouchPhase.Began });
-		EngineHost.RunFrame(Dt);
-		EngineHost.SetTouches(new Touch { fingerId = 1, position = point, phase = TouchPhase.Ended });
-		EngineHost.RunFrame(Dt);
-	}
-
-	// A button as its prefab lays it out: its own spot and size, in front of everything else.
-	static TouchableObject Button(Component button, float x, float y)
-	{
-		TouchableObject touch = button.GetComponent<TouchableObject>();
-		touch.rectangle.Size = new Vector2(60, 40);
-		button.transform.position = new Vector3(x, y, -500);
-		return touch;
 	}
 
 	List<T> Received<T>()

@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Threading;
 using BrariRio.ClientAPI;
+using Thrift.Protocol;
 using FTRuntime;
 using UnityEngine;
 
@@ -73,6 +76,8 @@ public static class TestWorld
 	// The first value of every static field of the game's classes, taken when the tests load, before
 	// any test has run; the initializers of all the classes run then, so NetworkCenter's addresses
 	// are read from the settings fixed here first. A static readonly collection is emptied instead.
+	// The statics of generic classes stay: a singleton's instance from an earlier test is destroyed
+	// and reads as null.
 	[ModuleInitializer]
 	internal static void TakeFirstValues()
 	{
@@ -97,7 +102,8 @@ public static class TestWorld
 		}
 	}
 
-	// A new copy of an array or a collection (the first values are mostly empty ones); the value itself otherwise.
+	// A new shallow copy of an array or a collection (the first values are mostly empty ones); the
+	// value itself otherwise.
 	static object Copy(object value)
 	{
 		if (value == null || value is string || value.GetType().IsValueType || value is Delegate)
@@ -122,4 +128,66 @@ public static class TestWorld
 				f.FieldType.GetMethod("Clear", Type.EmptyTypes).Invoke(collection, null);
 		}
 	}
+
+	// Runs frames, letting the server's replies in, until done or the seconds are over in real time
+	// (replies come on other threads, so a busy machine may need more frames than usual).
+	public static bool RunUntil(Func<bool> done, float seconds = 5)
+	{
+		Stopwatch clock = Stopwatch.StartNew();
+		while (clock.Elapsed.TotalSeconds < seconds)
+		{
+			if (done()) return true;
+			Thread.Sleep(5);
+			EngineHost.RunFrame(0.05f);
+		}
+		return done();
+	}
+
+	// A finger down and up on the object, a frame each.
+	public static void Tap(TouchableObject target)
+	{
+		Vector3 screen = Camera2D.instance.camera.WorldToScreenPoint(target.transform.position);
+		Vector2 point = new Vector2(screen.x, screen.y);
+		EngineHost.SetTouches(new Touch { fingerId = 1, position = point, phase = TouchPhase.Began });
+		EngineHost.RunFrame(0.05f);
+		EngineHost.SetTouches(new Touch { fingerId = 1, position = point, phase = TouchPhase.Ended });
+		EngineHost.RunFrame(0.05f);
+	}
+
+	// A button as its prefab lays it out: its own spot and size, in front of everything else.
+	public static TouchableObject Button(Component button, float x, float y)
+	{
+		TouchableObject touch = button.GetComponent<TouchableObject>();
+		touch.rectangle.Size = new Vector2(60, 40);
+		button.transform.position = new Vector3(x, y, -500);
+		return touch;
+	}
+}
+
+/// <summary>Passes everything to the real client and keeps what NetworkCenter sends.</summary>
+public class RecordingClient : IClient
+{
+	public readonly IClient inner;
+	public readonly List<TBase> sent = new List<TBase>();
+	public int replies;
+
+	public RecordingClient(IClient inner) { this.inner = inner; }
+	public void setGameID(int gameID) { inner.setGameID(gameID); }
+	public void setUserID(uint userID) { inner.setUserID(userID); }
+	public void regDisconnect(onDisconnect callback) { inner.regDisconnect(callback); }
+	public void regLogCallback(onLogger callback) { inner.regLogCallback(callback); }
+	public void connect(string ip, int port, onConnect callback, object state) { inner.connect(ip, port, callback, state); }
+	public bool hasConnected() { return inner.hasConnected(); }
+	public void disconnect() { inner.disconnect(); }
+
+	public void sendRequest(int type, TBase message, onMessage callback, object state)
+	{
+		lock (sent) sent.Add(message);
+		inner.sendRequest(type, message, (reply, s) => { callback(reply, s); Interlocked.Increment(ref replies); }, state);
+	}
+
+	public void sendInfo(int type, TBase message) { lock (sent) sent.Add(message); inner.sendInfo(type, message); }
+	public void sendInfo(TBase message) { lock (sent) sent.Add(message); inner.sendInfo(message); }
+
+	public List<T> Sent<T>() { lock (sent) return sent.OfType<T>().ToList(); }
 }

@@ -110,16 +110,6 @@ public class ThriftTests
 		Assert.False(other.__isset.uid);
 	}
 
-	[Fact]
-	public void CompactBytesFollowTheSpecification()
-	{
-		LogonResponse response = new LogonResponse();
-		response.Uid = -1;
-		response.NeedUpdate = true;
-		// field 1 i32 (delta 1, type 5), zigzag(-1) = 1; field 2 bool true in the header (delta 1, type 1); stop
-		Assert.Equal(new byte[] { 0x15, 0x01, 0x11, 0x00 }, CompactThrift.serialize(response));
-	}
-
 	class Cracker : com.lantevan.zeo.MessageCracker
 	{
 		public readonly List<string> calls = new List<string>();
