@@ -38,7 +38,7 @@ public class ChallengeWindowView : MonoBehaviour
         {
             SoundManager.GetInstance().Play("button");
 
-            if (UserInformation.warPoint < Mathf.CeilToInt(LevelData.gamingData[GameGlobal.currentTaskID].wpCost * NoticeAndActivityData.wpCostPercent))
+            if (UserInformation.warPoint < LevelData.gamingData[GameGlobal.currentTaskID].wpCost)
             {
                 AddPowerWindow.GetInstance().Show();
             }
@@ -70,7 +70,7 @@ public class ChallengeWindowView : MonoBehaviour
         // Combo ids are 301100 plus the index, so tid % 100 is the index. For example, 301104 with
         // max index 9 shows "4/10".
         taskIndexText.text = "" + tid % 100 + "/" + (MissionData.maxComboTaskIndex + 1);
-        needWP.text = Mathf.CeilToInt(LevelData.gamingData[tid].wpCost * NoticeAndActivityData.wpCostPercent).ToString();
+        needWP.text = LevelData.gamingData[tid].wpCost.ToString();
     }
 
     public void Show()

@@ -154,8 +154,6 @@ public class DeviceResearchView : MonoBehaviour
         yield return new WaitForSeconds(0.7f);
         explosionPaticle.SetActive(false);
         ShaderAssetManager.ChangeSpriteShader(image, "UnlitTransparentVertexColor"); 
-        // delegateOnResearch is called without a null check, so it must be assigned before any
-        // research or upgrade succeeds.
         if (delegateOnResearch != null) delegateOnResearch(); 
         backButton.isTouchAble = true;
         // Shows the counts after consumption, because the boxes still hold the amounts from before

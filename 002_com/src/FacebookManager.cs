@@ -61,7 +61,6 @@ public class FacebookManager : MonoBehaviour
 				if (check.Length == 0)
 				{
 					GameObject go = new GameObject("FacebookManager");
-					DontDestroyOnLoad(go);
 					_instance = go.AddComponent<FacebookManager>();
 				}
 				else if (check.Length == 1)

@@ -61,9 +61,9 @@ public class GoodsGunView : MonoBehaviour
         // tech bonus.
         float damage = data.damage * (1f + data.qualityAddRate * (float)quality) * (1f + data.upgradeAddRate * (float)level);
         float reloadRate;
-        // For machine guns and grenade guns, the reload tech level divides the value. For every other
+        // For rifles and grenade guns, the reload tech level divides the value. For every other
         // category it multiplies it.
-        if (data.category == GunCategory.MachineGun || data.category == GunCategory.GrenadeGun)
+        if (data.category == GunCategory.Rifle || data.category == GunCategory.GrenadeGun)
         {
             reloadRate = data.reload / (1f + StaticData.gunTecAddPercent * (float)UserInformation.weaponLevel[category, 3]);
         }

@@ -121,7 +121,6 @@ public class HalloweenMissionManager : MonoBehaviour
                         delegate
                         {
                             PlayerPrefControler.firstInHalloweenTask = 1;
-                            PlayerPrefControler.SavePrefs();
                         });
                 }, true);
         else

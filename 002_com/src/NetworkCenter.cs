@@ -1606,9 +1606,8 @@ public class NetworkCenter
 		request.IsBuy = true;
 		_client.sendRequest (0, request,  delegate(TBase message, object status) {
 
-			if (message is ResponseVerifyIAP) {
-				onDone((ResponseVerifyIAP)message);
-			}
+			onDone(message as ResponseVerifyIAP);
+			
 		}, null);
 	}
 

@@ -95,7 +95,6 @@ public class PowerTipsUI : MonoBehaviour
                                 {
                                     DeviceResearchManager.inTutorial = true;
                                     PlayerPrefControler.researchTrigger = 1;
-                                    PlayerPrefControler.SavePrefs();
                                 });
                         });
         }
@@ -113,7 +112,6 @@ public class PowerTipsUI : MonoBehaviour
                                 {
                                     GunDialogManager.inTutorial = true;
                                     PlayerPrefControler.buyAkTrigger = 1;
-                                    PlayerPrefControler.SavePrefs();
                                 });
                         });
         }

@@ -104,8 +104,8 @@ public class RewardWindowView : MonoBehaviour {
 				// The last digit picks the title image, e.g. 6003 gives title[2], so it must be
 				// between 1 and 4.
 				t = title[rewardID%10 - 1].Image;
-				// A title the player already owns shows nothing. isActive stays true and the
-				// callback is never run.
+				// A title the player already owns shows nothing. Hide clears isActive and runs the
+				// callback.
 				if(UserInformation.CheckHasTitle(rewardID))
 				{
 					Hide();

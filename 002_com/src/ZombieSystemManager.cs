@@ -347,8 +347,8 @@ public class ZombieSystemManager : MonoBehaviour
 			Vector2 startPosition = MapData.IJToXY(startRow, startCol);
 			ZombieAttack _za = zombie.GetComponent<ZombieAttack>();
 			List<Obstacle> tempList = new List<Obstacle>();
-			// When the structure count changes, the shared targetIndex resets; the per-zombie rank
-			// in targetIndexDic does not.
+			// When the structure count changes, the shared targetIndex and the per-zombie ranks in
+			// targetIndexDic reset.
 			if(map.GetObstacles().Count != obstacleCount)
 			{
 				obstacleCount = map.GetObstacles().Count;
@@ -506,8 +506,7 @@ public class ZombieSystemManager : MonoBehaviour
 				else
 				{
 					UnityEngine.Debug.LogError("node count ==0");
-					// Random.Range with ints leaves out the upper bound, and the lower bound of 1
-					// leaves out the first wall point.
+					// Random.Range with ints leaves out the upper bound.
 					int rd = Random.Range(0, MapTool.WALL_POINT_GRID.Length/2);
 					_path = ZombieSystemManager.instance.aStar.GetPathBetween(startRow, startCol, MapTool.WALL_POINT_GRID[rd,0], MapTool.WALL_POINT_GRID[rd,1], zombie.sizeX, zombie.sizeY);
 					return _path;
@@ -515,7 +514,6 @@ public class ZombieSystemManager : MonoBehaviour
 			}		
 			else
 			{
-				// The upper bound excludes the last pair, and with a single pair xr is always 0.
 				int xr = Random.Range(0, NodeList.Count/2);
 				a = NodeList[2 * xr];
 				b = NodeList[2 * xr + 1];

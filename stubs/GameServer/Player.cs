@@ -90,7 +90,7 @@ namespace GameServer
 
 			GiftItem gift = new GiftItem();
 			gift.GiftId = "1";
-			gift.SenderName = "Zombie Defence";
+			gift.SenderName = "Server";
 			gift.Description = "Welcome";
 			gift.Commodity = Item(0, CommodityType.Diamond, 9002, 10, CostType.Coin, 0);
 			gifts.Add(gift);

@@ -102,26 +102,9 @@ namespace Thrift.Protocol
 			trans.Write(buf, 0, i);
 		}
 
-		private void WriteVarint64(ulong n)
-		{
-			int i = 0;
-			while ((n & ~0x7FUL) != 0)
-			{
-				buf[i++] = (byte)((n & 0x7F) | 0x80);
-				n >>= 7;
-			}
-			buf[i++] = (byte)n;
-			trans.Write(buf, 0, i);
-		}
-
 		private static uint ZigZag32(int n)
 		{
 			return (uint)((n << 1) ^ (n >> 31));
-		}
-
-		private static ulong ZigZag64(long n)
-		{
-			return (ulong)((n << 1) ^ (n >> 63));
 		}
 
 		public override void WriteStructBegin(TStruct struc)
@@ -243,11 +226,6 @@ namespace Thrift.Protocol
 		public override void WriteI32(int i32)
 		{
 			WriteVarint32(ZigZag32(i32));
-		}
-
-		public override void WriteI64(long i64)
-		{
-			WriteVarint64(ZigZag64(i64));
 		}
 
 		public override void WriteDouble(double d)

@@ -32,7 +32,6 @@ namespace Thrift.Protocol
 		public abstract void WriteByte(byte b);
 		public abstract void WriteI16(short i16);
 		public abstract void WriteI32(int i32);
-		public abstract void WriteI64(long i64);
 		public abstract void WriteDouble(double d);
 		public abstract void WriteBinary(byte[] b);
 

@@ -14,21 +14,6 @@ namespace Thrift.Transport
 			this.outputStream = outputStream;
 		}
 
-		public Stream InputStream
-		{
-			get { return inputStream; }
-		}
-
-		public Stream OutputStream
-		{
-			get { return outputStream; }
-		}
-
-		public override bool IsOpen
-		{
-			get { return true; }
-		}
-
 		public override void Open()
 		{
 		}

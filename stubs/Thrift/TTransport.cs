@@ -3,7 +3,6 @@ namespace Thrift.Transport
 {
 	public abstract class TTransport : System.IDisposable
 	{
-		public abstract bool IsOpen { get; }
 		public abstract void Open();
 		public abstract void Close();
 		public abstract int Read(byte[] buf, int off, int len);

@@ -146,14 +146,6 @@ namespace UnityEngine
 
 		public T Load<T>(string name) where T : Object { return Load(name, typeof(T)) as T; }
 
-		public AssetBundleRequest LoadAsync(string name, Type type)
-		{
-			AssetBundleRequest req = new AssetBundleRequest();
-			req._asset = Load(name, type);
-			req._isDone = true;
-			return req;
-		}
-
 		public void Unload(bool unloadAllLoadedObjects)
 		{
 			if (unloadAllLoadedObjects)
@@ -167,18 +159,6 @@ namespace UnityEngine
 	{
 		internal AssetBundle _assetBundle;
 		public AssetBundle assetBundle { get { return _assetBundle; } }
-	}
-
-	public class AssetBundleRequest : AsyncOperation
-	{
-		internal Object _asset;
-		public Object asset { get { return _asset; } }
-	}
-
-	public class ResourceRequest : AsyncOperation
-	{
-		internal Object _asset;
-		public Object asset { get { return _asset; } }
 	}
 
 	/// <summary>Resources read like a bundle from the shipped data folder (Application.streamingAssetsPath).</summary>
@@ -201,16 +181,6 @@ namespace UnityEngine
 		}
 
 		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
-
-		public static ResourceRequest LoadAsync(string path, Type type)
-		{
-			ResourceRequest req = new ResourceRequest();
-			req._asset = Load(path, type);
-			req._isDone = true;
-			return req;
-		}
-
-		public static void UnloadAsset(Object assetToUnload) { }
 
 		public static AsyncOperation UnloadUnusedAssets()
 		{

@@ -16,8 +16,6 @@ namespace UnityEngine
 
 	public sealed class WaitForEndOfFrame : YieldInstruction { }
 
-	public sealed class WaitForFixedUpdate : YieldInstruction { }
-
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal MonoBehaviour _owner;
@@ -40,7 +38,6 @@ namespace UnityEngine
 
 		public bool isDone { get { return _isDone; } }
 		public float progress { get { return _isDone ? 1f : _progress; } }
-		public int priority { get; set; }
 		public bool allowSceneActivation { get; set; } = true;
 	}
 

@@ -62,11 +62,6 @@ namespace UnityEngine
 		Landscape = 3
 	}
 
-	public enum DeviceOrientation
-	{
-		Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, FaceUp, FaceDown
-	}
-
 	public enum NetworkReachability
 	{
 		NotReachable,
@@ -84,25 +79,6 @@ namespace UnityEngine
 	{
 		RequireReceiver,
 		DontRequireReceiver
-	}
-
-	[System.Flags]
-	public enum HideFlags
-	{
-		None = 0,
-		HideInHierarchy = 1,
-		HideInInspector = 2,
-		DontSaveInEditor = 4,
-		NotEditable = 8,
-		DontSave = 52,
-		HideAndDontSave = 61
-	}
-
-	public enum FilterMode
-	{
-		Point,
-		Bilinear,
-		Trilinear
 	}
 
 	public enum TextureWrapMode
@@ -138,36 +114,5 @@ namespace UnityEngine
 		Loop = 2,
 		PingPong = 4,
 		ClampForever = 8
-	}
-
-	public enum TextAnchor
-	{
-		UpperLeft, UpperCenter, UpperRight,
-		MiddleLeft, MiddleCenter, MiddleRight,
-		LowerLeft, LowerCenter, LowerRight
-	}
-
-	public enum TextAlignment
-	{
-		Left,
-		Center,
-		Right
-	}
-
-	public enum FontStyle
-	{
-		Normal,
-		Bold,
-		Italic,
-		BoldAndItalic
-	}
-
-	public enum CameraClearFlags
-	{
-		Skybox = 1,
-		Color = 2,
-		SolidColor = 2,
-		Depth = 3,
-		Nothing = 4
 	}
 }

@@ -17,8 +17,6 @@ namespace UnityEngine
 			set { _name = value; }
 		}
 
-		public int GetInstanceID() { return _id; }
-
 		internal Object ShallowCopy()
 		{
 			Object copy = (Object)MemberwiseClone();

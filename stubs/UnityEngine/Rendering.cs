@@ -1,4 +1,4 @@
-// Part of the plain stand-in for the Unity engine: meshes, materials, textures, cameras, text, sound, particles and animation hold state only; nothing is drawn or played.
+// Part of the plain stand-in for the Unity engine: shaders, textures, cameras, sound, particles and animation hold state only; nothing is drawn or played.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -6,77 +6,11 @@ using System.IO.Compression;
 
 namespace UnityEngine
 {
-	public sealed class Mesh : Object
-	{
-		Vector3[] _vertices = new Vector3[0];
-		Vector3[] _normals = new Vector3[0];
-		Vector2[] _uv = new Vector2[0];
-		Color[] _colors = new Color[0];
-		int[] _triangles = new int[0];
-		Bounds _bounds;
-
-		public Mesh() { }
-
-		// Like Unity, the arrays are copied in and out.
-		public Vector3[] vertices { get { return (Vector3[])_vertices.Clone(); } set { _vertices = Copy(value); RecalculateBounds(); } }
-		public Vector3[] normals { get { return (Vector3[])_normals.Clone(); } set { _normals = Copy(value); } }
-		public Vector2[] uv { get { return (Vector2[])_uv.Clone(); } set { _uv = Copy(value); } }
-		public Color[] colors { get { return (Color[])_colors.Clone(); } set { _colors = Copy(value); } }
-		public Color32[] colors32
-		{
-			get { return Array.ConvertAll(_colors, c => (Color32)c); }
-			set { _colors = value == null ? new Color[0] : Array.ConvertAll(value, c => (Color)c); }
-		}
-		public int[] triangles { get { return (int[])_triangles.Clone(); } set { _triangles = Copy(value); } }
-		public int vertexCount { get { return _vertices.Length; } }
-		public Bounds bounds { get { return _bounds; } set { _bounds = value; } }
-
-		public void Clear()
-		{
-			_vertices = new Vector3[0];
-			_normals = new Vector3[0];
-			_uv = new Vector2[0];
-			_colors = new Color[0];
-			_triangles = new int[0];
-			_bounds = new Bounds();
-		}
-
-		public void RecalculateBounds()
-		{
-			if (_vertices.Length == 0) { _bounds = new Bounds(); return; }
-			Bounds b = new Bounds(_vertices[0], Vector3.zero);
-			for (int i = 1; i < _vertices.Length; i++) b.Encapsulate(_vertices[i]);
-			_bounds = b;
-		}
-
-		public void RecalculateNormals()
-		{
-			Vector3[] n = new Vector3[_vertices.Length];
-			for (int i = 0; i + 2 < _triangles.Length; i += 3)
-			{
-				Vector3 a = _vertices[_triangles[i]], b = _vertices[_triangles[i + 1]], c = _vertices[_triangles[i + 2]];
-				Vector3 f = Vector3.Cross(b - a, c - a);
-				n[_triangles[i]] += f;
-				n[_triangles[i + 1]] += f;
-				n[_triangles[i + 2]] += f;
-			}
-			for (int i = 0; i < n.Length; i++) n[i] = n[i].normalized;
-			_normals = n;
-		}
-
-		public void MarkDynamic() { }
-
-		static T[] Copy<T>(T[] a) { return a == null ? new T[0] : (T[])a.Clone(); }
-	}
-
 	public class Shader : Object
 	{
 		static readonly Dictionary<string, Shader> _found = new Dictionary<string, Shader>();
 
 		public Shader() { }
-
-		public bool isSupported { get { return true; } }
-		public int renderQueue { get { return 2000; } }
 
 		// Any name is found: nothing is drawn, so a shader is only its name.
 		public static Shader Find(string name)
@@ -91,86 +25,6 @@ namespace UnityEngine
 			}
 			return s;
 		}
-
-		public static int PropertyToID(string name) { return name == null ? 0 : name.GetHashCode(); }
-	}
-
-	public class Material : Object
-	{
-		Shader _shader;
-		int _renderQueue = -1;
-		Dictionary<string, Color> _colors = new Dictionary<string, Color>();
-		Dictionary<string, float> _floats = new Dictionary<string, float>();
-		Dictionary<string, Vector4> _vectors = new Dictionary<string, Vector4>();
-		Dictionary<string, Texture> _textures = new Dictionary<string, Texture>();
-		Dictionary<string, Vector2> _offsets = new Dictionary<string, Vector2>();
-		Dictionary<string, Vector2> _scales = new Dictionary<string, Vector2>();
-		Material _owner;
-
-		public Material(Shader shader) { _shader = shader; _owner = this; name = shader == null ? "" : shader.name; }
-		public Material(Material source)
-		{
-			_owner = this;
-			if (source == null) return;
-			name = source.name;
-			CopyPropertiesFromMaterial(source);
-		}
-		public Material(string contents) { _owner = this; _shader = Shader.Find(contents); }
-
-		// A copy made by Instantiate shares the tables until it first changes one.
-		void Own()
-		{
-			if (ReferenceEquals(_owner, this)) return;
-			_owner = this;
-			_colors = new Dictionary<string, Color>(_colors);
-			_floats = new Dictionary<string, float>(_floats);
-			_vectors = new Dictionary<string, Vector4>(_vectors);
-			_textures = new Dictionary<string, Texture>(_textures);
-			_offsets = new Dictionary<string, Vector2>(_offsets);
-			_scales = new Dictionary<string, Vector2>(_scales);
-		}
-
-		public Shader shader { get { return _shader; } set { _shader = value; } }
-		public int renderQueue { get { return _renderQueue < 0 && _shader != null ? _shader.renderQueue : _renderQueue; } set { _renderQueue = value; } }
-		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
-		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-		public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
-		public Vector2 mainTextureScale { get { return GetTextureScale("_MainTex"); } set { SetTextureScale("_MainTex", value); } }
-		public int passCount { get { return 1; } }
-
-		public bool HasProperty(string propertyName)
-		{
-			return _colors.ContainsKey(propertyName) || _floats.ContainsKey(propertyName) || _vectors.ContainsKey(propertyName)
-				|| _textures.ContainsKey(propertyName);
-		}
-
-		public void SetColor(string propertyName, Color color) { Own(); _colors[propertyName] = color; }
-		public Color GetColor(string propertyName) { Color c; return _colors.TryGetValue(propertyName, out c) ? c : Color.white; }
-		public void SetFloat(string propertyName, float value) { Own(); _floats[propertyName] = value; }
-		public float GetFloat(string propertyName) { float f; return _floats.TryGetValue(propertyName, out f) ? f : 0f; }
-		public void SetInt(string propertyName, int value) { SetFloat(propertyName, value); }
-		public int GetInt(string propertyName) { return (int)GetFloat(propertyName); }
-		public void SetVector(string propertyName, Vector4 vector) { Own(); _vectors[propertyName] = vector; }
-		public Vector4 GetVector(string propertyName) { Vector4 v; return _vectors.TryGetValue(propertyName, out v) ? v : Vector4.zero; }
-		public void SetTexture(string propertyName, Texture texture) { Own(); _textures[propertyName] = texture; }
-		public Texture GetTexture(string propertyName) { Texture t; return _textures.TryGetValue(propertyName, out t) ? t : null; }
-		public void SetTextureOffset(string propertyName, Vector2 offset) { Own(); _offsets[propertyName] = offset; }
-		public Vector2 GetTextureOffset(string propertyName) { Vector2 v; return _offsets.TryGetValue(propertyName, out v) ? v : Vector2.zero; }
-		public void SetTextureScale(string propertyName, Vector2 scale) { Own(); _scales[propertyName] = scale; }
-		public Vector2 GetTextureScale(string propertyName) { Vector2 v; return _scales.TryGetValue(propertyName, out v) ? v : Vector2.one; }
-
-		public void CopyPropertiesFromMaterial(Material mat)
-		{
-			_owner = this;
-			_shader = mat._shader;
-			_renderQueue = mat._renderQueue;
-			_colors = new Dictionary<string, Color>(mat._colors);
-			_floats = new Dictionary<string, float>(mat._floats);
-			_vectors = new Dictionary<string, Vector4>(mat._vectors);
-			_textures = new Dictionary<string, Texture>(mat._textures);
-			_offsets = new Dictionary<string, Vector2>(mat._offsets);
-			_scales = new Dictionary<string, Vector2>(mat._scales);
-		}
 	}
 
 	public class Texture : Object
@@ -180,18 +34,13 @@ namespace UnityEngine
 
 		public virtual int width { get { return _width; } set { _width = value; } }
 		public virtual int height { get { return _height; } set { _height = value; } }
-		public FilterMode filterMode = FilterMode.Bilinear;
 		public TextureWrapMode wrapMode = TextureWrapMode.Repeat;
-		public int anisoLevel = 1;
-		public float mipMapBias;
 	}
 
 	public sealed class Texture2D : Texture
 	{
 		TextureFormat _format;
-		int _mipmapCount;
 		Color[] _pixels;
-		Texture2D _owner;
 
 		public Texture2D() : this(2, 2) { }
 		public Texture2D(int width, int height) : this(width, height, TextureFormat.ARGB32, true) { }
@@ -200,12 +49,10 @@ namespace UnityEngine
 			_width = width;
 			_height = height;
 			_format = format;
-			_mipmapCount = mipmap ? 1 + (int)Math.Log(Math.Max(1, Math.Max(width, height)), 2) : 1;
 		}
 		public Texture2D(int width, int height, TextureFormat format, bool mipmap, bool linear) : this(width, height, format, mipmap) { }
 
 		public TextureFormat format { get { return _format; } }
-		public int mipmapCount { get { return _mipmapCount; } }
 
 		// Only the size is read from the image: an 8-byte PNG signature, then the IHDR chunk with width and height.
 		public bool LoadImage(byte[] data)
@@ -234,36 +81,9 @@ namespace UnityEngine
 			return _pixels[y * _width + x];
 		}
 
-		public void SetPixel(int x, int y, Color color)
-		{
-			if (x < 0 || y < 0 || x >= _width || y >= _height) return;
-			Own();
-			_pixels[y * _width + x] = color;
-		}
-
-		public Color[] GetPixels()
-		{
-			return _pixels == null ? new Color[Math.Max(0, _width * _height)] : (Color[])_pixels.Clone();
-		}
-
-		public void SetPixels(Color[] colors)
-		{
-			Own();
-			Array.Copy(colors, _pixels, Math.Min(colors.Length, _pixels.Length));
-		}
-
 		public void Apply() { }
 		public void Apply(bool updateMipmaps) { }
 		public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
-
-		public bool Resize(int width, int height)
-		{
-			_width = width;
-			_height = height;
-			_pixels = null;
-			_owner = null;
-			return true;
-		}
 
 		// A real PNG of the stored pixels (clear where none were set), so LoadImage reads its size back.
 		public byte[] EncodeToPNG()
@@ -300,15 +120,6 @@ namespace UnityEngine
 			return png.ToArray();
 		}
 
-		void Own()
-		{
-			if (_pixels != null && ReferenceEquals(_owner, this)) return;
-			Color[] p = new Color[Math.Max(0, _width * _height)];
-			if (_pixels != null) Array.Copy(_pixels, p, Math.Min(p.Length, _pixels.Length));
-			_pixels = p;
-			_owner = this;
-		}
-
 		static int ReadInt(byte[] d, int i) { return (d[i] << 24) | (d[i + 1] << 16) | (d[i + 2] << 8) | d[i + 3]; }
 
 		static void WriteInt(byte[] d, int i, int v)
@@ -342,126 +153,12 @@ namespace UnityEngine
 		}
 	}
 
-	public class Renderer : Component
-	{
-		bool _enabled = true;
-		Material[] _sharedMaterials = new Material[0];
-		bool _ownMaterials;
-
-		public bool enabled { get { return _enabled; } set { _enabled = value; } }
-		public bool isVisible { get { return _enabled && gameObject != null && gameObject.activeInHierarchy; } }
-		public int sortingOrder;
-		public int sortingLayerID;
-		public string sortingLayerName = "Default";
-		public bool castShadows = true;
-		public bool receiveShadows = true;
-		public int lightmapIndex = -1;
-
-		public Material sharedMaterial
-		{
-			get { return _sharedMaterials.Length > 0 ? _sharedMaterials[0] : null; }
-			set
-			{
-				if (_sharedMaterials.Length == 0) _sharedMaterials = new Material[1];
-				else _sharedMaterials = (Material[])_sharedMaterials.Clone();
-				_sharedMaterials[0] = value;
-				_ownMaterials = false;
-			}
-		}
-
-		public Material[] sharedMaterials
-		{
-			get { return (Material[])_sharedMaterials.Clone(); }
-			set { _sharedMaterials = value == null ? new Material[0] : (Material[])value.Clone(); _ownMaterials = false; }
-		}
-
-		// Like Unity, the first read of material(s) gives this renderer its own copies.
-		public Material material
-		{
-			get
-			{
-				MakeOwnMaterials();
-				return _sharedMaterials.Length > 0 ? _sharedMaterials[0] : null;
-			}
-			set { sharedMaterial = value; }
-		}
-
-		public Material[] materials
-		{
-			get { MakeOwnMaterials(); return (Material[])_sharedMaterials.Clone(); }
-			set { sharedMaterials = value; }
-		}
-
-		void MakeOwnMaterials()
-		{
-			if (_ownMaterials) return;
-			Material[] own = new Material[_sharedMaterials.Length];
-			for (int i = 0; i < own.Length; i++)
-			{
-				if (_sharedMaterials[i] == null) continue;
-				own[i] = new Material(_sharedMaterials[i]);
-				own[i].name = _sharedMaterials[i].name + " (Instance)";
-			}
-			_sharedMaterials = own;
-			_ownMaterials = true;
-		}
-
-		public Bounds bounds
-		{
-			get
-			{
-				MeshFilter filter = GetComponent<MeshFilter>();
-				Mesh mesh = filter == null ? null : filter.sharedMesh;
-				Transform t = transform;
-				if (mesh == null) return new Bounds(t == null ? Vector3.zero : t.position, Vector3.zero);
-				Bounds local = mesh.bounds;
-				Vector3 lo = local.min, hi = local.max;
-				Bounds world = new Bounds(t.TransformPoint(lo), Vector3.zero);
-				for (int i = 1; i < 8; i++)
-					world.Encapsulate(t.TransformPoint(new Vector3((i & 1) != 0 ? hi.x : lo.x, (i & 2) != 0 ? hi.y : lo.y, (i & 4) != 0 ? hi.z : lo.z)));
-				return world;
-			}
-		}
-	}
-
-	public class MeshRenderer : Renderer
-	{
-	}
-
-	public sealed class MeshFilter : Component
-	{
-		Mesh _sharedMesh;
-		bool _ownMesh;
-
-		public Mesh sharedMesh { get { return _sharedMesh; } set { _sharedMesh = value; _ownMesh = false; } }
-
-		// Like Unity, the first read of mesh gives this filter its own copy (or a new mesh when there is none).
-		public Mesh mesh
-		{
-			get
-			{
-				if (_ownMesh && _sharedMesh != null) return _sharedMesh;
-				Mesh m = _sharedMesh == null ? new Mesh() : Instantiate(_sharedMesh);
-				if (_sharedMesh != null) m.name = _sharedMesh.name + " Instance";
-				_sharedMesh = m;
-				_ownMesh = true;
-				return m;
-			}
-			set { _sharedMesh = value; _ownMesh = true; }
-		}
-	}
-
 	public sealed class Camera : Behaviour
 	{
 		public bool orthographic;
 		public float orthographicSize = 5f;
 		public float fieldOfView = 60f;
-		public float nearClipPlane = 0.3f;
-		public float farClipPlane = 1000f;
 		public float depth;
-		public int cullingMask = -1;
-		public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
-		public Color backgroundColor = new Color(0.192156866f, 0.3019608f, 0.4745098f, 0f);
 		public Rect rect = new Rect(0f, 0f, 1f, 1f);
 		float _aspect = -1f;
 
@@ -498,9 +195,6 @@ namespace UnityEngine
 			set { rect = new Rect(value.x / Screen.width, value.y / Screen.height, value.width / Screen.width, value.height / Screen.height); }
 		}
 
-		public float pixelWidth { get { return pixelRect.width; } }
-		public float pixelHeight { get { return pixelRect.height; } }
-
 		public float aspect
 		{
 			get
@@ -511,8 +205,6 @@ namespace UnityEngine
 			}
 			set { _aspect = value; }
 		}
-
-		public void ResetAspect() { _aspect = -1f; }
 
 		// Half the view height at a distance from the camera.
 		float HalfHeight(float distance)
@@ -549,37 +241,6 @@ namespace UnityEngine
 
 		public Vector3 ScreenToWorldPoint(Vector3 position) { return ViewportToWorldPoint(ScreenToViewportPoint(position)); }
 		public Vector3 WorldToScreenPoint(Vector3 position) { return ViewportToScreenPoint(WorldToViewportPoint(position)); }
-
-		public void Render() { }
-	}
-
-	public sealed class Font : Object
-	{
-		public Material material;
-		public int fontSize = 16;
-		public bool dynamic = true;
-
-		public Font() { }
-		public Font(string name) { this.name = name; }
-
-		public bool HasCharacter(char c) { return true; }
-		public void RequestCharactersInTexture(string characters) { }
-	}
-
-	public sealed class TextMesh : Component
-	{
-		public string text = "";
-		public Font font;
-		public int fontSize;
-		public FontStyle fontStyle;
-		public float offsetZ;
-		public TextAlignment alignment = TextAlignment.Left;
-		public TextAnchor anchor = TextAnchor.UpperLeft;
-		public float characterSize = 1f;
-		public float lineSpacing = 1f;
-		public float tabSize = 4f;
-		public bool richText = true;
-		public Color color = Color.white;
 	}
 
 	public sealed class AudioClip : Object
@@ -589,20 +250,6 @@ namespace UnityEngine
 		public AudioClip() { }
 
 		public float length { get { return _length; } }
-		public int samples { get { return (int)(_length * frequency); } }
-		public int channels = 2;
-		public int frequency = 44100;
-		public bool isReadyToPlay { get { return true; } }
-
-		public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool _3D, bool stream)
-		{
-			AudioClip c = new AudioClip();
-			c.name = name;
-			c.channels = channels;
-			c.frequency = frequency;
-			c._length = frequency > 0 ? (float)lengthSamples / frequency : 0f;
-			return c;
-		}
 	}
 
 	public sealed class AudioSource : Behaviour
@@ -613,12 +260,6 @@ namespace UnityEngine
 		public bool mute;
 		public bool loop;
 		public bool playOnAwake = true;
-		public bool ignoreListenerVolume;
-		public bool ignoreListenerPause;
-		public int priority = 128;
-		public float panLevel = 1f;
-		public float minDistance = 1f;
-		public float maxDistance = 500f;
 
 		bool _playing;
 		bool _paused;
@@ -626,15 +267,6 @@ namespace UnityEngine
 		float _pausedAt;
 
 		// Playing until Stop; a clip of known length that does not loop ends on its own.
-		public bool isPlaying
-		{
-			get
-			{
-				if (!_playing || _paused) return false;
-				if (!loop && clip != null && clip.length > 0f && pitch > 0f && time >= clip.length) _playing = false;
-				return _playing;
-			}
-		}
 
 		public float time
 		{
@@ -650,7 +282,6 @@ namespace UnityEngine
 		}
 
 		public void Play(ulong delay) { Play(); }
-		public void PlayDelayed(float delay) { Play(); _startTime += delay; }
 
 		public void Stop()
 		{
@@ -665,43 +296,18 @@ namespace UnityEngine
 			_pausedAt = Time.time;
 		}
 
-		public void UnPause()
-		{
-			if (!_paused) return;
-			_startTime += Time.time - _pausedAt;
-			_paused = false;
-		}
-
 		public void PlayOneShot(AudioClip clip) { }
 		public void PlayOneShot(AudioClip clip, float volumeScale) { }
-
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
-	}
-
-	public sealed class AudioListener : Behaviour
-	{
-		public static float volume = 1f;
-		public static bool pause;
 	}
 
 	public sealed class ParticleSystem : Component
 	{
 		public float startDelay;
 		public float startLifetime = 5f;
-		public float startSpeed = 5f;
-		public float startSize = 1f;
-		public float startRotation;
-		public Color startColor = Color.white;
-		public float gravityModifier;
-		public float emissionRate = 10f;
-		public float playbackSpeed = 1f;
 		public int maxParticles = 1000;
 		public bool loop = true;
 		public bool playOnAwake = true;
-		public bool enableEmission = true;
 		public float duration = 5f;
-		public int randomSeed;
 
 		bool _playing;
 		bool _paused;
@@ -715,17 +321,6 @@ namespace UnityEngine
 		}
 
 		// A system that doesn't loop stops once its duration and the last particle's life are over.
-		public bool isPlaying
-		{
-			get
-			{
-				if (_playing && !_paused && !loop && Time.time - _startTime >= startDelay + duration + startLifetime) _playing = false;
-				return _playing && !_paused;
-			}
-		}
-		public bool isPaused { get { return _paused; } }
-		public bool isStopped { get { return !isPlaying && !_paused; } }
-		public bool isAlive { get { return isPlaying; } }
 		public float time { get { return _playing ? Math.Max(0f, Time.time - _startTime - startDelay) : 0f; } }
 		public int particleCount { get { return _playing ? Math.Min(maxParticles, _emitted) : 0; } }
 
@@ -760,7 +355,6 @@ namespace UnityEngine
 			if (withChildren) foreach (ParticleSystem p in Children()) p.Clear(false);
 		}
 
-		public void Simulate(float t) { }
 		public void Emit(int count) { _emitted += count; }
 
 		IEnumerable<ParticleSystem> Children()
@@ -786,18 +380,15 @@ namespace UnityEngine
 	// The old particle emitter: Emit makes particles at the emitter, and they move and age on game time when read.
 	public class ParticleEmitter : Component
 	{
-		public bool emit = true;
 		public float minSize = 0.1f;
 		public float maxSize = 0.1f;
 		public float minEnergy = 3f;
 		public float maxEnergy = 3f;
 		public float minEmission = 50f;
 		public float maxEmission = 50f;
-		public float emitterVelocityScale = 0.05f;
 		public Vector3 worldVelocity;
 		public Vector3 localVelocity;
 		public Vector3 rndVelocity;
-		public bool useWorldSpace = true;
 		public bool enabled = true;
 
 		List<Particle> _particles = new List<Particle>();
@@ -848,8 +439,6 @@ namespace UnityEngine
 			_particles.Add(p);
 		}
 
-		public void ClearParticles() { _particles.Clear(); }
-
 		void Step()
 		{
 			float now = Time.time;
@@ -885,7 +474,6 @@ namespace UnityEngine
 		public string name;
 		public AnimationClip clip;
 		public float speed = 1f;
-		public float weight = 1f;
 		public WrapMode wrapMode;
 		public int layer;
 		internal bool _enabled;
@@ -905,21 +493,13 @@ namespace UnityEngine
 			get { return _enabled ? _timeAtStart + (Time.time - _startTime) * speed : _timeAtStart; }
 			set { _timeAtStart = value; _startTime = Time.time; }
 		}
-
-		public float normalizedTime
-		{
-			get { return length > 0f ? time / length : 0f; }
-			set { time = value * length; }
-		}
 	}
 
 	// Clips play on game time; one that plays once ends after its length.
 	public sealed class Animation : Behaviour
 	{
 		public AnimationClip clip;
-		public bool playAutomatically = true;
 		public WrapMode wrapMode;
-		public bool animatePhysics;
 		List<AnimationState> _states = new List<AnimationState>();
 
 		public AnimationState this[string name]
@@ -932,29 +512,6 @@ namespace UnityEngine
 			}
 		}
 
-		public bool isPlaying
-		{
-			get
-			{
-				foreach (AnimationState s in _states) if (Running(s)) return true;
-				return false;
-			}
-		}
-
-		public bool IsPlaying(string name)
-		{
-			AnimationState s = this[name];
-			return s != null && Running(s);
-		}
-
-		bool Running(AnimationState s)
-		{
-			if (!s._enabled) return false;
-			WrapMode mode = s.wrapMode != WrapMode.Default ? s.wrapMode : wrapMode != WrapMode.Default ? wrapMode : s.clip != null ? s.clip.wrapMode : WrapMode.Default;
-			if ((mode == WrapMode.Default || mode == WrapMode.Once) && s.speed != 0f && s.length > 0f && Math.Abs(s.time) >= s.length) s._enabled = false;
-			return s._enabled;
-		}
-
 		AnimationState State(AnimationClip c, string name)
 		{
 			foreach (AnimationState s in _states) if (s.name == name) return s;
@@ -965,9 +522,6 @@ namespace UnityEngine
 			return made;
 		}
 
-		public void AddClip(AnimationClip clip, string newName) { State(clip, newName).clip = clip; }
-		public void RemoveClip(string clipName) { _states.RemoveAll(s => s.name == clipName); }
-		public int GetClipCount() { return _states.Count; }
 		public AnimationClip GetClip(string name) { AnimationState s = this[name]; return s == null ? null : s.clip; }
 
 		public bool Play() { return clip != null && Play(clip.name); }
@@ -982,9 +536,6 @@ namespace UnityEngine
 			return true;
 		}
 
-		public void CrossFade(string animation) { Play(animation); }
-		public void CrossFade(string animation, float fadeLength) { Play(animation); }
-
 		public void Stop()
 		{
 			foreach (AnimationState s in _states) { s._enabled = false; s._timeAtStart = 0f; }
@@ -995,25 +546,5 @@ namespace UnityEngine
 			AnimationState s = this[name];
 			if (s != null) { s._enabled = false; s._timeAtStart = 0f; }
 		}
-
-		public void Rewind() { foreach (AnimationState s in _states) s.time = 0f; }
-		public void Sample() { }
-	}
-
-	public class Collider : Component
-	{
-		public bool enabled = true;
-		public bool isTrigger;
-
-		public Rigidbody attachedRigidbody { get { return GetComponent<Rigidbody>(); } }
-		public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
-	}
-
-	public sealed class Rigidbody : Component
-	{
-		public Vector3 velocity;
-		public float mass = 1f;
-		public bool useGravity = true;
-		public bool isKinematic;
 	}
 }

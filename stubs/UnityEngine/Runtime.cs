@@ -15,7 +15,6 @@ namespace UnityEngine
 
 		public static float time { get { return (float)_time; } }
 		public static float deltaTime { get { return _deltaTime; } }
-		public static float unscaledDeltaTime { get { return _unscaledDeltaTime; } }
 		public static float realtimeSinceStartup { get { return (float)_realtime; } }
 		public static int frameCount { get { return _frameCount; } }
 
@@ -45,7 +44,6 @@ namespace UnityEngine
 		public Vector2 deltaPosition;
 		public float deltaTime;
 		public TouchPhase phase;
-		public int tapCount;
 	}
 
 	public static class Input
@@ -58,8 +56,6 @@ namespace UnityEngine
 		public static Touch GetTouch(int index) { return _touches[index]; }
 
 		public static bool GetKeyDown(KeyCode key) { return _keys.Contains(key); }
-		public static bool GetKey(KeyCode key) { return _keys.Contains(key); }
-		public static bool GetKeyUp(KeyCode key) { return _keys.Contains(key); }
 
 		internal static void BeginFrame()
 		{
@@ -93,7 +89,6 @@ namespace UnityEngine
 		public static bool autorotateToPortraitUpsideDown { get; set; }
 		public static bool autorotateToLandscapeLeft { get; set; } = true;
 		public static bool autorotateToLandscapeRight { get; set; } = true;
-		public static int sleepTimeout { get; set; }
 	}
 
 	public static class Application
@@ -124,9 +119,6 @@ namespace UnityEngine
 		public static string dataPath { get { return _dataPath ?? AppContext.BaseDirectory; } }
 
 		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
-		public static bool isPlaying { get { return true; } }
-		public static int targetFrameRate { get; set; } = -1;
-		public static bool runInBackground { get; set; }
 
 		public static void OpenURL(string url) { EngineHost.LastOpenedURL = url; }
 
@@ -136,8 +128,6 @@ namespace UnityEngine
 		}
 
 		public static string loadedLevelName { get { return _loadedLevelName; } }
-		public static int loadedLevel { get { return _levelNames.IndexOf(_loadedLevelName); } }
-		public static bool isLoadingLevel { get { return Scenes._pending != null; } }
 
 		public static void LoadLevel(string name) { Scenes.Request(name, null); }
 
@@ -212,7 +202,6 @@ namespace UnityEngine
 		public static void LogError(object message, Object context) { LogError(message); }
 		public static void LogException(Exception exception) { Console.WriteLine("Exception: " + exception); }
 		public static void LogException(Exception exception, Object context) { LogException(exception); }
-		public static void Break() { Console.WriteLine("Debug.Break"); }
 	}
 
 	/// <summary>Player preferences, kept as JSON in Application.persistentDataPath (written on every change).</summary>
@@ -274,13 +263,6 @@ namespace UnityEngine
 			JsonElement e;
 			if (!Values.TryGetValue(key, out e) || e.ValueKind != JsonValueKind.String) return defaultValue;
 			return e.GetString();
-		}
-
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-
-		public static void DeleteKey(string key)
-		{
-			if (Values.Remove(key)) Save();
 		}
 
 		public static void DeleteAll()

@@ -59,10 +59,6 @@ namespace UnityEngine
 			}
 		}
 
-		public int childCount { get { return _children.Count; } }
-
-		public Transform GetChild(int index) { return _children[index]; }
-
 		public IEnumerator GetEnumerator() { return _children.ToArray().GetEnumerator(); }
 
 		/// <summary>Child by name or "a/b" path; a placeholder answers a missing name with a new placeholder child.</summary>
@@ -123,12 +119,6 @@ namespace UnityEngine
 		{
 			get { return _localScale; }
 			set { _localScale = value; }
-		}
-
-		public Vector3 localEulerAngles
-		{
-			get { return Rot.ToEuler(_localRotation); }
-			set { _localRotation = Rot.Euler(value); }
 		}
 
 		// ---- world values ----

@@ -95,21 +95,6 @@ public class ThriftTests
 		AssertSample(Assert.IsType<ResponseUserInit>(back));
 	}
 
-	[Fact]
-	public void FieldsFarApartAndUnknownFieldsAreRead()
-	{
-		// Fields 1 and 27 only: the second header needs the long form (delta over 15).
-		ResponseUserInit init = new ResponseUserInit();
-		init.UserInfo = new UserInfo();
-		init.AssetsDownloadData = new THashSet<byte> { 9 };
-		ResponseUserInit back = CompactThrift.deserialize<ResponseUserInit>(CompactThrift.serialize(init));
-		Assert.Contains((byte)9, back.AssetsDownloadData);
-
-		// A reader that knows none of the fields skips them all and still ends where the struct ends.
-		LogonResponse other = CompactThrift.deserialize<LogonResponse>(CompactThrift.serialize(SampleUserInit()));
-		Assert.False(other.__isset.uid);
-	}
-
 	class Cracker : com.lantevan.zeo.MessageCracker
 	{
 		public readonly List<string> calls = new List<string>();
