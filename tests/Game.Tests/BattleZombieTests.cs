@@ -100,23 +100,16 @@ public class BattleZombieTests
 	{
 		StartScene(101101);
 		bool? won = null;
-		Action<bool> onOver = w => won = w;
-		ZombieSystemManager.delegateGameOver += onOver;
-		try
-		{
-			GamingUIControler.StartGame();
-			Hero.life = 20;
-			Assert.True(RunUntil(() => Hero.life < 20, 60));
-			Assert.Null(won);
-			Assert.True(RunUntil(() => won != null, 30));
-			Assert.False(won.Value);
-			Assert.True(Hero.life <= 0);
-			Assert.True(GameFlag.isGameOver);
-		}
-		finally
-		{
-			ZombieSystemManager.delegateGameOver -= onOver;
-		}
+		// TestWorld.Reset drops this handler before the next test.
+		ZombieSystemManager.delegateGameOver += w => won = w;
+		GamingUIControler.StartGame();
+		Hero.life = 20;
+		Assert.True(RunUntil(() => Hero.life < 20, 60));
+		Assert.Null(won);
+		Assert.True(RunUntil(() => won != null, 30));
+		Assert.False(won.Value);
+		Assert.True(Hero.life <= 0);
+		Assert.True(GameFlag.isGameOver);
 	}
 
 	[Fact]
@@ -124,32 +117,25 @@ public class BattleZombieTests
 	{
 		StartScene(101101);
 		bool? won = null;
-		Action<bool> onOver = w => won = w;
-		ZombieSystemManager.delegateGameOver += onOver;
-		try
+		// TestWorld.Reset drops this handler before the next test.
+		ZombieSystemManager.delegateGameOver += w => won = w;
+		GamingUIControler.StartGame();
+		ZombieSystemManager manager = ZombieSystemManager.instance;
+		Assert.Equal(8, manager.totalNumOfZombie);
+		// Every zombie dies as it comes, but the last one.
+		Assert.True(RunUntil(() =>
 		{
-			GamingUIControler.StartGame();
-			ZombieSystemManager manager = ZombieSystemManager.instance;
-			Assert.Equal(8, manager.totalNumOfZombie);
-			// Every zombie dies as it comes, but the last one.
-			Assert.True(RunUntil(() =>
-			{
-				if (manager.currentNumOfZombie < manager.totalNumOfZombie)
-					while (manager.zombieList.Count > 0) manager.zombieList[0].Hurt(100000, BeAttackType.Normal);
-				return manager.currentNumOfZombie >= manager.totalNumOfZombie && manager.zombieList.Count > 0;
-			}, 60));
-			EngineHost.RunFrames(5, Dt);
-			Assert.Null(won);
+			if (manager.currentNumOfZombie < manager.totalNumOfZombie)
+				while (manager.zombieList.Count > 0) manager.zombieList[0].Hurt(100000, BeAttackType.Normal);
+			return manager.currentNumOfZombie >= manager.totalNumOfZombie && manager.zombieList.Count > 0;
+		}, 60));
+		EngineHost.RunFrames(5, Dt);
+		Assert.Null(won);
 
-			while (manager.zombieList.Count > 0) manager.zombieList[0].Hurt(100000, BeAttackType.Normal);
-			EngineHost.RunFrame(Dt);
-			Assert.True(won);
-			Assert.True(GameFlag.isGameOver);
-		}
-		finally
-		{
-			ZombieSystemManager.delegateGameOver -= onOver;
-		}
+		while (manager.zombieList.Count > 0) manager.zombieList[0].Hurt(100000, BeAttackType.Normal);
+		EngineHost.RunFrame(Dt);
+		Assert.True(won);
+		Assert.True(GameFlag.isGameOver);
 	}
 
 	[Fact]
@@ -157,31 +143,24 @@ public class BattleZombieTests
 	{
 		StartScene(101103);
 		bool? won = null;
-		Action<bool> onOver = w => won = w;
-		ZombieSystemManager.delegateGameOver += onOver;
-		try
+		// TestWorld.Reset drops this handler before the next test.
+		ZombieSystemManager.delegateGameOver += w => won = w;
+		GamingUIControler.StartGame();
+		ZombieSystemManager manager = ZombieSystemManager.instance;
+		Func<bool> killAll = () =>
 		{
-			GamingUIControler.StartGame();
-			ZombieSystemManager manager = ZombieSystemManager.instance;
-			Func<bool> killAll = () =>
-			{
-				while (manager.zombieList.Count > 0) manager.zombieList[0].Hurt(100000, BeAttackType.Normal);
-				return manager.duringRewardWave;
-			};
-			Assert.True(RunUntil(killAll, 60));
-			Assert.True(manager.currentNumOfZombie >= manager.totalNumOfZombie);
-			Assert.Null(won);
+			while (manager.zombieList.Count > 0) manager.zombieList[0].Hurt(100000, BeAttackType.Normal);
+			return manager.duringRewardWave;
+		};
+		Assert.True(RunUntil(killAll, 60));
+		Assert.True(manager.currentNumOfZombie >= manager.totalNumOfZombie);
+		Assert.Null(won);
 
-			// Reward zombies come during the wave; the win comes after it.
-			Assert.True(RunUntil(() => manager.zombieList.Count > 0, 10));
-			Assert.Null(won);
-			Assert.True(RunUntil(() => { killAll(); return won != null; }, 60));
-			Assert.True(won);
-			Assert.True(manager.rewardWaveEnd);
-		}
-		finally
-		{
-			ZombieSystemManager.delegateGameOver -= onOver;
-		}
+		// Reward zombies come during the wave; the win comes after it.
+		Assert.True(RunUntil(() => manager.zombieList.Count > 0, 10));
+		Assert.Null(won);
+		Assert.True(RunUntil(() => { killAll(); return won != null; }, 60));
+		Assert.True(won);
+		Assert.True(manager.rewardWaveEnd);
 	}
 }
