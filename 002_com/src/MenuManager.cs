@@ -6,11 +6,11 @@ public class MenuManager
 	public static MenuSceneState menuState = MenuSceneState.Normal;
 
 	/// <summary>
-	/// Opens the notice page from the address the server sent at log-in.
+	/// Opens the notice page under the address the server sent at log-in.
 	/// </summary>
 	public static void ShowNotice()
 	{
-		NoticesWindow.GetInstance().ShowWebView(NoticeAndActivityData.baseUrl, StaticData.textSettings.TITLE_NOTICE);
+		NoticesWindow.GetInstance().ShowWebView(NoticeAndActivityData.baseUrl + NoticeAndActivityData.noticesUrl, StaticData.textSettings.TITLE_NOTICE);
 	}
 }
 

@@ -56,6 +56,8 @@ namespace GameServer
 			running = true;
 			gameListener.Start();
 			versionListener.Start();
+			lock (player)
+				player.webAddress = VersionUrl;
 			StartThread(() => AcceptLoop(gameListener, ServeGame), "game server accept");
 			StartThread(() => AcceptLoop(versionListener, ServeVersion), "version server accept");
 		}
@@ -128,21 +130,23 @@ namespace GameServer
 					return;
 				TBase request = factory.create(frame.MessageId, frame.Payload);
 				TBase response;
+				Frame reply = new Frame();
 				lock (player)
 				{
 					if (request != null)
 						received.Add(request);
 					response = request == null ? null : player.Handle(request);
+					// Written while the player is still as the answer left it.
+					if (response != null)
+						reply.Payload = factory.serialize(response);
 				}
 				if (response == null || frame.RequestNo == 0)
 					continue;
-				Frame reply = new Frame();
 				reply.MessageId = factory.getIndex(response);
 				reply.RequestNo = frame.RequestNo;
 				reply.Type = frame.Type;
 				reply.GameId = frame.GameId;
 				reply.UserId = frame.UserId;
-				reply.Payload = factory.serialize(response);
 				Frame.Write(stream, reply);
 			}
 		}
@@ -160,25 +164,44 @@ namespace GameServer
 			System.Collections.Specialized.NameValueCollection query = System.Web.HttpUtility.ParseQueryString(uri.Query);
 
 			TBase answer = null;
-			if (uri.AbsolutePath == "/version")
+			bool blank = false;
+			lock (player)
 			{
-				HttpClient.VersionResponse response = new HttpClient.VersionResponse();
-				response.serverUrl = "127.0.0.1:" + GamePort;
-				response.forceUpdate = "0";
-				lock (player)
+				if (uri.AbsolutePath == "/version")
+				{
+					// An update is offered below the newest version, and forced below the oldest that may play.
+					Version version = new Version(query["version"]);
+					HttpClient.VersionResponse response = new HttpClient.VersionResponse();
+					response.serverUrl = "127.0.0.1:" + GamePort;
+					response.forceUpdate = version < new Version(player.oldestVersion) ? "1" : "0";
 					response.resourceVersion = player.resourceVersion;
-				response.needUpdate = false;
-				response.notes = "";
-				response.url = "";
-				response.version = query["version"];
-				answer = response;
-			}
-			else if (uri.AbsolutePath == "/resource")
-			{
-				// No asset packs are served: the map is empty, so the game has nothing to download.
-				Lantevan.common.AssetVersionInfo info = new Lantevan.common.AssetVersionInfo();
-				info.AssetMap = new Dictionary<string, Lantevan.common.AssetBean>();
-				answer = info;
+					response.needUpdate = version < new Version(player.latestVersion);
+					response.notes = player.latestVersion;
+					response.url = GameConstant.GoogleURL;
+					response.version = query["version"];
+					answer = response;
+				}
+				else if (uri.AbsolutePath == "/resource")
+				{
+					// The module's packs above the client's version, up to the one that resourceVersion
+					// names (USA_Russia_Halloween).
+					Lantevan.common.AssetVersionInfo info = new Lantevan.common.AssetVersionInfo();
+					info.AssetMap = new Dictionary<string, Lantevan.common.AssetBean>();
+					int module = int.Parse(query["module"]);
+					for (int v = int.Parse(query["version"]) + 1; v <= int.Parse(player.resourceVersion.Split('_')[module]); v++)
+					{
+						Lantevan.common.AssetBean bean = new Lantevan.common.AssetBean();
+						bean.URL = VersionUrl + "/pack/" + module + "_" + v;
+						bean.Size = 0;
+						info.AssetMap[module + "_" + v] = bean;
+					}
+					answer = info;
+				}
+				else if (uri.AbsolutePath.StartsWith("/pack/"))
+				{
+					// A pack holds no art here: a blank file.
+					blank = true;
+				}
 			}
 
 			MemoryStream body = new MemoryStream();
@@ -189,7 +212,7 @@ namespace GameServer
 				frame.Payload = versionFactory.serialize(answer);
 				Frame.Write(body, frame);
 			}
-			string head = (answer != null ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found")
+			string head = (answer != null || blank ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found")
 				+ "\r\nContent-Type: application/octet-stream\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n";
 			byte[] headBytes = Encoding.ASCII.GetBytes(head);
 			stream.Write(headBytes, 0, headBytes.Length);
@@ -197,11 +220,11 @@ namespace GameServer
 			stream.Flush();
 		}
 
-		/// <summary>Arguments: [game port] [version port]; else ZD_GAME_SERVER_PORT and ZD_VERSION_PORT; else 10000 and 8181.</summary>
+		/// <summary>Arguments: [game port] [version port]; else ZD_GAME_SERVER_PORT and 10000, and 8181.</summary>
 		public static void Main(string[] args)
 		{
 			int gamePort = int.Parse(args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("ZD_GAME_SERVER_PORT") ?? "10000");
-			int versionPort = int.Parse(args.Length > 1 ? args[1] : Environment.GetEnvironmentVariable("ZD_VERSION_PORT") ?? "8181");
+			int versionPort = int.Parse(args.Length > 1 ? args[1] : "8181");
 			Server server = new Server(gamePort, versionPort);
 			server.Start();
 			Console.WriteLine("game server on 127.0.0.1:" + server.GamePort + ", version server on " + server.VersionUrl);

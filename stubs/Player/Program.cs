@@ -1,7 +1,6 @@
 // The start: does the Unity player's part for the game's scripts on this machine.
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using UnityEngine;
 
@@ -16,10 +15,12 @@ namespace Player
 			GameServer.Server server = new GameServer.Server();
 			server.Start();
 			int id;
-			// A player past the tutorial, so that the boot ends in the menu.
+			// A player past the tutorial, with a name, so that the boot ends in the menu.
 			lock (server.player)
 			{
 				server.player.info.Tutorial = 17;
+				if (string.IsNullOrEmpty(server.player.info.NickName))
+					server.player.info.NickName = "Player";
 				id = server.player.info.UserId;
 			}
 			try
@@ -51,7 +52,7 @@ namespace Player
 			Environment.SetEnvironmentVariable("ZD_VERSION_URL", server.VersionUrl);
 			Environment.SetEnvironmentVariable("ZD_GAME_SERVER_IP", "127.0.0.1");
 			Environment.SetEnvironmentVariable("ZD_GAME_SERVER_PORT", server.GamePort.ToString());
-			EngineHost.SetPaths(Path.Combine(Path.GetTempPath(), "player-" + Guid.NewGuid().ToString("N")), DataFolder());
+			EngineHost.SetPaths(Path.Combine(Path.GetTempPath(), "player-" + Guid.NewGuid().ToString("N")), GameServer.Player.DataFolder());
 			EngineHost.SceneBuilder = Scenes.Build;
 			Application.LoadLevel(SceneType.BootStrap.ToString());
 			bool chosen = false;
@@ -70,18 +71,6 @@ namespace Player
 					break;
 			}
 			return Application.loadedLevelName;
-		}
-
-		// The shipped data, found from the program, the current folder or this file.
-		static string DataFolder([CallerFilePath] string source = "")
-		{
-			foreach (string start in new[] { AppContext.BaseDirectory, Directory.GetCurrentDirectory(), Path.GetDirectoryName(source) })
-				for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)
-				{
-					string p = Path.Combine(d.FullName, "002_com", "data");
-					if (Directory.Exists(p)) return p;
-				}
-			throw new DirectoryNotFoundException("002_com/data");
 		}
 	}
 }

@@ -154,7 +154,7 @@ public class BattleGunTests
 	}
 
 	[Fact]
-	public void WinSendsTheBattlesTakeAndTheReplyUpdatesTheUser()
+	public void WinSendsTheBattlesTakeAndItsExperienceLevelsTheUserUpOnBothSides()
 	{
 		FightingUIControl hud = Battle(true);
 		GameServer.Server server = Server();
@@ -175,7 +175,8 @@ public class BattleGunTests
 		// The scene isn't in the repository: give the portrait the icon a scene has.
 		hud.gameWinUI.heroImage.icons = new List<TextureRegion> { ScriptableObject.CreateInstance(typeof(TextureRegion)) as TextureRegion };
 		hud.gameWinUI.victoryUI.GetComponent<Rectangle>().Size = new Vector2(400, 200);
-		lock (server.player) server.player.info.Experience = 30;
+		// 5 short of the next level; the stage gives 20 (its GamingData row).
+		lock (server.player) server.player.info.Experience = server.player.info.CurrLevelNeedExp - 5;
 		Tap((Vector2)hud.gameWinUI.victoryUI.transform.position + new Vector2(50, 30));
 		Assert.True(RunUntil(() => UserInformation.coins != coins, 10));
 
@@ -185,6 +186,13 @@ public class BattleGunTests
 		Assert.Equal(2, sent.GainMaterialAmount);
 		Assert.Equal(kills, sent.KilledZombieAmount);
 		Assert.Equal(coins + 40, UserInformation.coins);
-		Assert.Equal(30, UserInformation.experience);
+		Assert.Equal(2, UserInformation.level);
+		Assert.Equal(15, UserInformation.experience);
+		lock (server.player)
+		{
+			Assert.Equal(server.player.info.Level, UserInformation.level);
+			Assert.Equal(server.player.info.Experience, UserInformation.experience);
+			Assert.Equal(server.player.info.UpgradeStones, UserInformation.upgradeStones);
+		}
 	}
 }

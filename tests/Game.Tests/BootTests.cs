@@ -47,8 +47,10 @@ public class BootTests
 		Assert.Equal(SceneType.Menu, LoadingView.currentScene);
 		Assert.Equal(4321, UserInformation.userID);
 		Assert.Equal("Booted", UserInformation.nickName);
-		Assert.Equal(777, UserInformation.coins);
 		Assert.Equal(3, UserInformation.level);
+		// The coins, with the day's login bonus if this was the day's first log-in.
+		lock (server.player)
+			Assert.Equal(server.player.info.Coins, UserInformation.coins);
 	}
 
 	[Fact]

@@ -131,6 +131,71 @@ public class MenuTests
 		Assert.True(RunUntil(() => server.player.battleTaskId == 101101));
 		RequestBeginBattle begin = Assert.Single(recorder.Sent<RequestBeginBattle>());
 		Assert.Equal(MissionType.KeyMission, begin.MissionType);
+		// The stage's 5 are taken on both sides.
+		Assert.True(RunUntil(() => UserInformation.warPoint == 45));
+		lock (server.player)
+			Assert.Equal(45, server.player.info.WarPoint);
+	}
+
+	[Fact]
+	public void TheServerRefusesABattleThatItsWarPointsDontCover()
+	{
+		GameGlobal.currentTaskID = 101101;
+		// The stage costs 5; the game thinks it has enough.
+		lock (server.player)
+			server.player.info.WarPoint = 4;
+		UserInformation.warPoint = 50;
+
+		GameGlobal.BeginNewBattle();
+
+		// Back to the log-in, with nothing taken.
+		Assert.True(RunUntil(() => ConfirmWindow.isActive));
+		lock (server.player)
+		{
+			Assert.Equal(4, server.player.info.WarPoint);
+			Assert.Equal(0, server.player.battleTaskId);
+		}
+		Assert.Equal(50, UserInformation.warPoint);
+	}
+
+	static void Wait(Action<Action> call)
+	{
+		bool done = false;
+		call(() => done = true);
+		Assert.True(RunUntil(() => done));
+	}
+
+	[Fact]
+	public void AHalloweenBattleTakesAnAttemptItsWinMovesTheStageOnAndGemsFillThemUp()
+	{
+		lock (server.player)
+			server.player.leftHalloweenCount = 1;
+		Wait(done => NetworkCenter.InitialGameData(done));
+		Wait(done => NetworkCenter.GetMissionData(done));
+		Assert.Equal(3, UserInformation.halloweenCount);
+		Assert.Equal(1, MissionData.leftHalloweenCount);
+		Assert.Equal(0, MissionData.halloweenIndex);
+
+		// The first Halloween stage (HalloweenMissionManager's task 0), begun and won.
+		Wait(done => NetworkCenter.RequestGoBattle(201100, 0, rsp => done()));
+		Wait(done => NetworkCenter.RequestWinBattle(0, 201100, 0, 0, 0, 0, false, rsp => done()));
+		Wait(done => NetworkCenter.GetMissionData(done));
+		Assert.Equal(0, MissionData.leftHalloweenCount);
+		Assert.Equal(1, MissionData.halloweenIndex);
+
+		// With none left the next one is refused.
+		NetworkCenter.RequestGoBattle(201101, 0, rsp => Assert.Fail("begun"));
+		Assert.True(RunUntil(() => ConfirmWindow.isActive));
+		ConfirmWindow.GetInstance().Hide();
+
+		// Bought attempts: the gems taken and the attempts full, as the game counts them.
+		int gems = UserInformation.diamond;
+		Wait(done => NetworkCenter.RequestAddFightChances(done));
+		Wait(done => NetworkCenter.GetMissionData(done));
+		Assert.Equal(gems - UserInformation.buyChancesPrice, UserInformation.diamond);
+		Assert.Equal(UserInformation.halloweenCount, MissionData.leftHalloweenCount);
+		lock (server.player)
+			Assert.Equal(UserInformation.diamond, server.player.info.Diamonds);
 	}
 
 	[Fact]

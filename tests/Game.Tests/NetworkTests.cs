@@ -117,21 +117,24 @@ public class NetworkTests
 	}
 
 	[Fact]
-	public void VersionCheckGivesTheGameServerAddress()
+	public void VersionCheckGivesTheGameServerAddressAnUpdateAndThePacksAboveTheClients()
 	{
 		GameServer.Server server = TestWorld.StartServer();
+		server.player.latestVersion = "1.0.11";
 		HttpClient.VersionCheck check = new HttpClient.VersionCheck(server.VersionUrl, "Android", new com.lantevan.message.common.MessageFactory());
 		ManualResetEventSlim done = new ManualResetEventSlim();
 		HttpClient.VersionResponse version = null;
 		check.asynCheckVersion(3, "com.lantevan.zew", "1.0.10", (response, state) => { version = response; done.Set(); }, null);
 		Assert.True(done.Wait(5000));
 		Assert.Equal("127.0.0.1:" + server.GamePort, version.serverUrl);
-		Assert.Equal("1.0.10", version.version);
+		Assert.True(version.needUpdate);
+		Assert.Equal("0", version.forceUpdate);
 
+		// Halloween (module 2) is at 1 on the server: a client without it gets its pack 1.
 		done.Reset();
 		TBase assets = null;
-		check.asynCheckResourceVersion("com.lantevan.zew", 1, 0, (message, state) => { assets = message; done.Set(); }, null);
+		check.asynCheckResourceVersion("com.lantevan.zew", 2, 0, (message, state) => { assets = message; done.Set(); }, null);
 		Assert.True(done.Wait(5000));
-		Assert.Empty(Assert.IsType<Lantevan.common.AssetVersionInfo>(assets).AssetMap);
+		Assert.Equal("2_1", Assert.Single(Assert.IsType<Lantevan.common.AssetVersionInfo>(assets).AssetMap).Key);
 	}
 }

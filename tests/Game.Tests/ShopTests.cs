@@ -147,11 +147,11 @@ public class ShopTests : IDisposable
 	}
 
 	[Fact]
-	public void TooFewCoinsOpensTheGemsExchangeWhoseOkBuysTheOffer()
+	public void TooFewCoinsOpensTheGemsExchangeWhoseOkBuysTheOfferPayingTheShortfallWithGems()
 	{
 		StockShop(Offer(1, CommodityType.Ticket, 9005, 3, 800));
-		UserInformation.coins = 100;
-		UserInformation.diamond = 50;
+		lock (server.player)
+			server.player.info.Coins = UserInformation.coins = 100;
 
 		SundryGoodsManager shop = OpenShop();
 		Tap(shop.buyButton);
@@ -165,7 +165,15 @@ public class ShopTests : IDisposable
 
 		Tap(Button(exchange.gemsButton, 0, -100));
 		Assert.False(GemsExchangeWindow.isActive);
-		Assert.True(RunUntil(() => Received<RequestBuyCommodity>().Count == 1));
+		Assert.True(RunUntil(() => Received<RequestBuyCommodity>().Count == 1 && UserInformation.coins == 0));
+		// 700 coins at 100 a gem.
+		Assert.Equal(50 - 7, UserInformation.diamond);
+		lock (server.player)
+		{
+			Assert.Equal(0, server.player.info.Coins);
+			Assert.Equal(UserInformation.diamond, server.player.info.Diamonds);
+			Assert.Equal(UserInformation.tickets, server.player.info.Tickets);
+		}
 	}
 
 	[Fact]
@@ -183,6 +191,8 @@ public class ShopTests : IDisposable
 		Tap(Button(ConfirmWindow.GetInstance().okButton, 0, -100));
 		Assert.True(RunUntil(() => Received<RequestShopInfo>().Count == 2 && UnityEngine.Object.FindObjectsOfType<GoodsItem>().All(g => g.goodsData.Id > 200)));
 		Assert.Equal(42, UserInformation.diamond);
+		lock (server.player)
+			Assert.Equal(42, server.player.info.Diamonds);
 		EngineHost.RunFrames(20, Dt);
 
 		Tap(shop.buyButton);
@@ -217,24 +227,31 @@ public class ShopTests : IDisposable
 	}
 
 	[Fact]
-	public void AGachaDrawAddsTheRewardTheReplyNames()
+	public void TheDaysFreeDrawAddsTheRewardTheReplyNamesWhichLeavesTheBoard()
 	{
 		GachaManager casino = OpenCasino(3);
-		int coins = UserInformation.coins;
+		Assert.Equal("14", casino.leftChances.text);
 
 		Tap(Button(casino.goButton, 20, -40));
 
 		RewardWindowView reward = ShownReward();
 		Assert.Single(Received<RequestOnGacha>());
-		// The server's first draw is its reward 0.
-		Assert.Equal(coins + 500, UserInformation.coins);
-		Assert.Equal(2, UserInformation.tickets);
+		Commodity won;
+		lock (server.player)
+		{
+			won = server.player.gachaRewards.Single(c => c.SoldOut);
+			Assert.Equal(server.player.info.Coins, UserInformation.coins);
+			Assert.Equal(0, server.player.freeDraws);
+		}
+		// The free draw took no ticket.
+		Assert.Equal(3, UserInformation.tickets);
+		Assert.Equal("13", casino.leftChances.text);
 		Assert.False(casino.goButton.isTouchAble);
 
 		Tap(reward.okButton);
 		Assert.True(casino.goButton.isTouchAble);
-		GachaCard won = UnityEngine.Object.FindObjectsOfType<GachaCard>().Single(c => c.rewardName.text == "X 500");
-		Assert.True(won.gotTag.activeSelf);
+		GachaCard card = UnityEngine.Object.FindObjectsOfType<GachaCard>().Single(c => c.rewardName.text == "X " + won.Amount);
+		Assert.True(card.gotTag.activeSelf);
 	}
 
 	[Fact]
