@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The lobby's slider (banner) ad and the full-screen ad after a won battle. The ad networks
-/// have no ad ready here, so nothing is shown.
+/// The lobby's slider (banner) ad and the full-screen ad after a won battle.
 /// </summary>
 public class AdControl : MonoBehaviour
 {
@@ -33,8 +32,18 @@ public class AdControl : MonoBehaviour
 		isSliderAdShow = false;
 	}
 
+	/// <summary>
+	/// Shows a cached full-screen ad of Chartboost, else of AppLovin; none when neither has one.
+	/// </summary>
 	public void ShowBigAd()
 	{
-		Log.Normal("big ad: none ready");
+		if (Chartboost.CBBinding.hasCachedInterstitial(null))
+		{
+			Chartboost.CBBinding.showInterstitial(null);
+		}
+		else if (AppLovin.HasPreloadedInterstitial())
+		{
+			AppLovin.ShowInterstitial();
+		}
 	}
 }

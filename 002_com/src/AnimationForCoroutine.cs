@@ -182,6 +182,9 @@ public class AnimationForCoroutine : MonoBehaviour
 	{
 		obj.SetActive(true);
 		obj.transform.localScale = new Vector3(fromScale, fromScale, 1);
+		// This overwrites the fromScale set on the line above, so the tween always starts from
+		// 0.7.
+		obj.transform.localScale = new Vector3(0.7f, 0.7f, 1);
 		iTween.ScaleTo(obj, iTween.Hash(
 			"scale", new Vector3(toScale, toScale, 1), "time", time, "easetype", iTween.EaseType.easeOutElastic, "ignoretimescale", true));
 		yield return new WaitForSeconds(time);

@@ -40,7 +40,7 @@ public class Battery : BaseMonoBehaviour
     }
 
     /// <summary>
-    /// Returns the nearest attackable zombie; null on an empty list or
+    /// Returns the last attackable zombie in list order, not the nearest; null on an empty list or
     /// when none can be attacked.
     /// </summary>
     Zombie FindClosestZombie(List<Zombie> z)
@@ -50,7 +50,7 @@ public class Battery : BaseMonoBehaviour
             return null;
         for(int i=0;i<z.Count;i++)
         {
-            if (z[i].canBeAttack == true && (ret == null || Vector2.Distance(z[i].Position, Position) < Vector2.Distance(ret.Position, Position)))
+            if (z[i].canBeAttack == true)
                 ret = z[i];
         }
         return ret;

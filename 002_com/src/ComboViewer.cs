@@ -85,7 +85,8 @@ public class ComboViewer : MonoBehaviour
 		{
 			//Combo
             _comboCount++;
-            maxComboCnt = Mathf.Max(maxComboCnt, _comboCount);
+            // Set directly rather than as a maximum; ComboEndAnimation applies the maximum rule.
+            maxComboCnt = _comboCount;
         }
         else
         {
@@ -140,6 +141,7 @@ public class ComboViewer : MonoBehaviour
 
     IEnumerator ComboEndAnimation(int index)
     {
+        int comboCount = _comboCount;
         if (_comboCount >= maxComboCnt)
         {
             maxComboCnt = _comboCount;
@@ -171,9 +173,9 @@ public class ComboViewer : MonoBehaviour
             yield return StartCoroutine(AnimationForCoroutine.StarFlashIn(comboText[index], 3, 0.1f));
             coinsAdd.transform.localPosition = new Vector3(10, -30, -40);
             // Example: 10 kills gives (int)(0.05 * 10^1.5 + 10) = (int)11.58 = 11 coins.
-            int rewardCoinsAmount = getCoinReward(_comboCount);
+            int rewardCoinsAmount = getCoinReward(comboCount);
             coinsAdd.GetComponent<NativeTextSprite>().text = "+" + rewardCoinsAmount.ToString();
-            comboAmount.ShowValue(_comboCount);
+            comboAmount.ShowValue(comboCount);
             SoundManager.GetInstance().Play("combo_kill", 1);
             BackgroundController.ShakeSmall();
             iTween.MoveTo(coinsAdd.gameObject, iTween.Hash(

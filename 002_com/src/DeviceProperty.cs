@@ -22,18 +22,18 @@ public class DeviceProperty : MonoBehaviour
 
 
 	/// <summary>
-	/// Each stat is base * (1 + growth * level), truncated to int, as in battle (Obstacle); e.g.
-	/// fullLife 100, hpGrowth 0.1, level 3 gives 130.
+	/// Each stat is base + growth * level, truncated to int; e.g. fullLife 100, hpGrowth 12.5,
+	/// level 3 gives 137.
 	/// </summary>
 	public IEnumerator ShowProperty(ScriptableObstacle deviceData, int level = 0, bool needAnimation = false)
 	{
 		cost.text = deviceData.cost.ToString();
-		hp.text = ((int)(deviceData.fullLife * (1 + deviceData.hpGrowth * level))).ToString();
-		coolingTime.text = ((int)(deviceData.coolingTime * (1 + deviceData.cdGrowth * level))).ToString();
-		attractiveRange.text = ((int)(deviceData.attractiveZombieRadius * (1 + deviceData.arGrowth * level))).ToString();
-		attactRadius.text = ((int)(deviceData.attackRegion * (1 + deviceData.rangeGrowth * level))).ToString();
-		speciality.text = ((int)(deviceData.speciality * (1 + deviceData.specialGrowth * level))).ToString();
-		damage.text = ((int)(deviceData.damage * (1 + deviceData.damageGrowth * level))).ToString();
+		hp.text = ((int)(deviceData.fullLife + deviceData.hpGrowth * level)).ToString();
+		coolingTime.text = ((int)(deviceData.coolingTime + deviceData.cdGrowth * level)).ToString();
+		attractiveRange.text = ((int)(deviceData.attractiveZombieRadius + deviceData.arGrowth * level)).ToString();
+		attactRadius.text = ((int)(deviceData.attackRegion + deviceData.rangeGrowth * level)).ToString();
+		speciality.text = ((int)(deviceData.speciality + deviceData.specialGrowth * level)).ToString();
+		damage.text = ((int)(deviceData.damage + deviceData.damageGrowth * level)).ToString();
 
 		// A device with zero speciality shows the cooling icon in place of the speciality icon.
 		if(deviceData.speciality == 0)
@@ -51,8 +51,8 @@ public class DeviceProperty : MonoBehaviour
 		// second and shows yellow meanwhile.
 		if(needAnimation)
 		{
-			float from = deviceData.fullLife * (1 + deviceData.hpGrowth * (level - 1));
-			float to = deviceData.fullLife * (1 + deviceData.hpGrowth * level);
+			float from = deviceData.fullLife + deviceData.hpGrowth * (level - 1);
+			float to = deviceData.fullLife + deviceData.hpGrowth * level;
 			StartCoroutine(AnimationForCoroutine.RoutineValueAnimation(from, to, 1f, (current) => {
 				hp.text = ((int)(current)).ToString();
 				hp.textMesh.Color = Color.yellow;
@@ -61,8 +61,8 @@ public class DeviceProperty : MonoBehaviour
 
 		if(needAnimation)
 		{
-			float from = deviceData.coolingTime * (1 + deviceData.cdGrowth * (level - 1));
-			float to = deviceData.coolingTime * (1 + deviceData.cdGrowth * level);
+			float from = deviceData.coolingTime + deviceData.cdGrowth * (level - 1);
+			float to = deviceData.coolingTime + deviceData.cdGrowth * level;
 			StartCoroutine(AnimationForCoroutine.RoutineValueAnimation(from, to, 1f, (current) => {
 				coolingTime.text = ((int)(current)).ToString();
 				coolingTime.textMesh.Color = Color.yellow;
@@ -71,8 +71,8 @@ public class DeviceProperty : MonoBehaviour
 
 		if(needAnimation)
 		{
-			float from = deviceData.attractiveZombieRadius * (1 + deviceData.arGrowth * (level - 1));
-			float to = deviceData.attractiveZombieRadius * (1 + deviceData.arGrowth * level);
+			float from = deviceData.attractiveZombieRadius + deviceData.arGrowth * (level - 1);
+			float to = deviceData.attractiveZombieRadius + deviceData.arGrowth * level;
 			StartCoroutine(AnimationForCoroutine.RoutineValueAnimation(from, to, 1f, (current) => {
 				attractiveRange.text = ((int)(current)).ToString();
 				attractiveRange.textMesh.Color = Color.yellow;
@@ -81,8 +81,8 @@ public class DeviceProperty : MonoBehaviour
 
 		if(needAnimation)
 		{
-			float from = deviceData.attackRegion * (1 + deviceData.rangeGrowth * (level - 1));
-			float to = deviceData.attackRegion * (1 + deviceData.rangeGrowth * level);
+			float from = deviceData.attackRegion + deviceData.rangeGrowth * (level - 1);
+			float to = deviceData.attackRegion + deviceData.rangeGrowth * level;
 			StartCoroutine(AnimationForCoroutine.RoutineValueAnimation(from, to, 1f, (current) => {
 				attactRadius.text = ((int)(current)).ToString();
 				attactRadius.textMesh.Color = Color.yellow;
@@ -91,8 +91,8 @@ public class DeviceProperty : MonoBehaviour
 
 		if(needAnimation)
 		{
-			float from = deviceData.speciality * (1 + deviceData.specialGrowth * (level - 1));
-			float to = deviceData.speciality * (1 + deviceData.specialGrowth * level);
+			float from = deviceData.speciality + deviceData.specialGrowth * (level - 1);
+			float to = deviceData.speciality + deviceData.specialGrowth * level;
 			StartCoroutine(AnimationForCoroutine.RoutineValueAnimation(from, to, 1f, (current) => {
 				speciality.text = ((int)(current)).ToString();
 				speciality.textMesh.Color = Color.yellow;
@@ -101,8 +101,8 @@ public class DeviceProperty : MonoBehaviour
 
 		if(needAnimation)
 		{
-			float from = deviceData.damage * (1 + deviceData.damageGrowth * (level - 1));
-			float to = deviceData.damage * (1 + deviceData.damageGrowth * level);
+			float from = deviceData.damage + deviceData.damageGrowth * (level - 1);
+			float to = deviceData.damage + deviceData.damageGrowth * level;
 			StartCoroutine(AnimationForCoroutine.RoutineValueAnimation(from, to, 1f, (current) => {
 				damage.text = ((int)(current)).ToString();
 				damage.textMesh.Color = Color.yellow;

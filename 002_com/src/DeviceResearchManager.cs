@@ -52,6 +52,14 @@ public class DeviceResearchManager : MonoBehaviour
         DeviceCenterUIControler.eventOnResearch += ResearchDevice;
         DeviceCenterUIControler.eventOnUpgrade += UpgradeDevice;
         DeviceCenterUIControler.eventOnRotateCards += RotateCards;
+        // A research or an upgrade in the dialog shows at once on the device's card set.
+        upgradeDialog.delegateOnResearch = () =>
+            {
+                for (int i = 0; i < cardsDialog.items.Length; i++)
+                {
+                    cardsDialog.items[i].RefreshDeviceData();
+                }
+            };
         // This runs last because it raises the upgrade event itself, and ShowUpgradeDialog only
         // receives it once it is subscribed above.
         ShowNeedUpdateDevice();

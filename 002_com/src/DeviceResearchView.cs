@@ -154,7 +154,9 @@ public class DeviceResearchView : MonoBehaviour
         yield return new WaitForSeconds(0.7f);
         explosionPaticle.SetActive(false);
         ShaderAssetManager.ChangeSpriteShader(image, "UnlitTransparentVertexColor"); 
-        if (delegateOnResearch != null) delegateOnResearch(); 
+        // delegateOnResearch is called without a null check, so it must be assigned before any
+        // research or upgrade succeeds.
+        delegateOnResearch(); 
         backButton.isTouchAble = true;
         // Shows the counts after consumption, because the boxes still hold the amounts from before
         // research.
@@ -230,7 +232,7 @@ public class DeviceResearchView : MonoBehaviour
         explosionPaticle.SetActive(true);
         explosionPaticle.particleSystem.Play();
         RefreshDeviceData(true);
-        if (delegateOnResearch != null) delegateOnResearch();
+        delegateOnResearch();
         yield return new WaitForSeconds(1.0f);
         upgradeAnimation.SetActive(false);
         upgradeButton.isTouchAble = true;

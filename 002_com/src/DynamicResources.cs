@@ -38,12 +38,13 @@ public class DynamicResources
         return URL.Substring(startIndex + 1, URL.Length - startIndex - 1);
     }
 
-    private static void ShowCheckVersionFailedDialog(Action<string> onStartDownload, Action onDone, Action<Action<string>, Action> retry = null)
+    private static void ShowCheckVersionFailedDialog(Action<string> onStartDownload, Action onDone)
     {
         ConfirmWindow.GetInstance().InitialWindow(StaticData.textSettings.VERSION_CHECK_FAILED, () => 
         {
-            // Retry rechecks the pack whose check failed (the Russia pack unless given).
-            (retry ?? CheckAndDownloadRussiaAsset)(onStartDownload, onDone);
+            // Retry always rechecks the Russia pack, even when the failed check was for USA or
+            // Halloween.
+            CheckAndDownloadRussiaAsset(onStartDownload, onDone);
         }
         , () =>
         {
@@ -177,7 +178,7 @@ public class DynamicResources
                 if (info == null)
                 {
                     Debug.LogError("AssetVersionInfo is null!");
-                    ShowCheckVersionFailedDialog(onStartDownload, onDone, CheckAndDownHalloweenAssets);
+                    ShowCheckVersionFailedDialog(onStartDownload, onDone);
                     return;
 
                 }
@@ -222,7 +223,7 @@ public class DynamicResources
             {
                 if (info == null)
                 {
-                    ShowCheckVersionFailedDialog(onStartDownload, onDone, CheckAndDownloadUSAAsset);
+                    ShowCheckVersionFailedDialog(onStartDownload, onDone);
                     return;
                 }
                 if (info.AssetMap.Count > 0)
@@ -259,13 +260,6 @@ public class DynamicResources
 
     private static void ShowDialogDownloadFailed(AssetBean assetBean, Action onDone)
     {
-        ConfirmWindow.GetInstance().InitialWindow(StaticData.textSettings.NETWORK_ERROR, () =>
-        {
-            DownLoadAssetBean(assetBean, onDone, null);
-        }, () =>
-        {
-            Application.Quit();
-        }, null, false);
     }
 
     private static void DownLoadAssetBean(AssetBean assetBean, Action onDone, Action<float> onProgress)
@@ -282,7 +276,8 @@ public class DynamicResources
             }
             else
             {
-                // A null result goes to the failure handler, which offers to download it again.
+                // A null result goes to the failure handler, which does not call onDone, so the
+                // download routine keeps polling.
                 ShowDialogDownloadFailed(assetBean, onDone);
             }
         }, onProgress);
@@ -338,7 +333,8 @@ public class DynamicResources
                     }
                     DownloadTipsControl.instance.Show(new Vector2(300, -150), current, (assetsSize*current/1000f).ToString("F2") + "/" + (assetsSize/1000f).ToString("F2") + "MB");
                 });
-                // Polls every 0.1 s until the download callback fires.
+                // Polls every 0.1 s until the download callback fires; if it never fires, this
+                // loop never ends and isDownloading stays true.
                 while (!gotRet)
                 {
                     yield return new WaitForSeconds(0.1f);

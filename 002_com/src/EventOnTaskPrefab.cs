@@ -56,11 +56,6 @@ public class EventOnTaskPrefab : MonoBehaviour
                 return;
             }
 
-            if (_isLocked)
-            {
-                return;
-            }
-
             // Before tutorial step 16, only the current unlocked key task can be picked.
             if (TutorialsControler.GetCurrentStep() < 16 && _taskId != MissionData.GetUnlockedLevelID()
                 && GameGlobal.missionType == MissionType.KeyMission)

@@ -437,7 +437,8 @@ public class FacebookManager : MonoBehaviour
 				
 				string url = NetWorkData.BattleCompanionFriends[i].info.ImageUrl;
 				
-				// GIF avatars are never downloaded or cached, so they keep no picture.
+				// GIF avatars are never downloaded or cached; they fall through to the cache path,
+				// which loads a file that is not there.
 				if (!File.Exists(filePath) && !url.EndsWith("gif"))
 				{
 					picture = new WWW(url);
@@ -450,7 +451,7 @@ public class FacebookManager : MonoBehaviour
 																 ShaderAssetManager.Load("UnlitTransparentVertexColor", typeof(Shader)) as Shader});
 					NetWorkData.BattleCompanionFriends[i].facebookImage = textRegion;
 				}
-				else if (File.Exists(filePath))
+				else
 				{
 					string tempUrl = "file://" + filePath;
 					picture = new WWW(tempUrl);

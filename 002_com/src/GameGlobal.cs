@@ -102,8 +102,22 @@ public static class GameGlobal
 
 	public static bool isChallengeOpen = true;
 	public static bool isRandomMissionOpen = true;
-	public static bool isHalloweenOpen = false;
-	public static bool canEnterHalloweenShop = false;
+	/// <summary>
+	/// The event is on while the log-in gives it plays and the version reply names its pack.
+	/// </summary>
+	public static bool isHalloweenOpen
+	{
+		get { return UserInformation.halloweenCount > 0 && AssetDownLoadControl.halloweenVersion > 0; }
+	}
+
+	/// <summary>
+	/// The soul converter opens once the log-in has given its four exchange tiers.
+	/// </summary>
+	public static bool canEnterHalloweenShop
+	{
+		get { return ConstantData.halloweenRewardData != null && ConstantData.halloweenRewardData.Count >= 4; }
+	}
+
 	public static int lostCount;
 	public static int gameWinCount;
 
@@ -149,6 +163,10 @@ public static class GameGlobal
 	public static void BeginNewBattle(Action onBegin = null)
 	{
 		int friendId = NetWorkData.carryFriend != null ? NetWorkData.carryFriend.UserId : 0;
+		// The helper's title is the carried friend's.
+		com.lantevan.userinfo.Title title = NetWorkData.carryFriend != null ? NetWorkData.carryFriend.CurrentTitle : null;
+		helpTitle = title != null ? (TitleType)title.Id : TitleType.None;
+		helpTitleLevel = title != null ? title.Level : 0;
 		NetworkCenter.RequestGoBattle(currentTaskID, friendId, response =>
 		{
 			UserInformation.warPoint = response.WarPoint;

@@ -148,7 +148,10 @@ public class GameOverUI : MonoBehaviour
         reviveButton.SetClickEvent(() =>
             {
                 SoundManager.GetInstance().Play("title_button", 1);
-                NetworkCenter.RequestRevive(ConstantData.reviveNeedGems, GamingUIControler.Revive);
+                if (CommonUIControler.CheckDiamonds(ConstantData.reviveNeedGems))
+                {
+                    NetworkCenter.RequestRevive(ConstantData.reviveNeedGems, GamingUIControler.Revive);
+                }
             }
         );
         GamingUIControler.delegateAfterRevive += AfterRevive;

@@ -129,10 +129,10 @@ public class GameWinUI : BaseMonoBehaviour
             return true;
         });
 
-        // Tapping the victory banner is what sends the win request, once.
+        // Tapping the victory banner is what sends the win request. A second tap would call
+        // InitialData again and send it again.
         victoryUI.GetComponent<TouchableObject>().SetClickEvent(() =>
         {
-            victoryUI.GetComponent<TouchableObject>().isTouchAble = false;
             InitialData();
         });
     }
@@ -211,6 +211,8 @@ public class GameWinUI : BaseMonoBehaviour
         // coinValue holds the coins picked up in battle. It is parsed again below, so it has to
         // stay a plain integer string.
         coinValue.text = GameGlobal.zombieGiftCoin.ToString();
+        // resourceValue holds the boxes picked up, which ShowNormalRewards counts down.
+        resourceValue.text = GameGlobal.zombieGiftBox.ToString();
         NetworkCenter.RequestWinBattle(GameGlobal.zombieSoulAmount, _levelID, GameGlobal.zombieGiftCoin, GameGlobal.zombieGiftBox,
                                         GameGlobal.killZombieAmount, 0, isFullLife, rsp =>
         {

@@ -100,6 +100,8 @@ public class GemsExchangeWindow : MonoBehaviour {
 		gameObject.SetActive(true);
 
 		transform.localScale = new Vector3(fromScale,fromScale,1);
+		// Overrides fromScale, so the tween always starts at 0.7.
+		transform.localScale = new Vector3(0.7f,0.7f,1);
 		iTween.ScaleTo(gameObject,iTween.Hash("scale",new Vector3(toScale,toScale,1), 
 			"time", time,"easetype",iTween.EaseType.easeOutElastic
 			,"ignoretimescale",true

@@ -95,17 +95,10 @@ public class GoodsItem : BaseMonoBehaviour
         if (commodity.Price == 0)
         {
             this.price.text = StaticData.textSettings.FREE_BUTTON;
+            this.price.text = "free";
         }
-        if (commodity.SoldOut)
-        {
-            this.SetGoodsSoldOut();
-        }
-        else
-        {
-            this.soldOutTag.SetActive(false);
-        }
-        // Without an image region this returns early. The image scale then keeps its previous
-        // state.
+        // Without an image region this returns early. The image scale and the sold-out tag then
+        // keep their previous state.
         if (this.image.imageRegion == null)
         {
             return;
@@ -133,6 +126,14 @@ public class GoodsItem : BaseMonoBehaviour
         }
         catch (Exception)
         {
+        }
+        if (commodity.SoldOut)
+        {
+            this.SetGoodsSoldOut();
+        }
+        else
+        {
+            this.soldOutTag.SetActive(false);
         }
     }
 }

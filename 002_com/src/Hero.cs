@@ -147,6 +147,7 @@ public class Hero : MonoBehaviour
         ChangeGunTo((GunCategory)gunCatogory);
         // This matches currentGunCategory to the slot so Update does not switch guns next frame.
         GameGlobal.currentGunCategory = (GunCategory)gunCatogory;
+        GamingUIControler.ChangeGun((GunCategory)gunCatogory);
          
         // SetBulletShells reads currentGun, so it must run after ChangeGunTo.
         SetBulletShells(false);
@@ -204,6 +205,8 @@ public class Hero : MonoBehaviour
 
     ChangeGunTo(GunCategory.MachineGun);
     GameGlobal.currentGunCategory = GunCategory.MachineGun;
+    // The first gun is a gun change too: its meter shows.
+    GamingUIControler.ChangeGun(GunCategory.MachineGun);
      SetBulletShells(false);
     }
     

@@ -152,14 +152,14 @@ public class IAPHelper
 
 		AmazonIab.SetPurchaseUpdateListener((receipt)=>
 		{
-			var verifyAmazon = new VVerifyAmazon();
-			verifyAmazon.ReciptID = receipt.id;
-			verifyAmazon.UserID = AmazonIab.userId;
+			var apiVerify = new VerifyPara();
 
-			var list = new List<VVerifyAmazon>();
-			list.Add(verifyAmazon);
+			apiVerify.Signature = receipt.id;
 
-			NetworkCenter.VerifyConsumeAmazon(list,(resp)=>
+			var paras = new List<VerifyPara>();
+			paras.Add(apiVerify);
+
+			NetworkCenter.VerifyConsume(paras,(resp)=>
 			{
 				NotifyPurchaseDone(resp);
 			});

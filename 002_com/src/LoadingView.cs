@@ -90,7 +90,16 @@ public class LoadingView : MonoBehaviour
 
 	private static void EnterGame()
 	{
-		LoadLevelAsync(TutorialsControler.GetCurrentStep() <= 1 ? SceneType.Test_Qi : SceneType.Menu);
+		if (TutorialsControler.GetCurrentStep() <= 1)
+		{
+			// A new player's first battle is the tutorial's own task.
+			TutorialsControler.InitialTutorialStep();
+			LoadLevelAsync(SceneType.Test_Qi);
+		}
+		else
+		{
+			LoadLevelAsync(SceneType.Menu);
+		}
 	}
 
 	private IEnumerator RoutineLoad(SceneType scene, Action onLoaded)

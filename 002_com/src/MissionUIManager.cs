@@ -256,7 +256,6 @@ public class MissionUIManager : MonoBehaviour
                 else if (GameGlobal.missionType == MissionType.ActivityMission)
                 {
                     ShowHalloweenUI(true);
-                    MissionUIControler.toMissionType = MissionUIType.WorldMap;
                 }
                 NetworkCenter.UpdateWP(UpdateWPType.UpdateWP, (rsp) =>
                       {
@@ -308,7 +307,7 @@ public class MissionUIManager : MonoBehaviour
         {
             EventOnTaskPrefab preTask = _taskMapList[GameGlobal.currentSeries - 1].
                 GetTaskPoint(MissionData.currentChapter - 1, MissionData.currentTask - 2);
-            if (preTask != null && MissionData.currentTask > 1)
+            if (preTask != null)
             {
                 backArrow.SetActive(true);
                 backArrow.transform.parent = preTask.transform;
@@ -515,7 +514,6 @@ public class MissionUIManager : MonoBehaviour
                 if (_taskMapList.Count < series)
                 {
                     series = _taskMapList.Count;
-                    GameGlobal.currentSeries = series;
                 }
                 // The current chapter is kept only on the player's own series. Other series open
                 // at chapter 0.
@@ -548,7 +546,7 @@ public class MissionUIManager : MonoBehaviour
         {
             case MissionType.KeyMission:
                 tasksUI.SetActive(true);
-                StartCoroutine(AnimationForCoroutine.RectMeshFadeIn(tasksUI.transform, 1.0f, 0, 1));
+                StartCoroutine(AnimationForCoroutine.RectMeshFadeIn(tasksUI.transform, 1.0f, 1, 0));
 
                 if (PlayerPrefControler.needRated == 1 && PlayerPrefControler.haveRated == 0)
                 {
@@ -569,7 +567,7 @@ public class MissionUIManager : MonoBehaviour
 
             case MissionType.ActivityMission:
                 halloweenUI.SetActive(true);
-                StartCoroutine(AnimationForCoroutine.RectMeshFadeIn(halloweenUI.transform, 1.0f, 0, 1));
+                StartCoroutine(AnimationForCoroutine.RectMeshFadeIn(halloweenUI.transform, 1.0f, 1, 0));
 
                 break;
 
@@ -579,8 +577,8 @@ public class MissionUIManager : MonoBehaviour
 
 
         // missionUI is turned off only after its fade has had time to run.
-        yield return new WaitForSeconds(0.5f);
         missionUI.SetActive(false);
+        yield return new WaitForSeconds(0.5f);
     }
 
     private IEnumerator ShowWorldAnimation()

@@ -12,6 +12,7 @@ public class MusicManager : MonoBehaviour {
     void Awake() {
         _instance = this;
         DontDestroyOnLoad(gameObject);
+        audio.mute = SoundManager._isMusicClose;
     }
 
     public AudioClip menuMusic_2 {

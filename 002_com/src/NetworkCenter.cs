@@ -23,7 +23,7 @@ public class NetworkCenter
 {
 		private static readonly string VersionCheckURL = System.Environment.GetEnvironmentVariable ("ZD_VERSION_URL") ?? "http://versioncheck.example:8181";
 
-		private static readonly string ResourcesVersionCheckURL = System.Environment.GetEnvironmentVariable ("ZD_VERSION_URL") ?? "http://versioncheck.example:8181";
+		private const string ResourcesVersionCheckURL = "http://versioncheck.example:8181";
 	
 		private static bool _enable = false;
 		public static bool isLogin = false;
@@ -31,8 +31,8 @@ public class NetworkCenter
 		private static int userId;
 		private static float _lastConnectTime = 0;
 
-		private static string IP = System.Environment.GetEnvironmentVariable ("ZD_GAME_SERVER_IP") ?? "gameserver.example";
-		private static int Port = int.Parse (System.Environment.GetEnvironmentVariable ("ZD_GAME_SERVER_PORT") ?? "10000");
+		private static string IP = "gameserver.example";
+		private static int Port = 10000;
 		
 		private static IClient _client;
 		private static System.Action _delegateAfterReconnect;
@@ -382,7 +382,7 @@ public class NetworkCenter
 				
 				client.sendRequest (0, request, delegate(TBase message, object status) {
 						MainThreadRunner.Run (delegate {
-								ResponseStatus data = message as ResponseStatus;
+								ResponseStatus data = (ResponseStatus)message;
 						
 								if (CheckServerError (message,null,true)) {
 										return;
@@ -1735,7 +1735,7 @@ public class NetworkCenter
 		request.SpId = spId;
 		_client.sendRequest (0, request, delegate(TBase message, object status) {
 			MainThreadRunner.Run (delegate {
-				ResponseWithStatus result = message as ResponseWithStatus;
+				ResponseWithStatus result = (ResponseWithStatus)message;
 				if (result != null && result.Result == false) {
 					NetWorkMask.Hide ();
 					return;

@@ -24,17 +24,18 @@ public class Obstacle : ObstacleUnit
 	public Action delegateOnDestroy;
 
 	/// <summary>
-	/// Takes the stats of the given upgrade level; each grows by its growth rate per level.
+	/// Takes the stats of the given upgrade level: each is base + growth * level, as DeviceProperty
+	/// shows them.
 	/// </summary>
 	public void initialData(int level)
 	{
 		sizeI = obstacleData.sizeI;
 		sizeJ = obstacleData.sizeJ;
-		life = obstacleData.fullLife * (1 + obstacleData.hpGrowth * level);
-		damage = obstacleData.damage * (1 + obstacleData.damageGrowth * level);
-		coolingTime = obstacleData.coolingTime * (1 + obstacleData.cdGrowth * level);
-		attackRegion = obstacleData.attackRegion * (1 + obstacleData.arGrowth * level);
-		speciality = obstacleData.speciality * (1 + obstacleData.specialGrowth * level);
+		life = obstacleData.fullLife + obstacleData.hpGrowth * level;
+		damage = obstacleData.damage + obstacleData.damageGrowth * level;
+		coolingTime = obstacleData.coolingTime + obstacleData.cdGrowth * level;
+		attackRegion = obstacleData.attackRegion + obstacleData.rangeGrowth * level;
+		speciality = obstacleData.speciality + obstacleData.specialGrowth * level;
 	}
 
 	public void GetHurt(float hurt)

@@ -47,6 +47,8 @@ public static class PlayerPrefControler
 		needLike = PlayerPrefs.GetInt("needLike", 0);
 		haveLiked = PlayerPrefs.GetInt("haveLiked", 0);
 		musicClose = PlayerPrefs.GetInt("musicClose", 0);
+		// The saved music switch holds from the start (MusicManager mutes by it when it wakes).
+		SoundManager._isMusicClose = musicClose == 1;
 		inHalloweenTime = PlayerPrefs.GetFloat("inHalloweenTime", 0);
 	}
 

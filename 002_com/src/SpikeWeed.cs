@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 [RequireComponent(typeof(Obstacle))]
-public class SpikeWeed : BaseMonoBehaviour {
+public class Spikeweed : BaseMonoBehaviour {
 	#region 字段
 	/// <summary>
 	/// 地刺物体

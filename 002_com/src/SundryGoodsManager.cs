@@ -551,8 +551,6 @@ public class SundryGoodsManager : MonoBehaviour
         {
             _goodsList[i].InitialGoods(commodities[i]);
         }
-        selectedGoods = _goodsList[0];
-        selectedBoard.gameObject.SetActive(false);
         ShowGoodsDetail(_goodsList[0].goodsData);
     }
 
@@ -599,9 +597,6 @@ public class SundryGoodsManager : MonoBehaviour
                 break;
             case CommodityType.KeyMaterial:
                 UserInformation.AddKeyMaterial(commodity.SubId);
-                break;
-            case CommodityType.Ticket:
-                UserInformation.tickets += commodity.Amount;
                 break;
         }
         // Marks the slot sold out after every successful purchase, which the buy button then

@@ -20,7 +20,7 @@ public class TutorialsControler
     /// Indexed first by main step, then by small step. Row 0 is a filler row, because main steps
     /// start at 1.
     /// </summary>
-    internal static string[][] _tutorialMainText = new string[][]
+    private static string[][] _tutorialMainText = new string[][]
         {
             new[]
                 {string.Empty,
@@ -149,7 +149,7 @@ public class TutorialsControler
     /// Must follow the same step layout as the main text table. A missing entry makes the lookup
     /// log an error and return an empty string.
     /// </summary>
-    internal static string[][] _tutorialSmallText = new string[][]
+    private static string[][] _tutorialSmallText = new string[][]
         {
             new[]
                 {string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,

@@ -184,7 +184,7 @@ public class ZombieSpot : MonoBehaviour
 				// loop never ends.
 				while( ZombieSystemManager.instance.zombieList.Count > 0)
 				{
-					ZombieSystemManager.instance.zombieList[0].Hurt(100000, BeAttackType.Hurl, HurtSource.Others);
+					ZombieSystemManager.instance.zombieList[0].Hurt(100000, BeAttackType.Normal, HurtSource.Others);
 				}
 			};
 			reward.Play();
@@ -207,8 +207,9 @@ public class ZombieSpot : MonoBehaviour
 	  }
 
 	/// <summary>
-	/// Spawns only the first group, two seconds per zombie. Then it queues the wave with the endless
-	/// mode and drops its first group; the success flag makes Update start the next run.
+	/// Spawns only the first group, two seconds per zombie. After each type it queues the wave with
+	/// the endless mode and drops its first group; the success flag makes Update start the next
+	/// run.
 	/// </summary>
 	IEnumerator GenerateZombieEndless (ZombieSpotInfo spot, SpotWaves wave)
 	{
@@ -228,10 +229,10 @@ public class ZombieSpot : MonoBehaviour
 				CountNum();
 				yield return new WaitForSeconds(2f);
 			}
+			ZombieEndlessMode.AddGroup(wave);
+			_addWaveSuccess = true;
+			wave.waves.RemoveAt(0);
 		}
-		ZombieEndlessMode.AddGroup(wave);
-		_addWaveSuccess = true;
-		wave.waves.RemoveAt(0);
 	}
 	#endregion
 

@@ -164,6 +164,8 @@ public class ZombieSystemManager : MonoBehaviour
 		if(lost || GameFlag.GameOverByNum())
 		{
 			GameFlag.isGameOver = true;
+			// The battle's kills and refuel costs go to their daily tasks.
+			NoticeAndActivityData.SubmitDailyTask();
 			if(delegateGameOver != null) delegateGameOver(!lost);
 		}
 	}
@@ -347,13 +349,12 @@ public class ZombieSystemManager : MonoBehaviour
 			Vector2 startPosition = MapData.IJToXY(startRow, startCol);
 			ZombieAttack _za = zombie.GetComponent<ZombieAttack>();
 			List<Obstacle> tempList = new List<Obstacle>();
-			// When the structure count changes, the shared targetIndex and the per-zombie ranks in
-			// targetIndexDic reset.
+			// When the structure count changes, the shared targetIndex resets; the per-zombie rank
+			// in targetIndexDic does not.
 			if(map.GetObstacles().Count != obstacleCount)
 			{
 				obstacleCount = map.GetObstacles().Count;
 				targetIndex = 0;
-				targetIndexDic.Clear();
 			}
 			if(!targetIndexDic.ContainsKey(zombie))
 			{
@@ -506,15 +507,17 @@ public class ZombieSystemManager : MonoBehaviour
 				else
 				{
 					UnityEngine.Debug.LogError("node count ==0");
-					// Random.Range with ints leaves out the upper bound.
-					int rd = Random.Range(0, MapTool.WALL_POINT_GRID.Length/2);
+					// Random.Range with ints leaves out the upper bound, and the lower bound of 1
+					// leaves out the first wall point.
+					int rd = Random.Range(1, MapTool.WALL_POINT_GRID.Length/2);
 					_path = ZombieSystemManager.instance.aStar.GetPathBetween(startRow, startCol, MapTool.WALL_POINT_GRID[rd,0], MapTool.WALL_POINT_GRID[rd,1], zombie.sizeX, zombie.sizeY);
 					return _path;
 				}
 			}		
 			else
 			{
-				int xr = Random.Range(0, NodeList.Count/2);
+				// The upper bound excludes the last pair, and with a single pair xr is always 0.
+				int xr = Random.Range(0, NodeList.Count/2 - 1);
 				a = NodeList[2 * xr];
 				b = NodeList[2 * xr + 1];
 				_path = aStar.GetPathBetween(startRow, startCol, NodeList[2 * xr], NodeList[2 * xr + 1], zombie.sizeX, zombie.sizeY);

@@ -4,4 +4,13 @@ public class AppLovin
 	public static void InitializeSdk()
 	{
 	}
+
+	public static bool HasPreloadedInterstitial()
+	{
+		return false;
+	}
+
+	public static void ShowInterstitial()
+	{
+	}
 }

@@ -14,5 +14,14 @@ namespace Chartboost
 		public static void destroy()
 		{
 		}
+
+		public static bool hasCachedInterstitial(string location)
+		{
+			return false;
+		}
+
+		public static void showInterstitial(string location)
+		{
+		}
 	}
 }

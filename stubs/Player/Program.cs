@@ -49,8 +49,6 @@ namespace Player
 		public static string Boot(GameServer.Server server, int maxFrames)
 		{
 			Environment.SetEnvironmentVariable("ZD_VERSION_URL", server.VersionUrl);
-			Environment.SetEnvironmentVariable("ZD_GAME_SERVER_IP", "127.0.0.1");
-			Environment.SetEnvironmentVariable("ZD_GAME_SERVER_PORT", server.GamePort.ToString());
 			EngineHost.SetPaths(Path.Combine(Path.GetTempPath(), "player-" + Guid.NewGuid().ToString("N")), DataFolder());
 			EngineHost.SceneBuilder = Scenes.Build;
 			Application.LoadLevel(SceneType.BootStrap.ToString());

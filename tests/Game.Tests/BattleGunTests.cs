@@ -141,9 +141,17 @@ public class BattleGunTests
 		Assert.True(RunUntil(() => Time.timeScale == 0, 3));
 		Assert.True(hud.gameOverUI.gameObject.activeSelf);
 
+		// Too few gems: no revive is asked for.
 		TouchableObject revive = hud.gameOverUI.reviveButton;
 		revive.rectangle.Size = new Vector2(60, 40);
 		revive.transform.position = new Vector3(200, -100, -500);
+		UserInformation.diamond = ConstantData.reviveNeedGems - 1;
+		Tap(revive.Position + new Vector2(10, 5));
+		EngineHost.RunFrames(10, Dt);
+		lock (server.player) Assert.DoesNotContain(server.received, m => m is RequestSubDiamond);
+		Assert.True(hud.gameOverUI.gameObject.activeSelf);
+
+		UserInformation.diamond = gems;
 		Tap(revive.Position + new Vector2(10, 5));
 		Assert.True(RunUntil(() => Hero.life == Hero.lifeMax, 3));
 

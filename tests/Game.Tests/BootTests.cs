@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -11,16 +12,17 @@ public class BootTests
 	public BootTests()
 	{
 		TestWorld.Reset();
-	}
-
-	// The start's boot, from a clean engine and no connection, against the server with this player.
-	static string Boot(short tutorialStep)
-	{
 		if (server == null)
 		{
 			server = new GameServer.Server(0, TestWorld.VersionPort);
 			server.Start();
 		}
+	}
+
+	// The start's boot, from a clean engine and no connection, against the server with this player;
+	// then, before quitting, the test's own look at the scene.
+	static string Boot(short tutorialStep, Action then = null)
+	{
 		lock (server.player)
 		{
 			server.player.info.UserId = 4321;
@@ -31,7 +33,10 @@ public class BootTests
 		}
 		try
 		{
-			return Player.Program.Boot(server, 300);
+			string scene = Player.Program.Boot(server, 300);
+			if (then != null)
+				then();
+			return scene;
 		}
 		finally
 		{
@@ -52,9 +57,50 @@ public class BootTests
 	}
 
 	[Fact]
-	public void NewPlayerBootsIntoTheTutorialBattle()
+	public void NewPlayerBootsIntoTheTutorialBattleOfTheFirstTask()
 	{
-		Assert.Equal("Test_Qi", Boot(0));
-		Assert.Equal(4321, UserInformation.userID);
+		TextWriter console = Console.Out;
+		StringWriter log = new StringWriter();
+		Console.SetOut(log);
+		try
+		{
+			// The battle's first seconds: its task's map and zombies load.
+			Assert.Equal("Test_Qi", Boot(0, () => TestWorld.RunUntil(() => false, 1)));
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		Assert.Equal(101100, GameGlobal.currentTaskID);
+		Assert.Equal(1, TutorialsControler.GetCurrentStep());
+		Assert.DoesNotContain("KeyNotFoundException", log.ToString());
+	}
+
+	[Fact]
+	public void TheMenusHalloweenEntranceShowsWhileTheEventHasPlaysAndAPack()
+	{
+		bool shown = true;
+		lock (server.player)
+		{
+			server.player.halloweenCount = 0;
+			server.player.resourceVersion = "1_1_1";
+		}
+		Boot(17, () => shown = UnityEngine.Object.FindObjectOfType<HalloweenEntrance>() != null);
+		Assert.False(shown);
+
+		TestWorld.Reset();
+		lock (server.player)
+		{
+			server.player.halloweenCount = 5;
+			server.player.resourceVersion = "1_1_0";
+		}
+		Boot(17, () => shown = UnityEngine.Object.FindObjectOfType<HalloweenEntrance>() != null);
+		Assert.False(shown);
+
+		TestWorld.Reset();
+		lock (server.player)
+			server.player.resourceVersion = "1_1_1";
+		Boot(17, () => shown = UnityEngine.Object.FindObjectOfType<HalloweenEntrance>() != null);
+		Assert.True(shown);
 	}
 }

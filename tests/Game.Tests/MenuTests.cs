@@ -64,7 +64,7 @@ public class MenuTests
 		server.player.info.WarPoint = 2;
 		UserInformation.fullWP = 50;
 
-		// The task map's prefab: one chapter whose six stages lie 100 apart.
+		// The task map's prefab: one chapter whose six stages lie 100 apart, untouchable until unlocked.
 		TaskMapView mapPrefab = (PrefabAssetManager.Load("Local/MissionMap/TaskMap_1", typeof(GameObject)) as GameObject).GetComponent<TaskMapView>();
 		mapPrefab.chapterAmount = 1;
 		mapPrefab.roadIndexList = new[] { 1 };
@@ -72,6 +72,7 @@ public class MenuTests
 		{
 			EventOnTaskPrefab stage = mapPrefab.prefabChapter1.transform.Find("Task" + (i + 1)).GetComponent<EventOnTaskPrefab>();
 			stage.taskIcons = new TextureRegion[3];
+			stage.taskImage.touchableObject.isTouchAble = false;
 			stage.transform.localPosition = new Vector3(100 * i, -100, -2);
 		}
 

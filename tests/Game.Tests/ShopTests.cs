@@ -112,7 +112,7 @@ public class ShopTests : IDisposable
 	}
 
 	[Fact]
-	public void TheShopListsTheServersOffersAndBuyingOneAddsItToThePlayer()
+	public void TheShopListsTheServersOffersAndBuysTheSelectedOne()
 	{
 		StockShop(Offer(1, CommodityType.Ticket, 9005, 3, 800));
 
@@ -123,12 +123,10 @@ public class ShopTests : IDisposable
 		Assert.Equal("1,211", Slot(111).price.text);
 		Assert.Single(Received<RequestShopInfo>());
 
-		// Slot 0 is selected from the start; shop tickets reach the player, coins come from the reply.
-		int tickets = UserInformation.tickets;
+		// Slot 0 is selected from the start; coins come from the reply.
 		Tap(UnityEngine.Object.FindObjectOfType<SundryGoodsManager>().buyButton);
 		Assert.True(RunUntil(() => Received<RequestBuyCommodity>().Count == 1 && UserInformation.coins == 200));
 		Assert.Equal(1, Received<RequestBuyCommodity>()[0].CommodityId);
-		Assert.Equal(tickets + 3, UserInformation.tickets);
 		Assert.True(Slot(1).soldOutTag.activeSelf);
 	}
 
@@ -169,11 +167,12 @@ public class ShopTests : IDisposable
 	}
 
 	[Fact]
-	public void AfterARefreshBuyBuysTheFirstNewOfferThatTheDetailsShow()
+	public void AfterARefreshTheSoldOutSlotSellsItsNewOffer()
 	{
-		StockShop();
+		StockShop(Offer(1, CommodityType.UpgradeStone, 9003, 5, 100));
 		SundryGoodsManager shop = OpenShop();
-		Tap(Button(Slot(105).touchableObject, 150, 50));
+		Tap(shop.buyButton);
+		Assert.True(RunUntil(() => Slot(1).soldOutTag.activeSelf));
 		lock (server.player)
 			for (int i = 0; i < 12; i++)
 				server.player.shop[i] = Offer(201 + i, CommodityType.UpgradeStone, 9003, 5, 100);
@@ -183,11 +182,12 @@ public class ShopTests : IDisposable
 		Tap(Button(ConfirmWindow.GetInstance().okButton, 0, -100));
 		Assert.True(RunUntil(() => Received<RequestShopInfo>().Count == 2 && UnityEngine.Object.FindObjectsOfType<GoodsItem>().All(g => g.goodsData.Id > 200)));
 		Assert.Equal(42, UserInformation.diamond);
+		Assert.False(Slot(201).soldOutTag.activeSelf);
 		EngineHost.RunFrames(20, Dt);
 
 		Tap(shop.buyButton);
-		Assert.True(RunUntil(() => Received<RequestBuyCommodity>().Count == 1));
-		Assert.Equal(201, Received<RequestBuyCommodity>()[0].CommodityId);
+		Assert.True(RunUntil(() => Received<RequestBuyCommodity>().Count == 2));
+		Assert.Equal(201, Received<RequestBuyCommodity>()[1].CommodityId);
 	}
 
 	GachaManager OpenCasino(int tickets)

@@ -12,6 +12,7 @@ namespace com.lantevan.Friend {
     private string _nickName;
     private int _level;
     private string _imageUrl;
+    private com.lantevan.userinfo.Title _currentTitle;
 
     public int UserId {
       get {
@@ -53,6 +54,16 @@ namespace com.lantevan.Friend {
       }
     }
 
+    public com.lantevan.userinfo.Title CurrentTitle {
+      get {
+        return _currentTitle;
+      }
+      set {
+        __isset.currentTitle = true;
+        this._currentTitle = value;
+      }
+    }
+
 
     public Isset __isset;
     #if !SILVERLIGHT
@@ -63,6 +74,7 @@ namespace com.lantevan.Friend {
       public bool nickName;
       public bool level;
       public bool imageUrl;
+      public bool currentTitle;
     }
 
     public void Read (TProtocol iprot)
@@ -101,6 +113,14 @@ namespace com.lantevan.Friend {
           case 4:
             if (field.Type == TType.String) {
               ImageUrl = iprot.ReadString();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 5:
+            if (field.Type == TType.Struct) {
+              CurrentTitle = new com.lantevan.userinfo.Title();
+              CurrentTitle.Read(iprot);
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
@@ -150,6 +170,14 @@ namespace com.lantevan.Friend {
         oprot.WriteString(ImageUrl);
         oprot.WriteFieldEnd();
       }
+      if (CurrentTitle != null && __isset.currentTitle) {
+        field.Name = "currentTitle";
+        field.Type = TType.Struct;
+        field.ID = 5;
+        oprot.WriteFieldBegin(field);
+        CurrentTitle.Write(oprot);
+        oprot.WriteFieldEnd();
+      }
       oprot.WriteFieldStop();
       oprot.WriteStructEnd();
     }
@@ -164,6 +192,8 @@ namespace com.lantevan.Friend {
       __sb.Append(Level);
       __sb.Append(",ImageUrl: ");
       __sb.Append(ImageUrl);
+      __sb.Append(",CurrentTitle: ");
+      __sb.Append(CurrentTitle== null ? "<null>" : CurrentTitle.ToString());
       __sb.Append(")");
       return __sb.ToString();
     }

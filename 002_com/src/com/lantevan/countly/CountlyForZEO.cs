@@ -1,8 +1,11 @@
-// Stand-in for the game's second Countly-based event sender: keeps every event it is sent instead of posting it.
 using System.Collections.Generic;
 using com.lantevan.countly;
 using UnityEngine;
 
+/// <summary>
+/// The game's second Countly-based event sender: keeps every event it is sent and forwards it to
+/// Apsalar (DataAnalysis.SendApsalarEvent).
+/// </summary>
 public class CountlyForZEO : MonoBehaviour
 {
 	public static readonly List<CountlyEvent> PostedEvents = new List<CountlyEvent>();
@@ -40,5 +43,6 @@ public class CountlyForZEO : MonoBehaviour
 	public void PostEvent(CountlyEvent evt, bool immediately)
 	{
 		PostedEvents.Add(evt);
+		DataAnalysis.SendApsalarEvent(evt);
 	}
 }
