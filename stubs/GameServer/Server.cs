@@ -220,10 +220,10 @@ namespace GameServer
 			stream.Flush();
 		}
 
-		/// <summary>Arguments: [game port] [version port]; else ZD_GAME_SERVER_PORT and 10000, and 8181.</summary>
+		/// <summary>Arguments: [game port] [version port]; else 10000 and 8181.</summary>
 		public static void Main(string[] args)
 		{
-			int gamePort = int.Parse(args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("ZD_GAME_SERVER_PORT") ?? "10000");
+			int gamePort = int.Parse(args.Length > 0 ? args[0] : "10000");
 			int versionPort = int.Parse(args.Length > 1 ? args[1] : "8181");
 			Server server = new Server(gamePort, versionPort);
 			server.Start();
