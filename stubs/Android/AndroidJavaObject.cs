@@ -1,4 +1,4 @@
-// Stand-in for Unity's Java object bridge: calls do nothing and return defaults, except on the Java classes stood in for in stubs.
+// Stand-in for Unity's Java object bridge: calls do nothing and return defaults (a Java object is one that does nothing), except on the Java classes stood in for in stubs.
 using System;
 
 namespace UnityEngine
@@ -22,7 +22,7 @@ namespace UnityEngine
 
 		public ReturnType Call<ReturnType>(string methodName, params object[] args)
 		{
-			return default(ReturnType);
+			return Default<ReturnType>(methodName);
 		}
 
 		public void CallStatic(string methodName, params object[] args)
@@ -31,7 +31,15 @@ namespace UnityEngine
 
 		public FieldType GetStatic<FieldType>(string fieldName)
 		{
-			return default(FieldType);
+			return Default<FieldType>(fieldName);
+		}
+
+		// A Java object answers as one that does nothing.
+		static T Default<T>(string name)
+		{
+			if (typeof(T) == typeof(AndroidJavaObject))
+				return (T)(object)new AndroidJavaObject(name);
+			return default(T);
 		}
 
 		public void Dispose()

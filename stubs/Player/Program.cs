@@ -15,13 +15,7 @@ namespace Player
 		{
 			GameServer.Server server = new GameServer.Server();
 			server.Start();
-			int id;
-			// A player past the tutorial, so that the boot ends in the menu.
-			lock (server.player)
-			{
-				server.player.info.Tutorial = 17;
-				id = server.player.info.UserId;
-			}
+			int id = PastTheTutorial(server);
 			try
 			{
 				string scene = Boot(server, 30 * 30);
@@ -38,6 +32,16 @@ namespace Player
 			{
 				EngineHost.Quit();
 				server.Stop();
+			}
+		}
+
+		/// <summary>The start's player: one past the tutorial, so that the boot ends in the Menu. Returns its id.</summary>
+		public static int PastTheTutorial(GameServer.Server server)
+		{
+			lock (server.player)
+			{
+				server.player.info.Tutorial = 17;
+				return server.player.info.UserId;
 			}
 		}
 

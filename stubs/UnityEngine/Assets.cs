@@ -235,28 +235,19 @@ namespace UnityEngine
 				if (file == null) return null;
 				ScriptableObject so = (ScriptableObject)Activator.CreateInstance(type, true);
 				so.name = leaf;
-				using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(file), new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip }))
-					Json.Fill(so, doc.RootElement, folder, bundle);
+				using (JsonDocument doc = Description.Parse(File.ReadAllText(file)))
+					new Description(folder, bundle, true).Fill(so, doc.RootElement);
 				Messages.CallIfPresent(so, "Awake");
 				Messages.CallIfPresent(so, "OnEnable");
 				return so;
 			}
-			if (type == typeof(Object) || type == typeof(GameObject))
+			if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
 			{
-				GameObject go = Engine.NewPlaceholder(leaf, true);
-				// A prefab with a name.json file gets the components it names (type name -> fields).
+				// A prefab with a name.json file is built from that description (Description).
 				string file = FileOf(folder, name, ".json");
-				if (file != null)
-					using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(file), new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip }))
-						foreach (JsonProperty p in doc.RootElement.EnumerateObject())
-						{
-							Type t = Engine.FindType(p.Name);
-							if (t != null && Engine.CanCreate(t)) Json.Fill(go.GetComponent(t), p.Value, folder, bundle);
-						}
-				return go;
+				GameObject go = file != null ? Description.Prefab(leaf, File.ReadAllText(file), folder, bundle) : Engine.NewPlaceholder(leaf, true);
+				return typeof(Component).IsAssignableFrom(type) ? go.GetComponent(type) : go;
 			}
-			if (typeof(Component).IsAssignableFrom(type))
-				return Engine.NewPlaceholder(leaf, true).GetComponent(type);
 			if (!type.IsAbstract)
 			{
 				try
@@ -268,78 +259,6 @@ namespace UnityEngine
 				catch (MissingMethodException) { }
 			}
 			return null;
-		}
-	}
-
-	/// <summary>Fills public and [SerializeField] fields from JSON by name.</summary>
-	internal static class Json
-	{
-		const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
-
-		internal static void Fill(object target, JsonElement json, string folder, AssetBundle bundle)
-		{
-			if (json.ValueKind != JsonValueKind.Object) return;
-			for (Type t = target.GetType(); t != null && t != typeof(object) && t != typeof(ScriptableObject) && t != typeof(Object); t = t.BaseType)
-			{
-				foreach (FieldInfo f in t.GetFields(Flags))
-				{
-					if (!Placeholders.IsSerialized(f)) continue;
-					JsonElement value;
-					if (!json.TryGetProperty(f.Name, out value)) continue;
-					f.SetValue(target, Read(value, f.FieldType, folder, bundle));
-				}
-			}
-		}
-
-		static object Read(JsonElement v, Type type, string folder, AssetBundle bundle)
-		{
-			if (v.ValueKind == JsonValueKind.Null) return type.IsValueType ? Activator.CreateInstance(type) : null;
-			if (type == typeof(string)) return v.ValueKind == JsonValueKind.String ? v.GetString() : v.GetRawText();
-			if (type.IsEnum)
-				return v.ValueKind == JsonValueKind.String ? Enum.Parse(type, v.GetString(), true) : Enum.ToObject(type, v.GetInt64());
-			if (type == typeof(bool)) return v.ValueKind == JsonValueKind.True || (v.ValueKind == JsonValueKind.Number && v.GetDouble() != 0);
-			if (type.IsPrimitive || type == typeof(decimal))
-			{
-				if (v.ValueKind == JsonValueKind.String) return Convert.ChangeType(v.GetString(), type, System.Globalization.CultureInfo.InvariantCulture);
-				return Convert.ChangeType(v.GetDouble(), type, System.Globalization.CultureInfo.InvariantCulture);
-			}
-			if (typeof(Object).IsAssignableFrom(type))
-			{
-				if (v.ValueKind != JsonValueKind.String) return null;
-				return bundle != null ? bundle.Load(v.GetString(), type) : Resources.Load(v.GetString(), type);
-			}
-			if (type.IsArray)
-			{
-				Type et = type.GetElementType();
-				if (v.ValueKind != JsonValueKind.Array) return Array.CreateInstance(et, 0);
-				Array a = Array.CreateInstance(et, v.GetArrayLength());
-				int i = 0;
-				foreach (JsonElement e in v.EnumerateArray()) a.SetValue(Read(e, et, folder, bundle), i++);
-				return a;
-			}
-			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
-			{
-				Type et = type.GetGenericArguments()[0];
-				IList list = (IList)Activator.CreateInstance(type);
-				if (v.ValueKind == JsonValueKind.Array)
-					foreach (JsonElement e in v.EnumerateArray()) list.Add(Read(e, et, folder, bundle));
-				return list;
-			}
-			if (v.ValueKind != JsonValueKind.Object) return type.IsValueType ? Activator.CreateInstance(type) : null;
-			object obj = type.IsValueType ? Activator.CreateInstance(type) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
-			if (!type.IsValueType)
-			{
-				ConstructorInfo ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-				if (ctor != null) obj = ctor.Invoke(null);
-			}
-			for (Type t = type; t != null && t != typeof(object) && t != typeof(ValueType); t = t.BaseType)
-				foreach (FieldInfo f in t.GetFields(Flags))
-				{
-					JsonElement fv;
-					if (f.IsStatic || f.IsLiteral || !v.TryGetProperty(f.Name, out fv)) continue;
-					f.SetValue(obj, Read(fv, f.FieldType, folder, bundle));
-				}
-			return obj;
 		}
 	}
 }

@@ -488,11 +488,14 @@ namespace UnityEngine
 		static Object Make(Component owner, string name, Type type)
 		{
 			if (type != typeof(GameObject) && type != typeof(Transform) && !Engine.CanCreate(type)) return null;
-			// A reference back to a component of an enclosing object is wired to that one.
+			// A reference back to a component of an enclosing object of the same instance is wired to that one.
 			if (type != typeof(GameObject) && type != typeof(Transform))
-				for (Transform t = owner.transform._parent; t != null; t = t._parent)
+				for (Transform t = owner.transform; !t.gameObject._instanceRoot && t._parent != null; )
+				{
+					t = t._parent;
 					foreach (Component c in t.gameObject._components)
 						if (type.IsInstanceOfType(c) && !c._destroyed) return c;
+				}
 			Transform child = owner.transform.FindStrict(name);
 			if (child == null)
 			{
@@ -502,7 +505,7 @@ namespace UnityEngine
 			}
 			if (type == typeof(GameObject)) return child.gameObject;
 			if (type == typeof(Transform)) return child;
-			return child.gameObject.GetComponent(type) ?? child.gameObject.AddComponent(type);
+			return child.gameObject.GetComponent(type) ?? (child.gameObject._described ? null : child.gameObject.AddComponent(type));
 		}
 	}
 
@@ -526,6 +529,7 @@ namespace UnityEngine
 			List<Component> sources = new List<Component>();
 			GameObject copy = CopyTree(go, null, map, sources);
 			copy.name = go.name + "(Clone)";
+			copy._instanceRoot = true;
 			copy.transform._localPosition = go.transform.position;
 			copy.transform._localRotation = go.transform.rotation;
 			copy.transform._localScale = go.transform._localScale;
@@ -537,6 +541,7 @@ namespace UnityEngine
 		static GameObject CopyTree(GameObject src, Transform parent, Dictionary<Object, Object> map, List<Component> sources)
 		{
 			GameObject dst = new GameObject(src.name, src.isPlaceholder, false);
+			dst._described = src._described;
 			dst._activeSelf = src._activeSelf;
 			dst.tag = src.tag;
 			dst.layer = src.layer;

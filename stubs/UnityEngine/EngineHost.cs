@@ -1,5 +1,6 @@
 // Part of the plain stand-in for the Unity engine: the host side that drives frames, scenes, input and app events.
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace UnityEngine
@@ -85,6 +86,12 @@ namespace UnityEngine
 			GameObject go = Engine.NewPlaceholder(name, false);
 			foreach (Type t in components) go.AddComponent(t);
 			return go;
+		}
+
+		/// <summary>A scene's root objects from a description (root name -> object, as in a prefab description: see Description).</summary>
+		public static List<GameObject> BuildSceneObjects(string description)
+		{
+			return Description.Scene(description);
 		}
 
 		/// <summary>The touches Input reports during the next frame only.</summary>

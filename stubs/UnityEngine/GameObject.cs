@@ -11,6 +11,10 @@ namespace UnityEngine
 		internal bool _keepOnLoad;
 		// An asset (prefab) is outside the scene: no life cycle, not found by Find*; Instantiate it to use it.
 		internal bool _isAsset;
+		// Named by a description (Description): it has the components named there and no others.
+		internal bool _described;
+		// The top of an object made by Instantiate.
+		internal bool _instanceRoot;
 		Transform _transform;
 
 		/// <summary>Stands in for an object of a scene or prefab that the repository doesn't hold (see design.md).</summary>
@@ -100,7 +104,7 @@ namespace UnityEngine
 		{
 			foreach (Component c in _components)
 				if (!c._destroyed && type.IsInstanceOfType(c)) return c;
-			if (isPlaceholder && !_destroyed && Engine.CanCreate(type)) return AddComponent(type);
+			if (isPlaceholder && !_described && !_destroyed && Engine.CanCreate(type)) return AddComponent(type);
 			return null;
 		}
 

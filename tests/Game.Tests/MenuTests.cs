@@ -196,6 +196,8 @@ public class MenuTests
 		UserInformation.diamond = 0;
 		UserInformation.giftCount = 1;
 		GiftWindowController window = EngineHost.BuildSceneObject("GiftWindow", typeof(GiftWindowController)).GetComponent<GiftWindowController>();
+		// The list's box, which clips its rows' touches.
+		window.giftList.rectangle.Size = new Vector2(400, 300);
 		window.Show();
 		Assert.True(RunUntil(() => window.giftList.Count == 1));
 		GiftItemView row = window.giftList[0].GetComponent<GiftItemView>();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Text;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -27,6 +28,11 @@ public static class TestWorld
 	static readonly List<KeyValuePair<FieldInfo, object>> firstValues = new List<KeyValuePair<FieldInfo, object>>();
 	static readonly List<FieldInfo> emptied = new List<FieldInfo>();
 	static string prefsFolder;
+	static readonly List<string> exceptions = new List<string>();
+
+	/// <summary>The "Exception:" lines logged since the last Reset (Debug.LogException, and the engine's
+	/// throws from Awake, Update, coroutines and invokes).</summary>
+	public static List<string> LoggedExceptions { get { lock (exceptions) return new List<string>(exceptions); } }
 
 	/// <summary>The version server's port, free when the tests load: NetworkCenter reads its address once.</summary>
 	public static int VersionPort { get; private set; }
@@ -54,6 +60,7 @@ public static class TestWorld
 		foreach (GameServer.Server server in servers)
 			server.Stop();
 		servers.Clear();
+		lock (exceptions) exceptions.Clear();
 		EngineHost.Reset();
 		ResetStatics();
 		AndroidIab.TestSetPurchase(null);
@@ -86,6 +93,7 @@ public static class TestWorld
 		VersionPort = ((IPEndPoint)free.LocalEndpoint).Port;
 		free.Stop();
 		Environment.SetEnvironmentVariable("ZD_VERSION_URL", "http://127.0.0.1:" + VersionPort);
+		Console.SetOut(new LogWatch(Console.Out, exceptions));
 		foreach (Type t in typeof(NetworkCenter).Assembly.GetTypes())
 		{
 			if (t.ContainsGenericParameters || t.IsInterface || t.IsDefined(typeof(CompilerGeneratedAttribute), false))
@@ -143,14 +151,53 @@ public static class TestWorld
 		return done();
 	}
 
-	// A finger down and up on the object, a frame each.
-	public static void Tap(TouchableObject target)
+	/// <summary>
+	/// Boots as the start does (Player.Program.Boot) against a new server stand-in on the version port,
+	/// with the start's player (past the tutorial), and runs until the Menu has loaded. setUp changes
+	/// the server's player first; newPlayer keeps the server's new player (no tutorial done), and the
+	/// boot then ends where the game takes it.
+	/// </summary>
+	public static GameServer.Server Boot(bool newPlayer = false, Action<GameServer.Player> setUp = null)
+	{
+		GameServer.Server server = new GameServer.Server(0, VersionPort);
+		server.Start();
+		servers.Add(server);
+		if (!newPlayer)
+			Player.Program.PastTheTutorial(server);
+		if (setUp != null)
+			lock (server.player) setUp(server.player);
+		string scene = Player.Program.Boot(server, 300);
+		if (!newPlayer && scene != "Menu")
+			throw new InvalidOperationException("The boot ended in " + scene + ", not the Menu");
+		return server;
+	}
+
+	/// <summary>The active scene object at this path ("Root/Child/..."), as GameObject.Find finds it.</summary>
+	public static GameObject Find(string path)
+	{
+		GameObject found = GameObject.Find(path);
+		if (found == null)
+			throw new InvalidOperationException("No active object " + path);
+		return found;
+	}
+
+	/// <summary>A finger down and up at the object's spot, a frame each.</summary>
+	public static void Tap(string path) { Tap(Find(path).transform); }
+
+	public static void Tap(Component target)
 	{
 		Vector3 screen = Camera2D.instance.camera.WorldToScreenPoint(target.transform.position);
 		Vector2 point = new Vector2(screen.x, screen.y);
 		EngineHost.SetTouches(new Touch { fingerId = 1, position = point, phase = TouchPhase.Began });
 		EngineHost.RunFrame(0.05f);
 		EngineHost.SetTouches(new Touch { fingerId = 1, position = point, phase = TouchPhase.Ended });
+		EngineHost.RunFrame(0.05f);
+	}
+
+	/// <summary>The back key, pressed for one frame.</summary>
+	public static void Back()
+	{
+		EngineHost.PressKey(KeyCode.Escape);
 		EngineHost.RunFrame(0.05f);
 	}
 
@@ -161,6 +208,25 @@ public static class TestWorld
 		touch.rectangle.Size = new Vector2(60, 40);
 		button.transform.position = new Vector3(x, y, -500);
 		return touch;
+	}
+}
+
+/// <summary>Passes the console's output on and keeps the lines that tell of an exception.</summary>
+class LogWatch : TextWriter
+{
+	readonly TextWriter inner;
+	readonly List<string> exceptions;
+
+	public LogWatch(TextWriter inner, List<string> exceptions) { this.inner = inner; this.exceptions = exceptions; }
+	public override Encoding Encoding { get { return inner.Encoding; } }
+	public override void Write(char value) { inner.Write(value); }
+	public override void Write(string value) { inner.Write(value); }
+
+	public override void WriteLine(string value)
+	{
+		if (value != null && value.StartsWith("Exception: "))
+			lock (exceptions) exceptions.Add(value);
+		inner.WriteLine(value);
 	}
 }
 

@@ -1,0 +1,17 @@
+// The start's stand-in for the Menu scene file (see Scenes.cs).
+namespace Player
+{
+	public static partial class Scenes
+	{
+		// The lobby: the mission building (the default building type), the daily-task and
+		// Halloween entrances, and the back key.
+		const string Menu = """
+		{
+			"Airfield": { "MenuBuilding": {} },
+			"DailyTaskButton": { "position": [300, 180, -10], "DailyTaskControl": {}, "Rectangle": { "_size": [80, 60] } },
+			"HalloweenEntrance": { "HalloweenEntrance": {}, "TouchableObject": {} },
+			"BackController": { "BackController": {} }
+		}
+		""";
+	}
+}

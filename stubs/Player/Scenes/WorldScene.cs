@@ -1,0 +1,18 @@
+// The start's stand-in for the WorldScene scene file (see Scenes.cs).
+namespace Player
+{
+	public static partial class Scenes
+	{
+		// The world map: MissionUIManager starts the flow; the side missions' points take their
+		// own touches.
+		const string WorldScene = """
+		{
+			"MissionUI": { "MissionUIManager": {} },
+			"ChallengeMissionPoint": { "ChallengeMissionPoint": {} },
+			"RandomTaskPoint": { "RandomTaskPoint": {} },
+			"HalloweenMissionPoint": { "HalloweenMissionPoint": {} },
+			"BackController": { "BackController": {} }
+		}
+		""";
+	}
+}
