@@ -1,10 +1,8 @@
 // Part of the plain stand-in for the Unity engine: WWW, asset bundles (a bundle is a folder) and Resources.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
-using System.Reflection;
 using System.Text;
 using System.Text.Json;
 using System.Threading.Tasks;
@@ -236,7 +234,7 @@ namespace UnityEngine
 				ScriptableObject so = (ScriptableObject)Activator.CreateInstance(type, true);
 				so.name = leaf;
 				using (JsonDocument doc = Description.Parse(File.ReadAllText(file)))
-					new Description(folder, bundle, true).Fill(so, doc.RootElement);
+					new Description(bundle, true).Fill(so, doc.RootElement);
 				Messages.CallIfPresent(so, "Awake");
 				Messages.CallIfPresent(so, "OnEnable");
 				return so;
@@ -245,7 +243,7 @@ namespace UnityEngine
 			{
 				// A prefab with a name.json file is built from that description (Description).
 				string file = FileOf(folder, name, ".json");
-				GameObject go = file != null ? Description.Prefab(leaf, File.ReadAllText(file), folder, bundle) : Engine.NewPlaceholder(leaf, true);
+				GameObject go = file != null ? Description.Prefab(leaf, File.ReadAllText(file), bundle) : Engine.NewPlaceholder(leaf, true);
 				return typeof(Component).IsAssignableFrom(type) ? go.GetComponent(type) : go;
 			}
 			if (!type.IsAbstract)

@@ -23,7 +23,6 @@ namespace UnityEngine
 	{
 		const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
-		readonly string _folder;
 		readonly AssetBundle _bundle;
 		readonly bool _asset;
 		readonly List<KeyValuePair<GameObject, JsonElement>> _named = new List<KeyValuePair<GameObject, JsonElement>>();
@@ -31,9 +30,8 @@ namespace UnityEngine
 		readonly List<GameObject> _roots = new List<GameObject>();
 		bool _isScene;
 
-		internal Description(string folder, AssetBundle bundle, bool asset)
+		internal Description(AssetBundle bundle, bool asset)
 		{
-			_folder = folder;
 			_bundle = bundle;
 			_asset = asset;
 		}
@@ -43,9 +41,9 @@ namespace UnityEngine
 			return JsonDocument.Parse(json, new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip });
 		}
 
-		internal static GameObject Prefab(string name, string json, string folder, AssetBundle bundle)
+		internal static GameObject Prefab(string name, string json, AssetBundle bundle)
 		{
-			Description d = new Description(folder, bundle, true);
+			Description d = new Description(bundle, true);
 			using (JsonDocument doc = Parse(json))
 			{
 				d._roots.Add(d.Make(name, doc.RootElement, null));
@@ -56,7 +54,7 @@ namespace UnityEngine
 
 		internal static List<GameObject> Scene(string json)
 		{
-			Description d = new Description(Application.streamingAssetsPath, null, false);
+			Description d = new Description(null, false);
 			d._isScene = true;
 			Engine._sceneBuildDepth++;
 			try
@@ -231,6 +229,11 @@ namespace UnityEngine
 			string[] parts = path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
 			Transform t;
 			int first = 0;
+			if (_roots.Count == 0)
+			{
+				Debug.LogError("Description: " + path + " outside an object's description");
+				return null;
+			}
 			if (!_isScene) t = _roots[0].transform;
 			else
 			{

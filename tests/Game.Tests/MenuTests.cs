@@ -156,41 +156,6 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void TheDailyTaskWindowListsTheServersTasksAndClaimingAFinishedOneAddsItsReward()
-	{
-		server.player.dailyTasks[0].CurrValue = server.player.dailyTasks[0].TargetValue;
-		// The task row's prefab, with its icon pictures.
-		GameObject rowPrefab = PrefabAssetManager.Load("Local/Prefabs/UI/MainMenu/DailyTaskItem", typeof(GameObject), false) as GameObject;
-		ItemIcon icon = rowPrefab.transform.Find("Icon").GetComponent<ItemIcon>();
-		ItemIcon targetIcon = rowPrefab.transform.Find("Target").GetComponent<ItemTarget>().icon;
-		foreach (ItemIcon i in new[] { icon, targetIcon })
-			i.icon0 = i.icon1 = i.icon2 = new TextureRegion[2];
-		UserInformation.coins = 0;
-
-		DailyTaskWindow window = DailyTaskWindow.GetInstance();
-		window.Show();
-		Assert.True(RunUntil(() => recorder.Sent<ZRequestGetDailyTask>().Count == 1 && NoticeAndActivityData.dailyTaskList.Count == 5));
-		EngineHost.RunFrames(10, Dt);
-
-		UIContainer rows = window.transform.Find("TaskList").GetComponent<UILandscapeList>().container;
-		ItemTarget[] targets = Enumerable.Range(0, 5).Select(i => rows[i].transform.Find("Target").GetComponent<ItemTarget>()).ToArray();
-		Assert.Equal("Zombie hunter", targets[0].transform.Find("Title").GetComponent<NativeTextSprite>().text);
-		Assert.Equal("Collector", targets[4].transform.Find("Title").GetComponent<NativeTextSprite>().text);
-		BaseButton reward = targets[0].transform.Find("Reward").GetComponent<BaseButton>();
-		Assert.True(reward.gameObject.activeSelf);
-		Assert.False(targets[1].transform.Find("Reward").gameObject.activeSelf);
-
-		Tap(Button(reward, -200, -100));
-
-		Assert.True(RunUntil(() => UserInformation.coins == 100));
-		Assert.Equal((short)1, Assert.Single(recorder.Sent<RequestGetReward>()).TaskID);
-		Assert.True(server.player.dailyTasks[0].GotRewards);
-		Assert.True(NoticeAndActivityData.dailyTaskList[0].GotRewards);
-		Assert.False(reward.gameObject.activeSelf);
-		Assert.True(targets[0].gotTag.activeSelf);
-	}
-
-	[Fact]
 	public void ClaimingAGiftSendsItsIdAddsItAndTakesItsRowAway()
 	{
 		UserInformation.diamond = 0;

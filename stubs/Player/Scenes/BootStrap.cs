@@ -11,7 +11,7 @@ namespace Player
 			"ApplicationLifeTrace": { "ApplicationLifeTrace": {} },
 			"MainThreadRunner": { "MainThreadRunner": {} },
 			"NetWorkMask": { "NetWorkMask": {} },
-			"MusicManager": { "MusicManager": {} },
+			"MusicManager": { "MusicManager": {}, "AudioSource": {} },
 			"ExitGameController": { "ExitGameController": {} },
 			"VungleControl": { "VungleControl": {} },
 			"Vungle": { "VunglePlugin": {} },

@@ -7,7 +7,7 @@ namespace Player
 		// Halloween entrances, and the back key.
 		const string Menu = """
 		{
-			"Airfield": { "MenuBuilding": {} },
+			"Airfield": { "MenuBuilding": {}, "TouchableObject": {} },
 			"DailyTaskButton": { "position": [300, 180, -10], "DailyTaskControl": {}, "Rectangle": { "_size": [80, 60] } },
 			"HalloweenEntrance": { "HalloweenEntrance": {}, "TouchableObject": {} },
 			"BackController": { "BackController": {} }

@@ -7,10 +7,10 @@ namespace Player
 		// own touches.
 		const string WorldScene = """
 		{
-			"MissionUI": { "MissionUIManager": {} },
+			"MissionUI": { "MissionUIManager": {}, "Rectangle": {} },
 			"ChallengeMissionPoint": { "ChallengeMissionPoint": {} },
-			"RandomTaskPoint": { "RandomTaskPoint": {} },
-			"HalloweenMissionPoint": { "HalloweenMissionPoint": {} },
+			"RandomTaskPoint": { "RandomTaskPoint": {}, "TouchableObject": {} },
+			"HalloweenMissionPoint": { "HalloweenMissionPoint": {}, "TouchableObject": {} },
 			"BackController": { "BackController": {} }
 		}
 		""";
