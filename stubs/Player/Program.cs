@@ -14,15 +14,7 @@ namespace Player
 		{
 			GameServer.Server server = new GameServer.Server();
 			server.Start();
-			int id;
-			// A player past the tutorial, with a name, so that the boot ends in the menu.
-			lock (server.player)
-			{
-				server.player.info.Tutorial = 17;
-				if (string.IsNullOrEmpty(server.player.info.NickName))
-					server.player.info.NickName = "Player";
-				id = server.player.info.UserId;
-			}
+			int id = PastTheTutorial(server);
 			try
 			{
 				string scene = Boot(server, 30 * 30);
@@ -39,6 +31,18 @@ namespace Player
 			{
 				EngineHost.Quit();
 				server.Stop();
+			}
+		}
+
+		/// <summary>The start's player: one past the tutorial, so that the boot ends in the Menu. Returns its id.</summary>
+		public static int PastTheTutorial(GameServer.Server server)
+		{
+			lock (server.player)
+			{
+				server.player.info.Tutorial = 17;
+				if (string.IsNullOrEmpty(server.player.info.NickName))
+					server.player.info.NickName = "Player";
+				return server.player.info.UserId;
 			}
 		}
 
