@@ -407,7 +407,7 @@ public class MissionUIManager : MonoBehaviour
         }
         challengeButton.gameObject.SetActive(false);
 
-        if (MissionData.isEventMissionOpen)
+        if (GameGlobal.isHalloweenOpen)
         {
             _pointList.Add(eventButton.gameObject);
         }

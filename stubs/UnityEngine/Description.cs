@@ -15,6 +15,7 @@ namespace UnityEngine
 	/// those components and no others; below them the placeholders answer. Fields are set before Awake
 	/// and before the placeholders wire the rest. A field's value: "/a/b" is the object at that path in
 	/// the same description (a prefab's paths start at its root), made as a placeholder if not named;
+	/// null leaves an object field empty, as an unset field in the inspector (the placeholders don't wire it);
 	/// another string is an asset's path; a number where an array or list of objects goes gives that
 	/// many: blank pictures (missing art), or placeholder children field0, field1...; [x, y, z] fills a
 	/// struct's fields in order.
@@ -28,6 +29,8 @@ namespace UnityEngine
 		readonly List<KeyValuePair<GameObject, JsonElement>> _named = new List<KeyValuePair<GameObject, JsonElement>>();
 		// A prefab's root, or a scene's roots.
 		readonly List<GameObject> _roots = new List<GameObject>();
+		// The fields given as null: left empty (None in the inspector), not wired.
+		readonly List<KeyValuePair<Component, string>> _none = new List<KeyValuePair<Component, string>>();
 		bool _isScene;
 
 		internal Description(AssetBundle bundle, bool asset)
@@ -113,7 +116,7 @@ namespace UnityEngine
 			foreach (KeyValuePair<GameObject, JsonElement> o in _named) o.Key.isPlaceholder = true;
 			foreach (KeyValuePair<GameObject, JsonElement> o in _named)
 				foreach (Component c in o.Key._components.ToArray())
-					if (!(c is Transform) && !c._destroyed) Placeholders.Wire(c);
+					if (!(c is Transform) && !c._destroyed) Placeholders.Wire(c, f => _none.Contains(new KeyValuePair<Component, string>(c, f.Name)));
 		}
 
 		static Component Own(GameObject go, Type t)
@@ -135,6 +138,8 @@ namespace UnityEngine
 					JsonElement value;
 					if (!json.TryGetProperty(f.Name, out value)) continue;
 					f.SetValue(target, Read(value, f.FieldType, target as Component, f.Name));
+					if (value.ValueKind == JsonValueKind.Null && target is Component)
+						_none.Add(new KeyValuePair<Component, string>((Component)target, f.Name));
 				}
 			}
 			if (target is Component)

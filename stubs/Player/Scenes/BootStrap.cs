@@ -18,7 +18,7 @@ namespace Player
 			"NavigationControl": { "NavigationControl": {} },
 			"TapjoyControl": { "TapjoyControl": {} },
 			"BackController": { "BackController": {} },
-			"ChooseLogon": { "ChooseLogon": {} },
+			"ChooseLogon": { "ChooseLogon": {}, "children": { "Guest": { "position": [0, -100, -10], "BaseButton": {}, "Rectangle": { "_size": [200, 60] } } } },
 			"LoadingView": { "LoadingView": {} }
 		}
 		""";

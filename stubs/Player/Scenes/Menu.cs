@@ -9,7 +9,7 @@ namespace Player
 		{
 			"Airfield": { "MenuBuilding": {}, "TouchableObject": {} },
 			"DailyTaskButton": { "position": [300, 180, -10], "DailyTaskControl": {}, "Rectangle": { "_size": [80, 60] } },
-			"HalloweenEntrance": { "HalloweenEntrance": {}, "TouchableObject": {} },
+			"HalloweenEntrance": { "position": [300, 100, -10], "HalloweenEntrance": {}, "TouchableObject": {}, "Rectangle": { "_size": [80, 60] } },
 			"BackController": { "BackController": {} }
 		}
 		""";

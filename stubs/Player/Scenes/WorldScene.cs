@@ -10,7 +10,7 @@ namespace Player
 			"MissionUI": { "MissionUIManager": {}, "Rectangle": {} },
 			"ChallengeMissionPoint": { "ChallengeMissionPoint": {} },
 			"RandomTaskPoint": { "RandomTaskPoint": {}, "TouchableObject": {} },
-			"HalloweenMissionPoint": { "HalloweenMissionPoint": {}, "TouchableObject": {} },
+			"HalloweenMissionPoint": { "position": [-300, -120, -5], "HalloweenMissionPoint": {}, "TouchableObject": {}, "Rectangle": { "_size": [80, 60] } },
 			"BackController": { "BackController": {} }
 		}
 		""";

@@ -1,0 +1,140 @@
+using System.Linq;
+using com.lantevan.battle;
+using com.lantevan.xAddMessage;
+using UnityEngine;
+using Xunit;
+using static TestWorld;
+
+/// <summary>The Halloween event from the booted Menu by taps, holds and the back key.</summary>
+public class HalloweenJobTests
+{
+	public HalloweenJobTests()
+	{
+		Reset();
+	}
+
+	// A player with the event open: attempts and souls.
+	static GameServer.Server BootWithTheEvent(int souls = 0)
+	{
+		return Boot(setUp: p =>
+		{
+			p.halloweenCount = 5;
+			p.soulStones = souls;
+		});
+	}
+
+	// The entrance's first tap takes the event's pack and goes back to the log-in (the pack is taken
+	// in at the boot); Guest leads to the Menu again, and the next tap opens the window.
+	static HalloweenWindow OpenTheWindow()
+	{
+		Tap("HalloweenEntrance");
+		Assert.True(RunUntil(() => Application.loadedLevelName == "BootStrap" && Object.FindObjectOfType<ChooseLogon>() != null
+			&& Object.FindObjectOfType<ChooseLogon>().delegateGuest != null));
+		Tap("ChooseLogon/Guest");
+		Assert.True(RunUntil(() => Application.loadedLevelName == "Menu" && !LoadingView.isLoading && GameObject.Find("HalloweenEntrance") != null));
+		Tap("HalloweenEntrance");
+		HalloweenWindow window = null;
+		Assert.True(RunUntil(() => (window = Object.FindObjectOfType<HalloweenWindow>()) != null && window.transform.localScale.x == 1));
+		return window;
+	}
+
+	static HalloweenMissionManager OpenTheMap(HalloweenWindow window)
+	{
+		Tap(window.worldButton);
+		HalloweenMissionManager map = null;
+		Assert.True(RunUntil(() => Application.loadedLevelName == "WorldScene" && (map = Object.FindObjectOfType<HalloweenMissionManager>()) != null
+			&& map.gameObject.activeInHierarchy));
+		return map;
+	}
+
+	// A finger held on the object for some frames, then lifted.
+	static void Hold(Component target, int frames)
+	{
+		Vector3 screen = Camera2D.instance.camera.WorldToScreenPoint(target.transform.position);
+		Vector2 point = new Vector2(screen.x, screen.y);
+		EngineHost.SetTouches(new Touch { fingerId = 1, position = point, phase = TouchPhase.Began });
+		EngineHost.RunFrame(0.05f);
+		for (int i = 0; i < frames; i++)
+		{
+			EngineHost.SetTouches(new Touch { fingerId = 1, position = point, phase = TouchPhase.Stationary });
+			EngineHost.RunFrame(0.05f);
+		}
+		EngineHost.SetTouches(new Touch { fingerId = 1, position = point, phase = TouchPhase.Ended });
+		EngineHost.RunFrame(0.05f);
+	}
+
+	[Fact]
+	public void TheEntrancesFirstTapTakesThePackAndGoesBackToTheLogInThenItOpensTheWindowWhichClosesByItsButtonAndTheBackKey()
+	{
+		GameServer.Server server = BootWithTheEvent();
+
+		HalloweenWindow window = OpenTheWindow();
+		lock (server.player)
+			Assert.Contains((byte)2, server.player.downloadedAssets);
+		Assert.Equal(StaticData.textSettings.HALLOWEEN_GO_BT, window.worldButton.transform.Find("Text").GetComponent<NativeTextSprite>().text);
+
+		Tap(window.closeBt);
+		Assert.True(RunUntil(() => !window.gameObject.activeSelf));
+
+		// Another tap: the pack is there, so the window opens at once; back closes it.
+		Tap("HalloweenEntrance");
+		HalloweenWindow again = null;
+		Assert.True(RunUntil(() => (again = Object.FindObjectsOfType<HalloweenWindow>().FirstOrDefault(w => w.gameObject.activeSelf)) != null
+			&& again.transform.localScale.x == 1));
+		Assert.Equal("Menu", Application.loadedLevelName);
+		Back();
+		Assert.True(RunUntil(() => !again.gameObject.activeSelf));
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void TheShopChargesSoulsWhileTheButtonIsHeldAndExchangesTheFullTierForItsReward()
+	{
+		GameServer.Server server = BootWithTheEvent(souls: 500);
+		int gems = UserInformation.diamond;
+		HalloweenWindow window = OpenTheWindow();
+
+		Tap(window.shopButton);
+		HalloweenShop shop = null;
+		Assert.True(RunUntil(() => (shop = Object.FindObjectOfType<HalloweenShop>()) != null && shop.transform.position.y == -50));
+		NativeTextSprite charged = shop.transform.Find("CurrentText").GetComponent<NativeTextSprite>();
+		NativeTextSprite left = shop.transform.Find("TotalAmount").GetComponent<NativeTextSprite>();
+		TouchableObject go = shop.transform.Find("GoTouch").GetComponent<TouchableObject>();
+		Assert.Equal("500", left.text);
+
+		// The first visit's tutorial: its words, then the hand on the energy button.
+		Assert.True(TutorialMask.isActive);
+		Tap(TutorialMask.GetInstance().mask);
+		Assert.True(shop.holdArrow.activeSelf);
+
+		// Held past the second tier (10 and 30 souls, the log-in's table) and let go on the way to
+		// the third: the charge drains back to 30, and the hand moves to Go.
+		Hold(shop.transform.Find("LeftBar/EnergyButton"), 200);
+		Assert.True(RunUntil(() => charged.text == "30" && go.isTouchAble));
+		Assert.Equal("470", left.text);
+		Assert.False(shop.holdArrow.activeSelf);
+		Assert.Equal(1, PlayerPrefControler.firstInHalloweenShop);
+
+		Tap(go);
+		Assert.True(RunUntil(() => UserInformation.zombieSoulAmount == 470 && UserInformation.diamond == gems + 20
+			&& shop.rewardName.gameObject.activeSelf && !GameGlobal.isAnimationPlay));
+		lock (server.player)
+		{
+			Assert.Equal(1, Assert.Single(server.received.OfType<RequestOnExchange>()).Index);
+			Assert.Equal(470, server.player.soulStones);
+			Assert.Equal(UserInformation.diamond, server.player.info.Diamonds);
+		}
+		Assert.Equal("0", charged.text);
+
+		// Go again puts the reward away and shows it in the reward window; back closes that, then
+		// the shop.
+		Tap(go);
+		Assert.True(RunUntil(() => !shop.rewardName.gameObject.activeSelf && RewardWindowView.isActive));
+		Back();
+		Assert.False(RewardWindowView.isActive);
+		Back();
+		Assert.True(RunUntil(() => !shop.gameObject.activeSelf));
+		Assert.False(HalloweenShop.isOpen);
+		Assert.Empty(LoggedExceptions);
+	}
+}
