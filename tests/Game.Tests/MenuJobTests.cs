@@ -13,6 +13,46 @@ public class MenuJobTests
 	}
 
 	[Fact]
+	public void EachOpenBuildingGoesToItsSceneAndBackReturnsToTheMenu()
+	{
+		// At level 7, past stage 101202: all five are open.
+		Boot(setUp: p => { p.info.Level = 7; p.info.Mission.Chapter = 2; p.info.Mission.TaskIndex = 2; });
+		// The scenes' first-visit guides, which hold the back key, were seen before.
+		PlayerPrefControler.firstOpenRandomMission = 1;
+		PlayerPrefControler.firstInGacha = 1;
+		PlayerPrefControler.firstInWeapon = 1;
+
+		// The scenes' own screens are other jobs': only the Menu's part of the log counts here.
+		int seen = 0;
+		foreach (string[] building in new[] { new[] { "Airfield", "WorldScene" }, new[] { "Laboratory", "DeviceCenter" },
+			new[] { "Ordnance", "WeaponCenter" }, new[] { "Gacha", "Gacha" }, new[] { "Shop", "SundryGoods" } })
+		{
+			Assert.Equal(seen, LoggedExceptions.Count);
+			Tap(building[0] + "/" + building[0] + "(Clone)/Image");
+			Assert.True(RunUntil(() => Application.loadedLevelName == building[1] && !LoadingView.isLoading), building[0]);
+			EngineHost.RunFrames(20, 0.05f);
+			seen = LoggedExceptions.Count;
+			Back();
+			Assert.True(RunUntil(() => Application.loadedLevelName == "Menu" && !LoadingView.isLoading), building[1]);
+			EngineHost.RunFrames(10, 0.05f);
+		}
+		Assert.Equal(seen, LoggedExceptions.Count);
+	}
+
+	[Fact]
+	public void AClosedBuildingDoesntGoToItsScene()
+	{
+		// At level 1 the casino is closed: its model is the base one, with no way in.
+		Boot();
+
+		Tap("Gacha/Base(Clone)");
+		EngineHost.RunFrames(20, 0.05f);
+
+		Assert.Equal("Menu", Application.loadedLevelName);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
 	public void TheDailyTasksShowTheServersFiveEachWithItsOwnButtonAndAFinishedOnePaysItsReward()
 	{
 		GameServer.Server server = Boot(setUp: p => p.dailyTasks[0].CurrValue = p.dailyTasks[0].TargetValue);
