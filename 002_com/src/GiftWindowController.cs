@@ -53,6 +53,12 @@ public class GiftWindowController : MonoBehaviour
 		{
 			UtilsForTransform.SetLocalScaleX(this.tipsText.transform, 0.8f);
 		}
+		// The lobby's gift button opens the list; its red dot shows while gifts wait.
+		this.giftButton.SetClickEvent(this.Show);
+		if (UserInformation.giftCount > 0)
+		{
+			this.giftButton.GetComponent<RedPointView>().Show();
+		}
 	}
 
 	public IEnumerator GetGiftsAnimation()

@@ -88,6 +88,17 @@ public class MenuController
 		}, GetUpgradeTimeConst(type), onWaitting, type);
 	}
 
+	/// <summary>
+	/// The lobby's upgrade mode: on, the buildings show their upgrade buttons; off, they hide them.
+	/// </summary>
+	public static void SetUpgradeStatus(bool isOn)
+	{
+		if (delegateOnUpgradeStatusChanged != null)
+		{
+			delegateOnUpgradeStatusChanged(isOn);
+		}
+	}
+
 	public static void AddNewGun(int gunIndex)
 	{
 		if (!newGuns.Contains(gunIndex))

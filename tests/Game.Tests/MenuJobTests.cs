@@ -1,5 +1,10 @@
+using System;
 using System.Linq;
+using com.lantevan.gun;
 using com.lantevan.shop;
+using com.lantevan.userinfo;
+using com.lantevan.winGift;
+using Kogarasi.WebView;
 using UnityEngine;
 using Xunit;
 using static TestWorld;
@@ -29,11 +34,11 @@ public class MenuJobTests
 		{
 			Assert.Equal(seen, LoggedExceptions.Count);
 			Tap(building[0] + "/" + building[0] + "(Clone)/Image");
-			Assert.True(RunUntil(() => Application.loadedLevelName == building[1] && !LoadingView.isLoading), building[0]);
+			Assert.True(RunUntil(() => Application.loadedLevelName == building[1] && !LoadingView.isLoading, 10), building[0]);
 			EngineHost.RunFrames(20, 0.05f);
 			seen = LoggedExceptions.Count;
 			Back();
-			Assert.True(RunUntil(() => Application.loadedLevelName == "Menu" && !LoadingView.isLoading), building[1]);
+			Assert.True(RunUntil(() => Application.loadedLevelName == "Menu" && !LoadingView.isLoading, 10), building[1]);
 			EngineHost.RunFrames(10, 0.05f);
 		}
 		Assert.Equal(seen, LoggedExceptions.Count);
@@ -61,7 +66,7 @@ public class MenuJobTests
 		Tap("DailyTaskButton");
 		DailyTaskWindow window = null;
 		UIContainer rows = null;
-		Assert.True(RunUntil(() => (window = Object.FindObjectOfType<DailyTaskWindow>()) != null && window.transform.position.y == 0
+		Assert.True(RunUntil(() => (window = UnityEngine.Object.FindObjectOfType<DailyTaskWindow>()) != null && window.transform.position.y == 0
 			&& (rows = window.transform.Find("TaskList").GetComponent<UIContainer>()).Count == 5
 			&& rows[4].transform.Find("Target/Title").GetComponent<NativeTextSprite>().text == "Collector"));
 
@@ -90,6 +95,226 @@ public class MenuJobTests
 		// Back closes the window.
 		Back();
 		Assert.True(RunUntil(() => !window.gameObject.activeSelf));
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void TheUpgradeSwitchShowsTheBuildingsUpgradeButtonsAndOneStartsItsUpgrade()
+	{
+		// At level 2 every building may be upgraded.
+		Boot(setUp: p => p.info.Level = 2);
+		string[] buildings = { "Airfield", "Laboratory", "Ordnance", "Gacha", "Shop" };
+
+		Tap("UpgradeSwitch");
+		GameObject[] buttons = buildings.Select(b => Find(b + "/BuildUI(Clone)")).ToArray();
+		Tap(buttons[1].transform);
+
+		// The laboratory upgrades: its countdown runs and its machine stands in for the model.
+		Assert.Equal(1, MenuController.GetBuildingStatus(BuildingType.Laboratory));
+		Assert.True(Find("Laboratory/TimeBar(Clone)").activeSelf);
+		Find("Laboratory/UpdateDeviceJunor(Clone)");
+		Assert.False(buttons[1].activeSelf);
+		Assert.True(buttons[0].activeSelf);
+
+		Tap("UpgradeSwitch");
+		Assert.All(buttons, b => Assert.False(b.activeSelf));
+		Assert.True(Find("Laboratory/TimeBar(Clone)").activeSelf);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void TheGunDialogListsThePlayersGunsAndAGunsUpgradeLightsItsNextStar()
+	{
+		GameServer.Server server = Boot();
+
+		Tap("GunDialogButton");
+		GunDialogManager dialog = Find("GunDialog").GetComponent<GunDialogManager>();
+		Assert.Equal(1, dialog.gunList.Count);
+		GunItem gun = dialog.gunList[0].GetComponent<GunItem>();
+		Assert.Equal(1, gun.uId);
+		Tap(gun);
+		GunUpgradeControl upgrade = dialog.gunUpgrade;
+		Assert.True(RunUntil(() => upgrade.transform.position.y == 0));
+		Assert.Equal(new[] { true, false, false, false, false }, upgrade.stars.Select(s => s.activeSelf));
+		Assert.Equal("400", upgrade.needCoins.text);
+
+		Tap(upgrade.upgradeButton);
+
+		Assert.True(RunUntil(() => gun.gunLevel == 2 && upgrade.backButton.isTouchAble));
+		lock (server.player)
+			Assert.Equal(1, Assert.Single(server.received.OfType<RequestUpgradeGun>()).GunUuid);
+		Assert.Equal(2, UserInformation.GetGunLevelByUid(1));
+		Assert.Equal(new[] { true, true, false, false, false }, upgrade.stars.Select(s => s.activeSelf));
+		Assert.Equal("600", upgrade.needCoins.text);
+
+		// Back closes the upgrade screen, then the dialog.
+		Back();
+		Assert.True(RunUntil(() => !upgrade.gameObject.activeSelf));
+		Back();
+		Assert.False(dialog.gameObject.activeSelf);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void AMenuLoadAskedForTheGunDialogOpensItOnTheAskedCategory()
+	{
+		// As the power tips do before loading the Menu; the player has a machine gun and a flame gun.
+		MenuManager.menuState = MenuSceneState.GunDialogShow;
+		GunDialogManager.defaultCategory = GunCategory.FlameGun;
+		Boot(setUp: p => p.info.Guns.Add(new GunInformation { Uid = 2, GunId = 1201, Level = 1, Quality = 1 }));
+
+		GunDialogManager dialog = null;
+		Assert.True(RunUntil(() => (dialog = UnityEngine.Object.FindObjectOfType<GunDialogManager>()) != null));
+		Assert.Equal(1, dialog.gunList.Count);
+		Assert.Equal(2, dialog.gunList[0].GetComponent<GunItem>().uId);
+		Assert.Equal(MenuSceneState.Normal, MenuManager.menuState);
+	}
+
+	[Fact]
+	public void TheSettingsSwitchTheSoundAndTheNotificationsAndBackClosesThem()
+	{
+		GameServer.Server server = Boot();
+
+		Tap("SettingButton");
+		SettingWindow window = null;
+		Assert.True(RunUntil(() => (window = UnityEngine.Object.FindObjectOfType<SettingWindow>()) != null && window.transform.position.y == 0));
+		GameObject soundStop = window.transform.Find("SoundButton/SoundStop").gameObject;
+
+		Tap("SettingWindow/SoundButton");
+		Assert.True(SoundManager._isSoundClose);
+		Assert.True(soundStop.activeSelf);
+		Tap("SettingWindow/SoundButton");
+		Assert.False(SoundManager._isSoundClose);
+		Assert.False(soundStop.activeSelf);
+
+		Tap("SettingWindow/NotificationSwitch/TouchObject");
+		Assert.True(RunUntil(() => UserInformation.receiveNotification));
+		lock (server.player)
+			Assert.True(server.player.info.ReceiveNotification);
+
+		Back();
+		Assert.True(RunUntil(() => !window.gameObject.activeSelf));
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void TheGiftButtonsDotShowsTheWaitingGiftAndItsClaimAddsIt()
+	{
+		GameServer.Server server = Boot();
+		int gems = UserInformation.diamond;
+		RedPointView dot = Find("GiftButton").GetComponent<RedPointView>();
+		Assert.True(dot.point.activeSelf);
+
+		Tap("GiftButton");
+		GiftWindowController window = Find("GiftWindow").GetComponent<GiftWindowController>();
+		Assert.True(RunUntil(() => window.giftList.Count == 1));
+		Tap(window.giftList[0].GetComponent<GiftItemView>().claimBt);
+
+		Assert.True(RunUntil(() => window.giftList.Count == 0));
+		lock (server.player)
+		{
+			Assert.Equal("1", Assert.Single(server.received.OfType<RequestOnReceiveGift>()).GiftId);
+			Assert.Empty(server.player.gifts);
+		}
+		Assert.Equal(gems + 10, UserInformation.diamond);
+		Assert.Equal(0, UserInformation.giftCount);
+		Assert.Equal("0", window.giftNumber.text);
+		Assert.False(dot.point.activeSelf);
+
+		Back();
+		Assert.True(RunUntil(() => !window.gameObject.activeSelf));
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void ThePortraitOpensTheProfileWithTheIdInZBase32AndTheResources()
+	{
+		Boot(setUp: p => { p.info.UserId = 123456; p.info.Coins = 1200; p.info.Diamonds = 35; p.info.UpgradeStones = 7; });
+
+		Tap("Portrait");
+		UserDetailWindow window = null;
+		Assert.True(RunUntil(() => (window = UnityEngine.Object.FindObjectOfType<UserDetailWindow>()) != null && window.transform.position.y == 0));
+
+		// 123456 is 00 01 E2 40: 32 bits, 5 to a character, the last padded.
+		Assert.Equal("yyy6roy", window.userId.text);
+		Assert.Equal("6n9hq", IDEncrypt.ZBase32Encoder.Encode(new byte[] { 0xf0, 0xbf, 0xc7 }));
+		Assert.Equal("1200", window.coins.text);
+		Assert.Equal("35", window.diamonds.text);
+		Assert.Equal("7", window.crystals.text);
+
+		Back();
+		Assert.True(RunUntil(() => !window.gameObject.activeSelf));
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void TheDaysFirstEntryShowsTheCalendarWhichClaimsTheDayAndItsCloseLeadsToTheNotices()
+	{
+		Boot(setUp: p => p.lastLogonDay = default(DateTime));
+
+		LogonRewardView calendar = null;
+		Assert.True(RunUntil(() => (calendar = UnityEngine.Object.FindObjectOfType<LogonRewardView>()) != null && UserInformation.hasGetBonus));
+		Assert.Equal("1 / 30", calendar.dayText.text);
+		Assert.True(calendar.listWrapper[0].GetComponent<RewardItem>().bonusGetTag.activeSelf);
+		Assert.False(calendar.listWrapper[1].GetComponent<RewardItem>().bonusGetTag.activeSelf);
+
+		Back();
+		NoticesWindow notices = null;
+		Assert.True(RunUntil(() => !calendar.gameObject.activeSelf && (notices = UnityEngine.Object.FindObjectOfType<NoticesWindow>()) != null
+			&& notices.transform.position.y == 20));
+		Assert.Equal(NoticeAndActivityData.baseUrl + "/Notice.htm", notices.transform.Find("WebView").GetComponent<WebViewBehavior>().url);
+
+		Back();
+		Assert.True(RunUntil(() => !notices.gameObject.activeSelf));
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void AGemPriceThePlayerCantPayOpensTheGemsWindow()
+	{
+		Boot(setUp: p => p.info.Diamonds = 0);
+		Tap("DailyTaskButton");
+		DailyTaskWindow tasks = null;
+		Assert.True(RunUntil(() => (tasks = UnityEngine.Object.FindObjectOfType<DailyTaskWindow>()) != null && tasks.transform.position.y == 0));
+
+		// The tasks' refresh costs gems.
+		Tap("DailyTask(Clone)/RefreshButton");
+
+		GemsWindowView gems = null;
+		Assert.True(RunUntil(() => (gems = UnityEngine.Object.FindObjectOfType<GemsWindowView>()) != null && gems.transform.position.y == 0
+			&& GemsWindowView.isActive));
+		Assert.Equal("165", gems.gemsItems[0].number.text);
+		Assert.False(ConfirmWindow.isActive);
+
+		Back();
+		Assert.True(RunUntil(() => !gems.gameObject.activeSelf));
+		Assert.True(tasks.gameObject.activeSelf);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void TheFriendPointsNoticeShowsThePlayersPointsAndItsCloseHidesIt()
+	{
+		Boot(setUp: p => p.info.FriendPoints = 30);
+
+		Tap("FriendPointButton");
+		FriendPointWindow window = Find("FriendPointWindow").GetComponent<FriendPointWindow>();
+		Assert.Equal("30", window.friendPoint.text);
+		Assert.True(RunUntil(() => window.transform.localScale.x == 1));
+
+		Tap(window.closeButton);
+		Assert.False(window.gameObject.activeSelf);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void TheVideoButtonWithNoVideoReadySaysSo()
+	{
+		Boot();
+
+		Tap(UnityEngine.Object.FindObjectOfType<VedioButton>());
+
+		Assert.True(TextTips.isActive);
 		Assert.Empty(LoggedExceptions);
 	}
 }

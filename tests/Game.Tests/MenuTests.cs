@@ -10,7 +10,6 @@ using com.lantevan.logon;
 using com.lantevan.mission;
 using com.lantevan.shop;
 using com.lantevan.userinfo;
-using com.lantevan.winGift;
 using Thrift.Protocol;
 using UnityEngine;
 using Xunit;
@@ -222,45 +221,6 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void ClaimingAGiftSendsItsIdAddsItAndTakesItsRowAway()
-	{
-		UserInformation.diamond = 0;
-		UserInformation.giftCount = 1;
-		GiftWindowController window = EngineHost.BuildSceneObject("GiftWindow", typeof(GiftWindowController)).GetComponent<GiftWindowController>();
-		// The list's box, which clips its rows' touches.
-		window.giftList.rectangle.Size = new Vector2(400, 300);
-		window.Show();
-		Assert.True(RunUntil(() => window.giftList.Count == 1));
-		GiftItemView row = window.giftList[0].GetComponent<GiftItemView>();
-
-		Tap(Button(row.claimBt, -100, -100));
-
-		Assert.True(RunUntil(() => window.giftList.Count == 0));
-		Assert.Equal("1", Assert.Single(recorder.Sent<RequestOnReceiveGift>()).GiftId);
-		Assert.Empty(server.player.gifts);
-		Assert.Equal(10, UserInformation.diamond);
-		Assert.Equal(0, UserInformation.giftCount);
-		Assert.Equal("0", window.giftNumber.text);
-	}
-
-	[Fact]
-	public void TheSettingsSoundSwitchMutesAndUnmutesTheSound()
-	{
-		SoundManager.SetMute(false);
-		SettingWindow window = EngineHost.BuildSceneObject("SettingWindow", typeof(SettingWindow)).GetComponent<SettingWindow>();
-		TouchableObject sound = Button(window.transform.Find("SoundButton").GetComponent<BaseButton>(), -150, 50);
-		GameObject soundStop = window.transform.Find("SoundButton/SoundStop").gameObject;
-
-		Tap(sound);
-		Assert.True(SoundManager._isSoundClose);
-		Assert.True(soundStop.activeSelf);
-
-		Tap(sound);
-		Assert.False(SoundManager._isSoundClose);
-		Assert.False(soundStop.activeSelf);
-	}
-
-	[Fact]
 	public void PutNamePageRefusesAnEmptyOrOddNameAndHandsOnAValidOne()
 	{
 		GameGlobal.registerName = null;
@@ -285,29 +245,5 @@ public class MenuTests
 		Tap(next);
 		Assert.Equal(1, nexts);
 		Assert.Equal("Zed Fighter", GameGlobal.registerName);
-	}
-
-	[Fact]
-	public void TheProfileShowsTheIdInZBase32AndTheResources()
-	{
-		UserInformation.userID = 123456;
-		UserInformation.coins = 1200;
-		UserInformation.diamond = 35;
-		UserInformation.upgradeStones = 7;
-		UserInformation.currentTitle = null;
-		GameGlobal.currentGunsUId = new[] { -1, -1, -1, -1 };
-		UserDetailWindow window = EngineHost.BuildSceneObject("UserDetailWindow", typeof(UserDetailWindow)).GetComponent<UserDetailWindow>();
-		// The portraits and the four gun pictures of its prefab.
-		window.transform.Find("Image").GetComponent<ImageSwitch>().icons = new List<TextureRegion>(new TextureRegion[4]);
-		window.gunList = Enumerable.Range(0, 4).Select(i => window.transform.Find("Gun" + i).GetComponent<Sprite>()).ToArray();
-
-		window.Show();
-
-		// 123456 is 00 01 E2 40: 32 bits, 5 to a character, the last padded.
-		Assert.Equal("yyy6roy", window.userId.text);
-		Assert.Equal("6n9hq", IDEncrypt.ZBase32Encoder.Encode(new byte[] { 0xf0, 0xbf, 0xc7 }));
-		Assert.Equal("1200", window.coins.text);
-		Assert.Equal("35", window.diamonds.text);
-		Assert.Equal("7", window.crystals.text);
 	}
 }

@@ -276,26 +276,6 @@ public class ShopTests : IDisposable
 	}
 
 	[Fact]
-	public void AGunUpgradeSendsItsRequestAndLightsTheNextStar()
-	{
-		GunUpgradeControl upgrade = EngineHost.BuildSceneObject("GunUpgrade", typeof(GunUpgradeControl)).GetComponent<GunUpgradeControl>();
-		GunItem gun = EngineHost.BuildSceneObject("GunItem", typeof(GunItem)).GetComponent<GunItem>();
-		gun.InitialData(1);
-		upgrade.Show(gun);
-		EngineHost.RunFrames(20, Dt);
-		Assert.Equal(new[] { true, false, false, false, false }, upgrade.stars.Select(s => s.activeSelf));
-		Assert.Equal("400", upgrade.needCoins.text);
-
-		Tap(Button(upgrade.upgradeButton, 0, -150));
-
-		Assert.True(RunUntil(() => gun.gunLevel == 2 && upgrade.backButton.isTouchAble));
-		Assert.Equal(1, Assert.Single(Received<RequestUpgradeGun>()).GunUuid);
-		Assert.Equal(2, UserInformation.GetGunLevelByUid(1));
-		Assert.Equal(new[] { true, true, false, false, false }, upgrade.stars.Select(s => s.activeSelf));
-		Assert.Equal("600", upgrade.needCoins.text);
-	}
-
-	[Fact]
 	public void AWeaponTechUpgradeSendsItsRequestAndFillsTheNextCell()
 	{
 		GameGlobal.currentGunCategory = GunCategory.FlameGun;

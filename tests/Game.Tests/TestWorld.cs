@@ -153,9 +153,9 @@ public static class TestWorld
 
 	/// <summary>
 	/// Boots as the start does (Player.Program.Boot) against a new server stand-in on the version port,
-	/// with the start's player (past the tutorial), and runs until the Menu has loaded. setUp changes
-	/// the server's player first; newPlayer keeps the server's new player (no tutorial done), and the
-	/// boot then ends where the game takes it.
+	/// with the start's player (past the tutorial, the day's login bonus taken), and runs until the
+	/// Menu has loaded. setUp changes the server's player first; newPlayer keeps the server's new
+	/// player (no tutorial done), and the boot then ends where the game takes it.
 	/// </summary>
 	public static GameServer.Server Boot(bool newPlayer = false, Action<GameServer.Player> setUp = null)
 	{
@@ -163,7 +163,11 @@ public static class TestWorld
 		server.Start();
 		servers.Add(server);
 		if (!newPlayer)
+		{
 			Player.Program.PastTheTutorial(server);
+			// The day's login bonus was taken at an earlier log-in: no calendar over the Menu.
+			lock (server.player) server.player.lastLogonDay = DateTime.Now.Date;
+		}
 		if (setUp != null)
 			lock (server.player) setUp(server.player);
 		string scene = Player.Program.Boot(server, 300);
