@@ -44,8 +44,17 @@ public class VunglePlugin : MonoBehaviour
 	}
 
 
+	private static VunglePlugin _instance;
+
 	void Awake()
 	{
+		// One object takes the messages: a copy made when the first scene loads again goes at once.
+		if( _instance != null )
+		{
+			Destroy( gameObject );
+			return;
+		}
+		_instance = this;
 		// Set the name of the GameObject so we can message it from Android.
 		DontDestroyOnLoad( gameObject );
 		// Must match the name given to Setup; Android sends callbacks to this object by name, so

@@ -72,8 +72,9 @@ public class LoadingView : MonoBehaviour
 
 	/// <summary>
 	/// Binds the shipped data bundle, checks the version (which gives the game server's address),
-	/// connects, then waits for the log-in choice (Guest); once the player's data is in, the
-	/// tutorial battle or the menu loads.
+	/// connects, then waits for the log-in choice (Guest, Facebook or Google+); once the player's
+	/// data is in, a new player names himself (LogonPage), then the tutorial battle or the menu loads.
+	/// A failed or cancelled Facebook log-in offers the choice again.
 	/// </summary>
 	private IEnumerator RoutineBoot()
 	{
@@ -85,12 +86,24 @@ public class LoadingView : MonoBehaviour
 		while (NetworkCenter.CheckNetWorkConnectError())
 			yield return null;
 		ChooseLogon choose = (ChooseLogon)FindObjectOfType(typeof(ChooseLogon));
-		choose.delegateGuest = () => NetworkCenter.Login(() => NetworkCenter.InitialGameData(EnterGame, true));
+		Action logIn = () => NetworkCenter.Login(() => NetworkCenter.InitialGameData(EnterGame, true));
+		choose.delegateGuest = logIn;
+		choose.delegateGooglePlus = () => GooglePlusManager.Logon(logIn);
+		choose.delegateFBLogon = () =>
+		{
+			choose.gameObject.SetActive(false);
+			FacebookManager.instance.FBLogin(EnterGame);
+		};
+		FacebookManager.instance.delegateFBLogonField += () => choose.gameObject.SetActive(true);
 	}
 
 	private static void EnterGame()
 	{
-		if (TutorialsControler.GetCurrentStep() <= 1)
+		if (string.IsNullOrEmpty(UserInformation.nickName))
+		{
+			LoadLevelAsync(SceneType.LogonPage, ChooseName);
+		}
+		else if (TutorialsControler.GetCurrentStep() <= 1)
 		{
 			// A new player's first battle is the tutorial's own task.
 			TutorialsControler.InitialTutorialStep();
@@ -100,6 +113,28 @@ public class LoadingView : MonoBehaviour
 		{
 			LoadLevelAsync(SceneType.Menu);
 		}
+	}
+
+	/// <summary>
+	/// LogonPage: the name (Next), then the portrait (Start), which goes to the server before the
+	/// game goes on.
+	/// </summary>
+	private static void ChooseName()
+	{
+		PutNamePage namePage = (PutNamePage)FindObjectOfType(typeof(PutNamePage));
+		ChooseHeroType heroPage = (ChooseHeroType)FindObjectOfType(typeof(ChooseHeroType));
+		heroPage.gameObject.SetActive(false);
+		namePage.delegateNext = () =>
+		{
+			namePage.gameObject.SetActive(false);
+			heroPage.gameObject.SetActive(true);
+		};
+		heroPage.delegateStartGame = () => NetworkCenter.UpdateName(GameGlobal.registerName, GameGlobal.registerImageIndex, () =>
+		{
+			UserInformation.nickName = GameGlobal.registerName;
+			UserInformation.defaultImageIndex = GameGlobal.registerImageIndex;
+			EnterGame();
+		});
 	}
 
 	private IEnumerator RoutineLoad(SceneType scene, Action onLoaded)

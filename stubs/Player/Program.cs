@@ -49,9 +49,10 @@ namespace Player
 		/// <summary>
 		/// Points the game at the server stand-ins, builds the BootStrap scene and runs frames of real
 		/// time, choosing Guest when the log-in choice takes it, until the boot has loaded its next scene
-		/// or maxFrames have run. Returns the scene loaded then.
+		/// or maxFrames have run. Returns the scene loaded then. Without chooseGuest it returns as soon
+		/// as the choice is offered, leaving it to the user.
 		/// </summary>
-		public static string Boot(GameServer.Server server, int maxFrames)
+		public static string Boot(GameServer.Server server, int maxFrames, bool chooseGuest = true)
 		{
 			Environment.SetEnvironmentVariable("ZD_VERSION_URL", server.VersionUrl);
 			EngineHost.SetPaths(Path.Combine(Path.GetTempPath(), "player-" + Guid.NewGuid().ToString("N")), GameServer.Player.DataFolder());
@@ -65,6 +66,8 @@ namespace Player
 				ChooseLogon choose = UnityEngine.Object.FindObjectOfType<ChooseLogon>();
 				if (!chosen && choose != null && choose.delegateGuest != null)
 				{
+					if (!chooseGuest)
+						break;
 					Console.WriteLine("Player: choosing Guest");
 					choose.transform.Find("Guest").GetComponent<BaseButton>().delegateUpEvent();
 					chosen = true;

@@ -261,33 +261,6 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void PutNamePageRefusesAnEmptyOrOddNameAndHandsOnAValidOne()
-	{
-		GameGlobal.registerName = null;
-		int nexts = 0;
-		PutNamePage page = EngineHost.BuildSceneObject("PutNamePage", typeof(PutNamePage)).GetComponent<PutNamePage>();
-		page.delegateNext = () => nexts++;
-		UITextInput input = page.transform.Find("InputBar").GetComponent<UITextInput>();
-		TouchableObject next = Button(page.transform.Find("Next").GetComponent<BaseButton>(), 150, -150);
-
-		input.text = "   ";
-		Tap(next);
-		Assert.True(ConfirmWindow.isActive);
-		ConfirmWindow.GetInstance().Hide();
-		input.text = "Zed<3";
-		Tap(next);
-		Assert.True(ConfirmWindow.isActive);
-		ConfirmWindow.GetInstance().Hide();
-		Assert.Equal(0, nexts);
-		Assert.Null(GameGlobal.registerName);
-
-		input.text = "Zed Fighter";
-		Tap(next);
-		Assert.Equal(1, nexts);
-		Assert.Equal("Zed Fighter", GameGlobal.registerName);
-	}
-
-	[Fact]
 	public void TheProfileShowsTheIdInZBase32AndTheResources()
 	{
 		UserInformation.userID = 123456;

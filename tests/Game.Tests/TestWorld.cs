@@ -154,10 +154,11 @@ public static class TestWorld
 	/// <summary>
 	/// Boots as the start does (Player.Program.Boot) against a new server stand-in on the version port,
 	/// with the start's player (past the tutorial), and runs until the Menu has loaded. setUp changes
-	/// the server's player first; newPlayer keeps the server's new player (no tutorial done), and the
-	/// boot then ends where the game takes it.
+	/// the server's player first; newPlayer keeps the server's new player (no name, no tutorial done),
+	/// and the boot then ends where the game takes it. atTheChoice stops at the log-in choice in
+	/// BootStrap, for the test to choose.
 	/// </summary>
-	public static GameServer.Server Boot(bool newPlayer = false, Action<GameServer.Player> setUp = null)
+	public static GameServer.Server Boot(bool newPlayer = false, Action<GameServer.Player> setUp = null, bool atTheChoice = false)
 	{
 		GameServer.Server server = new GameServer.Server(0, VersionPort);
 		server.Start();
@@ -166,8 +167,8 @@ public static class TestWorld
 			Player.Program.PastTheTutorial(server);
 		if (setUp != null)
 			lock (server.player) setUp(server.player);
-		string scene = Player.Program.Boot(server, 300);
-		if (!newPlayer && scene != "Menu")
+		string scene = Player.Program.Boot(server, 300, !atTheChoice);
+		if (!newPlayer && !atTheChoice && scene != "Menu")
 			throw new InvalidOperationException("The boot ended in " + scene + ", not the Menu");
 		return server;
 	}

@@ -4,21 +4,26 @@ namespace Player
 	public static partial class Scenes
 	{
 		// The first scene: ApplicationLifeTrace first (the texts, the prefs, the SDKs), the
-		// components kept across scenes that set their instance in Awake, the log-in choice, and
-		// LoadingView, which runs the boot.
+		// components kept across scenes that set their instance in Awake (MusicManager and
+		// ExitGameController are made by their classes on demand), the log-in choice with its
+		// buttons, and LoadingView, which runs the boot.
 		const string BootStrap = """
 		{
 			"ApplicationLifeTrace": { "ApplicationLifeTrace": {} },
 			"MainThreadRunner": { "MainThreadRunner": {} },
 			"NetWorkMask": { "NetWorkMask": {} },
-			"MusicManager": { "MusicManager": {}, "AudioSource": {} },
-			"ExitGameController": { "ExitGameController": {} },
-			"VungleControl": { "VungleControl": {} },
-			"Vungle": { "VunglePlugin": {} },
+			"Vungle": { "VunglePlugin": {}, "VungleControl": {} },
 			"NavigationControl": { "NavigationControl": {} },
 			"TapjoyControl": { "TapjoyControl": {} },
 			"BackController": { "BackController": {} },
-			"ChooseLogon": { "ChooseLogon": {} },
+			"ChooseLogon": {
+				"ChooseLogon": {},
+				"children": {
+					"Facebook": { "position": [-220, -120, -10], "BaseButton": {}, "Rectangle": { "_size": [180, 60] } },
+					"GooglePlus": { "position": [0, -120, -10], "BaseButton": {}, "Rectangle": { "_size": [180, 60] } },
+					"Guest": { "position": [220, -120, -10], "BaseButton": {}, "Rectangle": { "_size": [180, 60] } }
+				}
+			},
 			"LoadingView": { "LoadingView": {} }
 		}
 		""";
