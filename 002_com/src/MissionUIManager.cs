@@ -89,6 +89,8 @@ public class MissionUIManager : MonoBehaviour
             ShowWorld();
         });
 
+        ShowNewIcon();
+
         MissionUIControler.delegateOnTaskSelected += SelectTask;
         MissionUIControler.delegateOnShowTaskById += ShowTaskByID;
         MissionUIControler.delegateOnMissionSelected += SelectMission;
@@ -376,7 +378,6 @@ public class MissionUIManager : MonoBehaviour
     /// </summary>
     private void InitialMissionState()
     {
-        ShowNewIcon();
         if (_seriesAmount > keyMissionPoint.Length)
         {
             _seriesAmount = keyMissionPoint.Length;

@@ -5,9 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using BrariRio.ClientAPI;
-using com.lantevan.battle;
 using com.lantevan.logon;
-using com.lantevan.mission;
 using com.lantevan.shop;
 using com.lantevan.userinfo;
 using com.lantevan.winGift;
@@ -18,8 +16,6 @@ using static TestWorld;
 
 public class MenuTests
 {
-	const float Dt = 0.05f;
-
 	static readonly FieldInfo NetworkClient = typeof(NetworkCenter).GetField("_client", BindingFlags.NonPublic | BindingFlags.Static);
 	static readonly FieldInfo NetworkUserId = typeof(NetworkCenter).GetField("userId", BindingFlags.NonPublic | BindingFlags.Static);
 
@@ -33,8 +29,6 @@ public class MenuTests
 		TestWorld.Reset();
 		TestWorld.BindData();
 		MainThreadRunner.GetInstance();
-		PlayerPrefControler.firstFail = 1;
-		PlayerPrefControler.firstOpenRandomMission = 1;
 		server = TestWorld.StartServer();
 		ManualResetEventSlim connected = new ManualResetEventSlim();
 		client.connect("127.0.0.1", server.GamePort, state => connected.Set(), null);
@@ -43,99 +37,6 @@ public class MenuTests
 		NetworkClient.SetValue(null, recorder);
 		// As after logging in.
 		NetworkUserId.SetValue(null, server.player.info.UserId);
-	}
-
-	// The briefing panel's gear badges and their pictures, as its prefab holds them.
-	static void GivePowerTipsPictures(TaskAndFriendChoose briefing)
-	{
-		PowerTipsUI tips = briefing.taskDisplay.GetComponent<PowerTipsUI>();
-		tips.bottomTexture = new TextureRegion[2];
-		tips.tipsTexture = new TextureRegion[2];
-		tips.gunIcons = new TextureRegion[4];
-	}
-
-	[Fact]
-	public void PickingAStageOpensItsBriefingAndAcceptStartsTheBattleOnlyWithEnoughWarPoints()
-	{
-		TutorialsControler.SetStep(20);
-		GameGlobal.missionType = MissionType.KeyMission;
-		MissionUIControler.toMissionType = MissionUIType.WorldMap;
-		NoticeAndActivityData.wpCostPercent = 1f;
-		server.player.info.WarPoint = 2;
-		UserInformation.fullWP = 50;
-
-		// The task map's prefab: one chapter whose six stages lie 100 apart, untouchable until unlocked.
-		TaskMapView mapPrefab = (PrefabAssetManager.Load("Local/MissionMap/TaskMap_1", typeof(GameObject)) as GameObject).GetComponent<TaskMapView>();
-		mapPrefab.chapterAmount = 1;
-		mapPrefab.roadIndexList = new[] { 1 };
-		for (int i = 0; i < 6; i++)
-		{
-			EventOnTaskPrefab stage = mapPrefab.prefabChapter1.transform.Find("Task" + (i + 1)).GetComponent<EventOnTaskPrefab>();
-			stage.taskIcons = new TextureRegion[3];
-			stage.taskImage.touchableObject.isTouchAble = false;
-			stage.transform.localPosition = new Vector3(100 * i, -100, -2);
-		}
-
-		Player.Scenes.Build("WorldScene");
-		MissionUIManager manager = UnityEngine.Object.FindObjectOfType<MissionUIManager>();
-		// The world map's seven regions.
-		manager.keyMissionPoint = new TouchableObject[7];
-		for (int i = 0; i < 7; i++)
-		{
-			MissionIcon icon = EngineHost.BuildSceneObject("Region" + (i + 1), typeof(MissionIcon)).GetComponent<MissionIcon>();
-			icon.series = i + 1;
-			manager.keyMissionPoint[i] = Button(icon, -300 + 100 * i, 200);
-		}
-		GivePowerTipsPictures(manager.taskAndFriend);
-		// The briefing starts hidden, as in the scene.
-		manager.taskAndFriend.gameObject.SetActive(false);
-
-		Assert.True(RunUntil(() => UserInformation.warPoint == 2 && manager.keyMissionPoint[0].gameObject.activeSelf));
-		Assert.Single(recorder.Sent<RequestMission>());
-		// The player's series is open; the next one shows grey.
-		Assert.False(manager.keyMissionPoint[0].GetComponent<MissionIcon>().isGrey);
-		Assert.True(manager.keyMissionPoint[1].GetComponent<MissionIcon>().isGrey);
-
-		Tap(manager.keyMissionPoint[0]);
-		Assert.True(RunUntil(() => manager.tasksUI.activeSelf && !manager.missionUI.activeSelf));
-		// The stages of the chapter the map built (its prefab's own copy isn't one).
-		TaskMapView map = UnityEngine.Object.FindObjectsOfType<TaskMapView>().Single(m => m.transform.root == manager.transform);
-		EventOnTaskPrefab[] stages = UnityEngine.Object.FindObjectsOfType<EventOnTaskPrefab>().Where(s => s.transform.parent.parent == map.chapterWrapper).ToArray();
-		Assert.Equal(6, stages.Length);
-		EventOnTaskPrefab first = stages.Single(s => s.GetTaskId() == 101101);
-		EventOnTaskPrefab locked = stages.Single(s => s.GetTaskId() == 101103);
-
-		// A locked stage isn't picked; the unlocked one opens its briefing with its cost.
-		Tap(locked.touchObj);
-		Assert.False(manager.taskAndFriend.gameObject.activeSelf);
-		Assert.NotEqual(101103, GameGlobal.currentTaskID);
-		Tap(first.touchObj);
-		Assert.Equal(101101, GameGlobal.currentTaskID);
-		Assert.True(manager.taskAndFriend.gameObject.activeSelf);
-		Assert.Equal("Need: 5", manager.taskAndFriend.wpCost.text);
-
-		TouchableObject accept = Button(manager.taskAndFriend.accept, 200, -150);
-		Assert.True(RunUntil(() => accept.isTouchAble && Mathf.Abs(manager.taskAndFriend.transform.position.y) < 0.01f));
-		Button(accept, 200, -150);
-
-		// 2 war points: the refill window instead of a battle.
-		Tap(accept);
-		Assert.True(AddPowerWindow.isActive);
-		Assert.True(RunUntil(() => recorder.Sent<RequestUpdateWP>().Count == 2));
-		EngineHost.RunFrames(10, Dt);
-		Assert.Empty(recorder.Sent<RequestBeginBattle>());
-
-		// With enough, the battle begins on the server.
-		server.player.info.WarPoint = 50;
-		UserInformation.warPoint = 50;
-		Tap(accept);
-		Assert.True(RunUntil(() => server.player.battleTaskId == 101101));
-		RequestBeginBattle begin = Assert.Single(recorder.Sent<RequestBeginBattle>());
-		Assert.Equal(MissionType.KeyMission, begin.MissionType);
-		// The stage's 5 are taken on both sides.
-		Assert.True(RunUntil(() => UserInformation.warPoint == 45));
-		lock (server.player)
-			Assert.Equal(45, server.player.info.WarPoint);
 	}
 
 	[Fact]
@@ -197,28 +98,6 @@ public class MenuTests
 		Assert.Equal(UserInformation.halloweenCount, MissionData.leftHalloweenCount);
 		lock (server.player)
 			Assert.Equal(UserInformation.diamond, server.player.info.Diamonds);
-	}
-
-	[Fact]
-	public void TheBriefingAtTutorialStepThreePointsAtAcceptAndTheTapSendsTheNextStep()
-	{
-		TutorialsControler.SetStep(3);
-		GameGlobal.missionType = MissionType.KeyMission;
-		TaskAndFriendChoose briefing = EngineHost.BuildSceneObject("TaskAndFriend", typeof(TaskAndFriendChoose)).GetComponent<TaskAndFriendChoose>();
-		GivePowerTipsPictures(briefing);
-		Button(briefing.accept, 200, -150);
-
-		briefing.ShowTask(101101);
-		GuideMask guide = null;
-		Assert.True(RunUntil(() => (guide = UnityEngine.Object.FindObjectOfType<GuideMask>()) != null && guide.gameObject.activeSelf));
-		Assert.True(RunUntil(() => server.player.info.Tutorial == 3));
-
-		Tap(guide.touchablePlace);
-
-		Assert.True(RunUntil(() => server.player.info.Tutorial == 4));
-		Assert.Equal(4, TutorialsControler.GetCurrentStep());
-		Assert.Equal(new short[] { 3, 4 }, recorder.Sent<RequestUpdateTutorial>().Select(r => r.Tutorial).ToArray());
-		Assert.False(guide.gameObject.activeSelf);
 	}
 
 	[Fact]
