@@ -172,6 +172,42 @@ public static class TestWorld
 		return server;
 	}
 
+	/// <summary>
+	/// From the Menu to the world map; runs until the light has swept it and its regions show.
+	/// </summary>
+	public static void OpenWorldMap()
+	{
+		// What the Airfield's ButtonToScene does (the Menu's buildings aren't in the scene table yet).
+		LoadingView.LoadLevelAsync(SceneType.WorldScene, null);
+		if (!RunUntil(() => GameObject.Find("WorldMap/Points/Region1") != null && GameObject.Find("WorldMap/GrayBg") == null, 10))
+			throw new InvalidOperationException("The world map didn't show; the scene is " + Application.loadedLevelName);
+	}
+
+	/// <summary>
+	/// From the Menu into a stage's battle as a player goes: the world map, the region of the stage's
+	/// series, the stage (on the chapter that the map opens at), the briefing's accept; runs until
+	/// Test_Qi has loaded. The player has seen the world map's one-time tips before.
+	/// </summary>
+	public static void PlayStage(int taskId)
+	{
+		PlayerPrefControler.firstOpenRandomMission = 1;
+		PlayerPrefControler.firstFail = 1;
+		OpenWorldMap();
+		Tap("WorldMap/Points/Region" + taskId / 1000 % 100);
+		EventOnTaskPrefab stage = null;
+		if (!RunUntil(() => (stage = UnityEngine.Object.FindObjectsOfType<EventOnTaskPrefab>().FirstOrDefault(s => s.GetTaskId() == taskId
+			&& s.transform.root.name == "TasksUI" && s.gameObject.activeInHierarchy)) != null))
+			throw new InvalidOperationException("No stage " + taskId + " on the chapter map");
+		Tap(stage.taskImage);
+		TaskAndFriendChoose briefing = null;
+		if (!RunUntil(() => (briefing = UnityEngine.Object.FindObjectOfType<TaskAndFriendChoose>()) != null
+			&& briefing.accept.touchableObject.isTouchAble && briefing.transform.position.y == 0))
+			throw new InvalidOperationException("No briefing of stage " + taskId);
+		Tap(briefing.accept);
+		if (!RunUntil(() => Application.loadedLevelName == SceneType.Test_Qi.ToString() && !LoadingView.isLoading, 10))
+			throw new InvalidOperationException("Stage " + taskId + " ended in " + Application.loadedLevelName + ", not the battle");
+	}
+
 	/// <summary>The active scene object at this path ("Root/Child/..."), as GameObject.Find finds it.</summary>
 	public static GameObject Find(string path)
 	{

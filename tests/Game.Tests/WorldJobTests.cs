@@ -1,0 +1,227 @@
+using System;
+using System.Linq;
+using com.lantevan.battle;
+using UnityEngine;
+using Xunit;
+using static TestWorld;
+
+/// <summary>The world map's jobs, reached from the booted Menu by taps and the back key.</summary>
+public class WorldJobTests
+{
+	int beforeBattle = -1;
+
+	public WorldJobTests()
+	{
+		Reset();
+	}
+
+	// Boots, and counts the exceptions logged until the battle's scene is built: the battle's own
+	// are its job.
+	GameServer.Server BootToTheBattle(Action<GameServer.Player> setUp = null)
+	{
+		GameServer.Server server = Boot(setUp: setUp);
+		Action<string> build = EngineHost.SceneBuilder;
+		EngineHost.SceneBuilder = scene =>
+		{
+			if (scene == SceneType.Test_Qi.ToString())
+				beforeBattle = LoggedExceptions.Count;
+			build(scene);
+		};
+		return server;
+	}
+
+	void AssertNoExceptionBeforeTheBattle()
+	{
+		Assert.NotEqual(-1, beforeBattle);
+		Assert.Empty(LoggedExceptions.Take(beforeBattle));
+	}
+
+	static EventOnTaskPrefab Stage(int taskId)
+	{
+		EventOnTaskPrefab stage = null;
+		Assert.True(RunUntil(() => (stage = UnityEngine.Object.FindObjectsOfType<EventOnTaskPrefab>().FirstOrDefault(s => s.GetTaskId() == taskId
+			&& s.transform.root.name == "TasksUI" && s.gameObject.activeInHierarchy)) != null));
+		return stage;
+	}
+
+	static TaskAndFriendChoose Briefing()
+	{
+		TaskAndFriendChoose briefing = null;
+		Assert.True(RunUntil(() => (briefing = UnityEngine.Object.FindObjectOfType<TaskAndFriendChoose>()) != null
+			&& briefing.accept.touchableObject.isTouchAble && briefing.transform.position.y == 0));
+		return briefing;
+	}
+
+	// A tip covers the screen: a tap anywhere closes it and reaches nothing behind it.
+	static void TapThroughTheTip(Component where)
+	{
+		Assert.True(TutorialMask.isActive);
+		Tap(where);
+		Assert.False(TutorialMask.isActive);
+	}
+
+	[Fact]
+	public void AStageOfTheWorldMapIsBriefedAndItsAcceptBeginsItsBattle()
+	{
+		GameServer.Server server = BootToTheBattle();
+
+		PlayStage(101101);
+
+		lock (server.player)
+		{
+			Assert.Equal(101101, server.player.battleTaskId);
+			Assert.Equal(MissionType.KeyMission, Assert.Single(server.received.OfType<RequestBeginBattle>()).MissionType);
+			Assert.Equal(45, server.player.info.WarPoint);
+		}
+		Assert.Equal(45, UserInformation.warPoint);
+		AssertNoExceptionBeforeTheBattle();
+	}
+
+	[Fact]
+	public void OnlyThePlayersSeriesAndStageOpenAndAcceptWithoutTheWarPointsOffersTheRefill()
+	{
+		GameServer.Server server = Boot(setUp: p => p.info.WarPoint = 2);
+		PlayerPrefControler.firstOpenRandomMission = 1;
+		PlayerPrefControler.firstFail = 1;
+		OpenWorldMap();
+
+		// The player's series is open, the next one grey; the later ones don't show.
+		Assert.False(Find("WorldMap/Points/Region1").GetComponent<MissionIcon>().isGrey);
+		Assert.True(Find("WorldMap/Points/Region2").GetComponent<MissionIcon>().isGrey);
+		Assert.Null(GameObject.Find("WorldMap/Points/Region3"));
+
+		Tap("WorldMap/Points/Region1");
+		EventOnTaskPrefab first = Stage(101101);
+		Assert.Null(GameObject.Find("WorldMap"));
+
+		// A locked stage isn't picked; the unlocked one opens its briefing with its cost.
+		Tap(Stage(101103).taskImage);
+		Assert.Null(UnityEngine.Object.FindObjectOfType<TaskAndFriendChoose>());
+		Tap(first.taskImage);
+		TaskAndFriendChoose briefing = Briefing();
+		Assert.Equal(101101, GameGlobal.currentTaskID);
+		Assert.Equal("Need: 5", briefing.wpCost.text);
+
+		// 2 war points: the refill window instead of a battle.
+		Tap(briefing.accept);
+		Assert.True(AddPowerWindow.isActive);
+		lock (server.player)
+		{
+			Assert.Empty(server.received.OfType<RequestBeginBattle>());
+			Assert.Equal(2, server.player.info.WarPoint);
+		}
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void BackClosesTheBriefingThenTheChapterMapAndTheBackButtonLeavesTheChapterMapToo()
+	{
+		Boot();
+		PlayerPrefControler.firstOpenRandomMission = 1;
+		PlayerPrefControler.firstFail = 1;
+		OpenWorldMap();
+		Tap("WorldMap/Points/Region1");
+		Tap(Stage(101101).taskImage);
+		TaskAndFriendChoose briefing = Briefing();
+
+		Back();
+		Assert.True(RunUntil(() => !briefing.gameObject.activeSelf));
+		Assert.NotNull(GameObject.Find("TasksUI"));
+
+		Back();
+		Assert.True(RunUntil(() => GameObject.Find("WorldMap") != null && GameObject.Find("TasksUI") == null));
+
+		Tap("WorldMap/Points/Region1");
+		Stage(101101);
+		Tap("BackToWorld");
+		Assert.True(RunUntil(() => GameObject.Find("WorldMap") != null && GameObject.Find("TasksUI") == null));
+		Assert.Null(GameObject.Find("BackToWorld"));
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void TheChallengeBoardShowsTheComboStageAndItsGoBeginsIt()
+	{
+		GameServer.Server server = BootToTheBattle(p => p.progress[3011] = 2);
+		PlayerPrefControler.firstOpenRandomMission = 1;
+		OpenWorldMap();
+
+		Tap("WorldMap/Points/ChallengeMissionPoint");
+		ChallengeWindowView board = null;
+		Assert.True(RunUntil(() => (board = UnityEngine.Object.FindObjectOfType<ChallengeWindowView>()) != null && board.transform.position.x == 308));
+		Assert.Equal("2/10", board.taskIndexText.text);
+		Assert.Equal("7", board.rewardValue.text);
+		// Its first opening explains it.
+		TapThroughTheTip(board.goBt);
+		Assert.Empty(server.received.OfType<RequestBeginBattle>());
+
+		Tap(board.goBt);
+
+		Assert.True(RunUntil(() => Application.loadedLevelName == SceneType.Test_Qi.ToString() && !LoadingView.isLoading, 10));
+		lock (server.player)
+		{
+			Assert.Equal(301102, server.player.battleTaskId);
+			Assert.Equal(MissionType.ChanllengeMission, Assert.Single(server.received.OfType<RequestBeginBattle>()).MissionType);
+		}
+		AssertNoExceptionBeforeTheBattle();
+	}
+
+	[Fact]
+	public void TheFirstVisitsTipLeadsToTheRandomBoardWhoseStageIsBriefedAndBegunWithNoTipLeftOver()
+	{
+		GameServer.Server server = BootToTheBattle();
+		OpenWorldMap();
+
+		// The first visit's tip, then a pointer at the random point.
+		TapThroughTheTip(Find("WorldMap/Points/Region1").transform);
+		Assert.Null(GameObject.Find("BackToWorld"));
+		Tap("WorldMap/Points/RandomTaskPoint");
+		RandomWindowView board = null;
+		Assert.True(RunUntil(() => (board = UnityEngine.Object.FindObjectOfType<RandomWindowView>()) != null && board.transform.position.x == 308));
+		int taskId = GameGlobal.currentTaskID;
+		Assert.InRange(taskId, 401100, 401105);
+		Assert.Equal((taskId % 100 + 1) * 100 + "", board.rewardValue.text);
+
+		Tap(board.goBt);
+		TaskAndFriendChoose briefing = Briefing();
+		Assert.Equal(taskId, GameGlobal.currentTaskID);
+		Tap(briefing.accept);
+
+		Assert.True(RunUntil(() => Application.loadedLevelName == SceneType.Test_Qi.ToString() && !LoadingView.isLoading, 10));
+		lock (server.player)
+		{
+			Assert.Equal(taskId, server.player.battleTaskId);
+			Assert.Equal(MissionType.RandomMission, Assert.Single(server.received.OfType<RequestBeginBattle>()).MissionType);
+		}
+		Assert.False(TutorialMask.isActive);
+		Assert.True(GameGlobal.isBackEnable);
+		AssertNoExceptionBeforeTheBattle();
+	}
+
+	[Fact]
+	public void AtTutorialStepThreeTheMapLeadsToTheFirstStageAndItsAcceptSendsTheNextStep()
+	{
+		GameServer.Server server = BootToTheBattle(p => p.info.Tutorial = 3);
+		OpenWorldMap();
+
+		// The tip, the pointer at the first region, the tip again, the pointer at the first stage.
+		TapThroughTheTip(Find("WorldMap/Points/Region1").transform);
+		Assert.Null(GameObject.Find("BackToWorld"));
+		Tap("WorldMap/Points/Region1");
+		EventOnTaskPrefab first = Stage(101101);
+		Assert.True(RunUntil(() => TutorialMask.isActive));
+		Tap(first.taskImage);
+		Assert.False(TutorialMask.isActive);
+		Assert.Null(UnityEngine.Object.FindObjectOfType<TaskAndFriendChoose>());
+		Tap(first.taskImage);
+		TaskAndFriendChoose briefing = Briefing();
+
+		// The pointer at accept: its tap sends step 4 and begins the battle.
+		Tap(briefing.accept);
+
+		Assert.True(RunUntil(() => server.player.info.Tutorial == 4));
+		Assert.Equal(4, TutorialsControler.GetCurrentStep());
+		Assert.True(RunUntil(() => Application.loadedLevelName == SceneType.Test_Qi.ToString() && !LoadingView.isLoading, 10));
+		AssertNoExceptionBeforeTheBattle();
+	}
+}
