@@ -178,8 +178,7 @@ public static class TestWorld
 	/// </summary>
 	public static void OpenWorldMap()
 	{
-		// What the Airfield's ButtonToScene does (the Menu's buildings aren't in the scene table yet).
-		LoadingView.LoadLevelAsync(SceneType.WorldScene, null);
+		Tap("Airfield/Airfield(Clone)/Image");
 		if (!RunUntil(() => GameObject.Find("WorldMap/Points/Region1") != null && GameObject.Find("WorldMap/GrayBg") == null, 10))
 			throw new InvalidOperationException("The world map didn't show; the scene is " + Application.loadedLevelName);
 	}
