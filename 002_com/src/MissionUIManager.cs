@@ -258,6 +258,7 @@ public class MissionUIManager : MonoBehaviour
                 else if (GameGlobal.missionType == MissionType.ActivityMission)
                 {
                     ShowHalloweenUI(true);
+                    MissionUIControler.toMissionType = MissionUIType.WorldMap;
                 }
                 NetworkCenter.UpdateWP(UpdateWPType.UpdateWP, (rsp) =>
                       {

@@ -19,6 +19,7 @@ public class HalloweenJobTests
 		return Boot(setUp: p =>
 		{
 			p.halloweenCount = 5;
+			p.leftHalloweenCount = 5;
 			p.soulStones = souls;
 		});
 	}
@@ -38,13 +39,26 @@ public class HalloweenJobTests
 		return window;
 	}
 
+	// The window's go: the world map opens on the Halloween map. The player has seen the world map's
+	// one-time tip before.
 	static HalloweenMissionManager OpenTheMap(HalloweenWindow window)
 	{
+		PlayerPrefControler.firstOpenRandomMission = 1;
 		Tap(window.worldButton);
 		HalloweenMissionManager map = null;
 		Assert.True(RunUntil(() => Application.loadedLevelName == "WorldScene" && (map = Object.FindObjectOfType<HalloweenMissionManager>()) != null
-			&& map.gameObject.activeInHierarchy));
+			&& map.gameObject.activeInHierarchy && !CloudAnimation.isActive));
 		return map;
+	}
+
+	// The confirm window's OK, once the window has come up; gives the window's words.
+	static string Confirm()
+	{
+		ConfirmWindow confirm = ConfirmWindow.GetInstance();
+		Assert.True(RunUntil(() => ConfirmWindow.isActive && confirm.transform.localScale == Vector3.one));
+		string words = confirm.words.text;
+		Tap(confirm.okButton);
+		return words;
 	}
 
 	// A finger held on the object for some frames, then lifted.
@@ -136,5 +150,113 @@ public class HalloweenJobTests
 		Assert.True(RunUntil(() => !shop.gameObject.activeSelf));
 		Assert.False(HalloweenShop.isOpen);
 		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void TheMapShowsTheReachedStagesAndTheAttemptsAStageWithNoneLeftOffersToBuyThemAndTheyFillUp()
+	{
+		// Three exchange tiers: the shop isn't open yet.
+		GameServer.Server server = Boot(setUp: p =>
+		{
+			p.halloweenCount = 5;
+			p.leftHalloweenCount = 0;
+			p.soulStones = 40;
+			p.progress[2011] = 2;
+			p.halloweenExchange.Remove(3);
+		});
+		int gems = UserInformation.diamond;
+		HalloweenMissionManager map = OpenTheMap(OpenTheWindow());
+
+		EventOnTaskPrefab[] stages = map.GetComponentsInChildren<EventOnTaskPrefab>();
+		Assert.Equal(new[] { 201100, 201101, 201102 }, stages.Select(s => s.GetTaskId()).OrderBy(id => id));
+		Assert.Equal("0/5", map.leftCount.text);
+		Assert.Equal("40", map.soulAmount.text);
+
+		Tap(map.shopButton);
+		Assert.Equal(StaticData.textSettings.HALLOWEEN_TIPS_LOCK, TipsWordsView.GetInstance().warningText.text);
+		Assert.False(HalloweenShop.isOpen);
+
+		// The reached stage, with no attempts left: it offers the attempts, then their price.
+		Tap(stages.First(s => s.GetTaskId() == 201102).taskImage);
+		Assert.Equal(StaticData.textSettings.HALLOWEEN_TIPS_TASK, Confirm());
+		Assert.Contains(UserInformation.buyChancesPrice.ToString(), Confirm());
+
+		Assert.True(RunUntil(() => map.leftCount.text == "5/5"));
+		Assert.Equal(5, MissionData.leftHalloweenCount);
+		Assert.Equal(gems - UserInformation.buyChancesPrice, UserInformation.diamond);
+		lock (server.player)
+		{
+			Assert.Equal(5, server.player.leftHalloweenCount);
+			Assert.Equal(UserInformation.diamond, server.player.info.Diamonds);
+		}
+
+		// Full: the add button asks nothing.
+		Tap(map.addChanceButton);
+		RunUntil(() => ConfirmWindow.isActive, 0.5f);
+		Assert.False(ConfirmWindow.isActive);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void BackOnTheMapShowsTheWorldMapWhosePointOpensItAgainAndInTheBaseTheAirfieldOpensTheWorldMap()
+	{
+		// A stage reached and the shop not open yet: no first visit's pointer.
+		Boot(setUp: p =>
+		{
+			p.halloweenCount = 5;
+			p.progress[2011] = 1;
+			p.halloweenExchange.Remove(3);
+		});
+		HalloweenMissionManager map = OpenTheMap(OpenTheWindow());
+
+		// The event's point shows on the world map while the event is on.
+		Back();
+		Assert.True(RunUntil(() => !map.gameObject.activeInHierarchy && GameObject.Find("WorldMap/Points/HalloweenMissionPoint") != null
+			&& !CloudAnimation.isActive));
+		Tap("WorldMap/Points/HalloweenMissionPoint");
+		Assert.True(RunUntil(() => map.gameObject.activeInHierarchy && GameObject.Find("WorldMap") == null && !CloudAnimation.isActive));
+		Assert.Equal(MissionType.ActivityMission, GameGlobal.missionType);
+
+		// Back to the world map and the base: the Airfield's map is the world map again.
+		Back();
+		Assert.True(RunUntil(() => GameObject.Find("WorldMap") != null && !CloudAnimation.isActive));
+		Back();
+		Assert.True(RunUntil(() => Application.loadedLevelName == "Menu" && !LoadingView.isLoading));
+		OpenWorldMap();
+		Assert.Null(Object.FindObjectOfType<HalloweenMissionManager>());
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void TheFirstVisitPointsAtTheFirstStageWhoseBriefingBeginsItsBattleAndTakesAnAttempt()
+	{
+		GameServer.Server server = BootWithTheEvent();
+		HalloweenMissionManager map = OpenTheMap(OpenTheWindow());
+		EventOnTaskPrefab first = Assert.Single(map.GetComponentsInChildren<EventOnTaskPrefab>());
+		Assert.Equal(201100, first.GetTaskId());
+
+		// The words, then the hand on the first stage: its tap goes on to the briefing.
+		Assert.True(RunUntil(() => TutorialMask.isActive));
+		Tap(TutorialMask.GetInstance().mask);
+		Assert.False(GameGlobal.isBackEnable);
+		Tap(first.taskImage);
+		Assert.Equal(1, PlayerPrefControler.firstInHalloweenTask);
+		Assert.True(GameGlobal.isBackEnable);
+		TaskAndFriendChoose briefing = null;
+		Assert.True(RunUntil(() => (briefing = Object.FindObjectOfType<TaskAndFriendChoose>()) != null
+			&& briefing.accept.touchableObject.isTouchAble && briefing.transform.position.y == 0));
+		Assert.Equal(201100, GameGlobal.currentTaskID);
+
+		Assert.Empty(LoggedExceptions);
+
+		Tap(briefing.accept);
+		Assert.True(RunUntil(() => Application.loadedLevelName == SceneType.Test_Qi.ToString() && !LoadingView.isLoading, 10));
+		lock (server.player)
+		{
+			RequestBeginBattle begun = Assert.Single(server.received.OfType<RequestBeginBattle>());
+			Assert.Equal(201100, begun.TaskId);
+			Assert.Equal(MissionType.ActivityMission, begun.MissionType);
+			Assert.Equal(4, server.player.leftHalloweenCount);
+		}
 	}
 }
