@@ -22,6 +22,8 @@ public class MenuController
 	/// </summary>
 	public static System.Collections.Generic.List<int> newGuns = new System.Collections.Generic.List<int>();
 
+	private static readonly System.Collections.Generic.Dictionary<BuildingType, Action<float>> _waitings = new System.Collections.Generic.Dictionary<BuildingType, Action<float>>();
+
 	/// <summary>
 	/// Wall-clock seconds since 1970, so that end times stay valid across restarts.
 	/// </summary>
@@ -77,15 +79,31 @@ public class MenuController
 	/// </summary>
 	public static void ShowTime(BuildingType type, Action<float> onWaitting)
 	{
+		// One timer a building: a building made again (the lobby loaded again) takes over the
+		// running timer's countdown, and a destroyed one's countdown is skipped.
+		bool running = _waitings.ContainsKey(type);
+		_waitings[type] = onWaitting;
+		if (running)
+		{
+			return;
+		}
 		GameTimer.INSTANCE.ExecuteDelay(() =>
 		{
+			_waitings.Remove(type);
 			PlayerPrefs.SetInt("building_level_" + type, GetLevel(type) + 1);
 			SetTime(type, 0);
 			if (delegateOnUpgradeFinished != null)
 			{
 				delegateOnUpgradeFinished(type);
 			}
-		}, GetUpgradeTimeConst(type), onWaitting, type);
+		}, GetUpgradeTimeConst(type), timeLeft =>
+		{
+			Action<float> waitting = _waitings[type];
+			if (waitting != null && (waitting.Target as UnityEngine.Object) != null)
+			{
+				waitting(timeLeft);
+			}
+		}, type);
 	}
 
 	/// <summary>

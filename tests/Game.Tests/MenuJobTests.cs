@@ -119,6 +119,14 @@ public class MenuJobTests
 		Tap("UpgradeSwitch");
 		Assert.All(buttons, b => Assert.False(b.activeSelf));
 		Assert.True(Find("Laboratory/TimeBar(Clone)").activeSelf);
+
+		// Away from the lobby and back: the running upgrade's countdown goes on over the new building.
+		PlayerPrefControler.firstOpenRandomMission = 1;
+		OpenWorldMap();
+		Back();
+		Assert.True(RunUntil(() => Application.loadedLevelName == "Menu" && GameObject.Find("Laboratory/TimeBar(Clone)") != null));
+		EngineHost.RunFrames(5, 0.05f);
+		Assert.NotEqual("0:00:00", Find("Laboratory/TimeBar(Clone)").GetComponent<TimerCountDownView>().timeText.text);
 		Assert.Empty(LoggedExceptions);
 	}
 
