@@ -35,10 +35,13 @@ public class TouchWrapper
 	
 	
 	/// <summary>
-	/// The world position of the engine's touch at that index this frame.
+	/// The world position of the engine's touch at that index this frame; with no such touch (the
+	/// finger has lifted), a point below the whole screen.
 	/// </summary>
 	public static Vector2 GetTouchPositionByIndex( int index )
 	{
+		if( index >= Input.touchCount )
+			return new Vector2( 0, float.NegativeInfinity );
 		return ScreenToWorld( Input.GetTouch( index ).position );
 	}
 	

@@ -3,7 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// The battle grid: 15 rows of 31 cells of 28x32, row 0 at the bottom (y -240) and column 0 at the
-/// left. A cell holds 0 when free and 1 when a structure stands on it.
+/// left. A cell holds 0 when free and 1 when a structure stands on it. The cells go on up to the
+/// map editor's 19 rows, above the screen where the zombies come in; structures stand on the 15.
 /// </summary>
 public class MapData
 {
@@ -27,7 +28,7 @@ public class MapData
 		}
 	}
 
-	public int[,] cells = new int[ROWS, COLS];
+	public int[,] cells = new int[19, COLS];
 	public List<Obstacle> obstacles = new List<Obstacle>();
 
 	public List<Obstacle> GetObstacles()

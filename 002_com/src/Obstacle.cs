@@ -49,8 +49,12 @@ public class Obstacle : ObstacleUnit
 		{
 			initialData(0);
 		}
-		SetCellsFromPosition();
-		MapData.instance.AddObstacle(this);
+		// A device still in the placement wrapper takes its cells when it is put down.
+		if (GetComponentInParent<ObstacleWraper>() == null)
+		{
+			SetCellsFromPosition();
+			MapData.instance.AddObstacle(this);
+		}
 	}
 
 	void OnDestroy()

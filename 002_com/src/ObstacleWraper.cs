@@ -12,7 +12,8 @@ public class ObstacleWraper : BaseMonoBehaviour
 	public Vector2 deltaPositon;
 
 	/// <summary>
-	/// True when every cell under the wrapped device is on the grid and free.
+	/// True when every cell under the wrapped device is on the grid and free; the device then takes
+	/// those cells, and otherwise keeps its own.
 	/// </summary>
 	public bool CheckIsPlaceAvailable()
 	{
@@ -21,7 +22,15 @@ public class ObstacleWraper : BaseMonoBehaviour
 		{
 			return false;
 		}
+		int i = obstacle.i;
+		int j = obstacle.j;
 		obstacle.SetCellsFromPosition();
-		return MapData.instance.IsFree(obstacle.i, obstacle.j, obstacle.sizeI, obstacle.sizeJ);
+		if (MapData.instance.IsFree(obstacle.i, obstacle.j, obstacle.sizeI, obstacle.sizeJ))
+		{
+			return true;
+		}
+		obstacle.i = i;
+		obstacle.j = j;
+		return false;
 	}
 }

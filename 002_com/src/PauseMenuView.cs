@@ -127,6 +127,14 @@ public class PauseMenuView : MonoBehaviour
       ShaderAssetManager.ChangeSpriteShader(taskButton.sprite, "UnlitTransparentVertexColor");
       ShaderAssetManager.ChangeSpriteShader(homeButton.sprite, "UnlitTransparentVertexColor");
     }
+
+    // The back key pauses the battle and resumes it.
+    BackController.showPauseWindow += ShowPause;
+  }
+
+  private void OnDestroy ()
+  {
+    BackController.showPauseWindow -= ShowPause;
   }
 
   private void Pause ()

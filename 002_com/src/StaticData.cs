@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// The language and its texts, fixed game constants, and the assets looked up by id: gun and device
-/// data from the data bundle (cached), gun prefabs, and the pictures of rewards and prices.
+/// data from the data bundle (cached), gun and device prefabs, and the pictures of rewards and prices.
 /// </summary>
 public static class StaticData
 {
@@ -57,6 +57,11 @@ public static class StaticData
 	public static UnityEngine.Object GetGunPrefab(int gunId)
 	{
 		return PrefabAssetManager.Load("Local/Guns/" + gunId, typeof(GameObject));
+	}
+
+	public static UnityEngine.Object GetDevicePrefab(int deviceId)
+	{
+		return PrefabAssetManager.Load("Local/Devices/" + deviceId, typeof(GameObject));
 	}
 
 	public static float GetGunPowerConst(GunCategory category)

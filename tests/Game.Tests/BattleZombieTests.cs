@@ -1,166 +1,110 @@
 using System;
-using com.lantevan.battle;
+using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Battles;
+using static TestWorld;
 
+/// <summary>The device placement, the zombies' ways and the battle's end, in the battle reached from the Menu.</summary>
 public class BattleZombieTests
 {
 	const float Dt = 0.05f;
 
 	public BattleZombieTests()
 	{
-		TestWorld.Reset();
-		TestWorld.BindData();
-	}
-
-	// The battle scene of a task as the start builds it, over the shipped data, run until its pools are made.
-	static void StartScene(int taskId)
-	{
-		GameGlobal.currentTaskID = taskId;
-		GameGlobal.missionType = MissionType.KeyMission;
-		MissionData.currentSeries = 1;
-		Player.Scenes.Build("Test_Qi");
-		EngineHost.RunFrames(3, Dt);
-		Hero.lifeMax = 1000;
-		Hero.life = 1000;
-	}
-
-	// A 1x2 structure of the player's whose bottom-left cell is (row, col).
-	static Obstacle PlaceObstacle(int row, int col, int life)
-	{
-		ScriptableObstacle data = ScriptableObject.CreateInstance(typeof(ScriptableObstacle)) as ScriptableObstacle;
-		data.fullLife = life;
-		data.sizeI = 1;
-		data.sizeJ = 2;
-		data.campType = CampType.Player;
-		Obstacle obstacle = new GameObject("Obstacle").AddComponent<Obstacle>();
-		obstacle.obstacleData = data;
-		obstacle.initialData(0);
-		obstacle.Position = MapData.IJToXY(row, col) + new Vector2(MapData.size.x / 2, 0);
-		return obstacle;
-	}
-
-	static bool RunUntil(Func<bool> done, float seconds)
-	{
-		for (float t = 0; t < seconds; t += Dt)
-		{
-			if (done()) return true;
-			EngineHost.RunFrame(Dt);
-		}
-		return done();
+		Reset();
 	}
 
 	[Fact]
-	public void ZombieWalksToTheNearestObstacleHurtsItAndThenTheNext()
+	public void ADeviceMovesOnlyOntoFreeCellsOfTheGridAndKeepsItsOwnOnARefusal()
 	{
-		StartScene(101101);
-		Obstacle near = PlaceObstacle(8, 14, 60);
-		Obstacle far = PlaceObstacle(2, 2, 60);
-		EngineHost.RunFrame(Dt);
-		Assert.Equal(1, MapData.instance.cells[8, 15]);
-		ZombieSystemManager.instance.ResetMapData();
+		// The Battery moved up as far as it goes (rows 13 and 14).
+		Battle(setUp: WithBattery);
+		Obstacle battery = Find("ObstacleCreater/ObstacleWraper").GetComponentInChildren<Obstacle>();
+		for (int k = 0; k < 6; k++)
+			Tap("ObstacleCreater/ObstacleWraper/CellBottomCreater/Up");
+		Vector3 top = battery.transform.position;
+		Assert.Equal(13, battery.i);
 
-		Zombie zombie = ZombieAppear.Instance.AppearZombieByPosition(MapData.IJToXY(14, 15), ZombieType.Normal_0_1001, 1);
-		Assert.Contains(zombie, ZombieSystemManager.instance.zombieList);
-		float startDistance = Vector2.Distance(zombie.Position, near.Position);
+		// Off the grid: the move is taken back and the device keeps its cells.
+		Tap("ObstacleCreater/ObstacleWraper/CellBottomCreater/Up");
+		Assert.Equal(top, battery.transform.position);
+		Assert.Equal(13, battery.i);
+		Assert.Empty(MapData.instance.obstacles);
 
-		Assert.True(RunUntil(() => near.life < 60, 30));
-		Assert.Same(near, zombie.GetComponent<ZombieAttack>().targetObstacle);
-		Assert.True(Vector2.Distance(zombie.Position, near.Position) < startDistance);
-		Assert.True(Vector2.Distance(zombie.Position, near.Position) < 40);
-		Assert.Equal(60, far.life);
+		Tap("FightingUI/StartButton");
+		Assert.Equal(new[] { 1, 1, 1, 1 }, new[] { MapData.instance.cells[13, 15], MapData.instance.cells[13, 16], MapData.instance.cells[14, 15], MapData.instance.cells[14, 16] });
+		Assert.Equal(4, Enumerable.Range(0, MapData.ROWS).Sum(r => Enumerable.Range(0, MapData.COLS).Count(c => MapData.instance.cells[r, c] == 1)));
 
-		// Destroyed, it frees its cells and the zombie goes for the other one.
-		Assert.True(RunUntil(() => !MapData.instance.obstacles.Contains(near), 30));
-		Assert.Equal(0, MapData.instance.cells[8, 15]);
-		Assert.True(RunUntil(() => far.life < 60, 40));
-		Assert.Same(far, zombie.GetComponent<ZombieAttack>().targetObstacle);
+		// The zombies that come look for a way to it, above the field's top row too.
+		Assert.True(RunUntil(() => ZombieSystemManager.instance.zombieList.Count > 0));
+		EngineHost.RunFrames(10, Dt);
+		Assert.Empty(LoggedExceptions);
 	}
 
 	[Fact]
-	public void PathGoesAroundStructuresAndNoneReachesAWalledCell()
+	public void ZombiesGoAroundAPlacedDeviceAndAttackIt()
 	{
-		MapData map = new MapData();
-		for (int col = 0; col < MapData.COLS - 1; col++) map.cells[7, col] = 1;
-		AStar aStar = new AStar(map, MapData.ROWS, MapData.COLS);
+		Battle(setUp: WithBattery);
+		Obstacle battery = Find("ObstacleCreater/ObstacleWraper").GetComponentInChildren<Obstacle>();
+		float life = battery.life;
+		Tap("FightingUI/StartButton");
 
-		AStarPath path = aStar.GetPathBetween(14, 0, 0, 0, 1, 1);
-		Assert.Equal(new Vector2(0, 0), path[path.Count - 1]);
-		Assert.Contains(new Vector2(7, 30), path.nodes);
-		foreach (Vector2 node in path.nodes) Assert.True(AStar.isWalkNode(map.cells[(int)node.x, (int)node.y]));
-		Assert.Equal(14 + 30 + 30 + 1, path.Count);
+		// A walker's way down past the device (rows 7 and 8, columns 15 and 16) keeps off its cells.
+		AStarPath path = ZombieSystemManager.instance.aStar.GetPathBetween(14, 15, 6, 15, 1, 1);
+		Assert.NotNull(path);
+		Assert.DoesNotContain(path.nodes, n => n.x >= 7 && n.x <= 8 && n.y >= 15 && n.y <= 16);
 
-		// A walker two columns wide doesn't fit through the one-cell gap.
-		Assert.Null(aStar.GetPathBetween(14, 0, 0, 0, 2, 1));
-		Assert.Null(aStar.GetPathBetween(14, 0, 7, 3, 1, 1));
+		// Zombies go for it and hurt it.
+		Assert.True(RunUntil(() => battery.life < life, 10));
+		Zombie attacker = ZombieSystemManager.instance.zombieList.Find(z => z.GetComponent<ZombieAttack>().targetObstacle == battery);
+		Assert.NotNull(attacker);
+		Assert.True(Vector2.Distance(attacker.Position, battery.Position) < 60);
+		Assert.Empty(LoggedExceptions);
 	}
 
 	[Fact]
-	public void BattleIsLostWhenZombiesAtTheWallTakeTheHerosLife()
+	public void TheBattleIsWonWhenTheLastPlannedZombieDies()
 	{
-		StartScene(101101);
+		Battle();
 		bool? won = null;
 		// TestWorld.Reset drops this handler before the next test.
 		ZombieSystemManager.delegateGameOver += w => won = w;
-		GamingUIControler.StartGame();
-		Hero.life = 20;
-		Assert.True(RunUntil(() => Hero.life < 20, 60));
-		Assert.Null(won);
-		Assert.True(RunUntil(() => won != null, 30));
-		Assert.False(won.Value);
-		Assert.True(Hero.life <= 0);
-		Assert.True(GameFlag.isGameOver);
-	}
-
-	[Fact]
-	public void BattleIsWonWhenTheLastPlannedZombieDies()
-	{
-		StartScene(101101);
-		bool? won = null;
-		// TestWorld.Reset drops this handler before the next test.
-		ZombieSystemManager.delegateGameOver += w => won = w;
-		GamingUIControler.StartGame();
+		Tap("FightingUI/StartButton");
 		ZombieSystemManager manager = ZombieSystemManager.instance;
 		Assert.Equal(8, manager.totalNumOfZombie);
-		// Every zombie dies as it comes, but the last one.
-		Assert.True(RunUntil(() =>
-		{
-			if (manager.currentNumOfZombie < manager.totalNumOfZombie)
-				while (manager.zombieList.Count > 0) manager.zombieList[0].Hurt(100000, BeAttackType.Normal);
-			return manager.currentNumOfZombie >= manager.totalNumOfZombie && manager.zombieList.Count > 0;
-		}, 60));
+
+		// All have come; one is left.
+		Assert.True(Fight(() => manager.currentNumOfZombie >= manager.totalNumOfZombie && manager.zombieList.Count == 1, 60));
 		EngineHost.RunFrames(5, Dt);
 		Assert.Null(won);
 
-		while (manager.zombieList.Count > 0) manager.zombieList[0].Hurt(100000, BeAttackType.Normal);
-		EngineHost.RunFrame(Dt);
+		Assert.True(Fight(() => won != null, 30));
 		Assert.True(won);
 		Assert.True(GameFlag.isGameOver);
+		Assert.Empty(LoggedExceptions);
 	}
 
 	[Fact]
-	public void RewardWaveComesBeforeTheWin()
+	public void TheRewardWaveComesBeforeTheWin()
 	{
-		StartScene(101103);
+		// The third stage, which has a reward wave, reached; life enough for the wave.
+		Battle(101103, p => { p.info.Mission.TaskIndex = 3; p.info.HitPoint = 10000; });
 		bool? won = null;
-		// TestWorld.Reset drops this handler before the next test.
 		ZombieSystemManager.delegateGameOver += w => won = w;
-		GamingUIControler.StartGame();
+		Tap("FightingUI/StartButton");
 		ZombieSystemManager manager = ZombieSystemManager.instance;
-		Func<bool> killAll = () =>
-		{
-			while (manager.zombieList.Count > 0) manager.zombieList[0].Hurt(100000, BeAttackType.Normal);
-			return manager.duringRewardWave;
-		};
-		Assert.True(RunUntil(killAll, 60));
+
+		Assert.True(Fight(() => manager.duringRewardWave, 60));
 		Assert.True(manager.currentNumOfZombie >= manager.totalNumOfZombie);
 		Assert.Null(won);
 
 		// Reward zombies come during the wave; the win comes after it.
-		Assert.True(RunUntil(() => manager.zombieList.Count > 0, 10));
+		Assert.True(Fight(() => manager.zombieList.Count > 0, 10));
 		Assert.Null(won);
-		Assert.True(RunUntil(() => { killAll(); return won != null; }, 60));
+		Assert.True(Fight(() => won != null, 60));
 		Assert.True(won);
 		Assert.True(manager.rewardWaveEnd);
+		Assert.Empty(LoggedExceptions);
 	}
 }

@@ -1,0 +1,239 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using com.lantevan.battle;
+using com.lantevan.userinfo;
+using UnityEngine;
+using Xunit;
+using static Battles;
+using static TestWorld;
+
+/// <summary>The battle's jobs, reached from the booted Menu as a user reaches them.</summary>
+public class BattleJobTests
+{
+	const float Dt = 0.05f;
+
+	public BattleJobTests()
+	{
+		Reset();
+	}
+
+	// Fights the battle through to the win screen, taps its banner, closes the first clear's reward
+	// and waits for the exit buttons.
+	static GameWinUI Win()
+	{
+		Tap("FightingUI/StartButton");
+		GameWinUI win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
+		Assert.True(Fight(() => win.victoryUI.activeInHierarchy, 120));
+		EngineHost.RunFrames(30, Dt);
+		Tap(win.victoryUI.transform);
+		Assert.True(RunUntil(() => RewardWindowView.isActive && RewardWindowView.GetInstance().transform.localScale.x == 1));
+		Tap(RewardWindowView.GetInstance().okButton);
+		Assert.True(RunUntil(() => win.buttonRetry.isTouchAble, 15));
+		return win;
+	}
+
+	[Fact]
+	public void TheResearchedDeviceIsPlacedBeforeTheStartAndStaysInTheBattle()
+	{
+		Battle(setUp: WithBattery);
+		Transform wrapper = Find("ObstacleCreater/ObstacleWraper").transform;
+		Obstacle battery = wrapper.GetComponentInChildren<Obstacle>();
+		Assert.Equal(2001, battery.obstacleData.id);
+		Assert.Equal(20 + 2 * 2, battery.damage);
+		Assert.Equal(300 + 2 * 30, battery.life);
+		Assert.True(Find("ObstacleCreater/ObstacleWraper/CellBottomCreater").activeSelf);
+		Vector3 start = wrapper.position;
+
+		Tap("ObstacleCreater/ObstacleWraper/CellBottomCreater/Right");
+		Tap("ObstacleCreater/ObstacleWraper/CellBottomCreater/Up");
+		Assert.Equal(start + new Vector3(28, 32, 0), wrapper.position);
+
+		// A tap on it puts it down there; no other device waits.
+		Tap("ObstacleCreater/ObstacleWraper");
+		Assert.Contains(battery, MapData.instance.obstacles);
+		Assert.Equal(new[] { 8, 16 }, new[] { battery.i, battery.j });
+		Assert.Equal(1, MapData.instance.cells[9, 17]);
+		Assert.False(Find("ObstacleCreater/ObstacleWraper").transform.Find("CellBottomCreater").gameObject.activeSelf);
+
+		// The start: it stays in the battle, where the placement is hidden.
+		Tap("FightingUI/StartButton");
+		Assert.Null(battery.transform.parent);
+		Assert.True(battery.gameObject.activeInHierarchy);
+		Assert.False(Find("ZombieSystemManager").GetComponent<ZombieSystemManager>().obstacleCreater.activeSelf);
+		Assert.Contains(battery, MapData.instance.obstacles);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void APlacedDeviceShootsTheZombiesThatComeInItsRange()
+	{
+		Battle(setUp: WithBattery);
+		Obstacle battery = Find("ObstacleCreater/ObstacleWraper").GetComponentInChildren<Obstacle>();
+		Tap("FightingUI/StartButton");
+
+		Zombie hit = null;
+		Assert.True(RunUntil(() => (hit = ZombieSystemManager.instance.zombieList.Find(z => z.life < z.maxLife)) != null, 10));
+		Assert.Equal(hit.maxLife - battery.damage, hit.life);
+		Assert.True(Vector2.Distance(hit.Position, battery.Position) < battery.attackRegion + 20);
+		foreach (Zombie z in ZombieSystemManager.instance.zombieList)
+			if (Vector2.Distance(z.Position, battery.Position) > battery.attackRegion + 20)
+				Assert.Equal(z.maxLife, z.life);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void TheWinScreenReportsTheBattleWhenItsBannerIsTapped()
+	{
+		GameServer.Server server = Battle();
+		Win();
+
+		// The stage's experience (its GamingData row) and the first clear's gems, on both sides.
+		lock (server.player)
+		{
+			Assert.Equal(101101, server.player.lastFinish.TaskId);
+			Assert.Equal(8, server.player.lastFinish.KilledZombieAmount);
+			Assert.Equal(20, server.player.info.Experience);
+			Assert.Equal(55, server.player.info.Diamonds);
+		}
+		Assert.Equal(20, UserInformation.experience);
+		Assert.Equal(55, UserInformation.diamond);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	// Confirms the war points that a retry costs and waits for the battle to load again.
+	static void ConfirmRetry(GameServer.Server server)
+	{
+		Assert.True(RunUntil(() => ConfirmWindow.isActive && ConfirmWindow.GetInstance().transform.localScale.x == 1));
+		ZombieSystemManager before = ZombieSystemManager.instance;
+		Tap(ConfirmWindow.GetInstance().okButton);
+		Assert.True(RunUntil(() => Application.loadedLevelName == "Test_Qi" && !LoadingView.isLoading && ZombieSystemManager.instance != before));
+		lock (server.player) Assert.Equal(2, server.received.OfType<RequestBeginBattle>().Count());
+		EngineHost.RunFrames(2, Dt);
+		Assert.Equal(1, Time.timeScale);
+		Assert.True(Find("FightingUI/StartButton").activeSelf);
+	}
+
+	[Fact]
+	public void TheWinScreensRetryStartsTheBattleAgain()
+	{
+		GameServer.Server server = Battle();
+		GameWinUI win = Win();
+		Tap(win.buttonRetry);
+		ConfirmRetry(server);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void ThePauseMenusRetryStartsTheBattleAgain()
+	{
+		GameServer.Server server = Battle();
+		Tap("FightingUI/StartButton");
+		Tap("PauseMenu/PauseButton");
+		Assert.Equal(0, Time.timeScale);
+		Tap("PauseMenu/Menu/Retry");
+		ConfirmRetry(server);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void TheBackKeyPausesTheBattleAndResumesIt()
+	{
+		Battle();
+		Tap("FightingUI/StartButton");
+		Back();
+		Assert.True(Find("PauseMenu/Menu").activeSelf);
+		Assert.Equal(0, Time.timeScale);
+		Back();
+		Assert.False(GameObject.Find("PauseMenu").transform.Find("Menu").gameObject.activeSelf);
+		Assert.Equal(1, Time.timeScale);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void TheFailWindowLeadsBackToTheBase()
+	{
+		// Little life: the first zombies at the wall take it.
+		Battle(setUp: p => p.info.HitPoint = 10);
+		Tap("FightingUI/StartButton");
+		GameOverUI over = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameOverUI;
+		Assert.True(RunUntil(() => over.closeButton.gameObject.activeInHierarchy, 10));
+		Tap(over.closeButton);
+		Assert.True(RunUntil(() => over.failWindow.activeSelf));
+		Tap("GameOver/FailWindow/Base");
+		Assert.True(RunUntil(() => Application.loadedLevelName == "Menu" && !LoadingView.isLoading));
+		Assert.Equal(1, Time.timeScale);
+		Assert.Empty(LoggedExceptions);
+	}
+}
+
+/// <summary>The way into the battle, and a user's fight in it, for the battle's tests.</summary>
+public static class Battles
+{
+	const float Dt = 0.05f;
+
+	/// <summary>
+	/// Boots (setUp changes the server's player first) and goes into the battle of the task, the way
+	/// the stage's briefing does, and runs until Test_Qi has loaded and started.
+	/// </summary>
+	public static GameServer.Server Battle(int taskId = 101101, Action<GameServer.Player> setUp = null)
+	{
+		GameServer.Server server = Boot(setUp: setUp);
+		GameGlobal.currentTaskID = taskId;
+		GameGlobal.missionType = MissionType.KeyMission;
+		GameGlobal.BeginNewBattle();
+		if (!RunUntil(() => Application.loadedLevelName == "Test_Qi" && !LoadingView.isLoading))
+			throw new InvalidOperationException("The battle didn't load");
+		EngineHost.RunFrames(2, Dt);
+		return server;
+	}
+
+	/// <summary>The researched Battery (2001), at tier 1 and upgrade level 2.</summary>
+	public static void WithBattery(GameServer.Player p)
+	{
+		DeviceInformation battery = new DeviceInformation();
+		battery.DeviceId = 2001;
+		battery.ResearchLevel = 1;
+		battery.UpgradeLevels = new Dictionary<int, int> { { 1, 2 } };
+		p.info.Devices.Add(battery);
+	}
+
+	public static Touch TouchAt(Vector2 world, TouchPhase phase)
+	{
+		Vector3 screen = Camera2D.instance.camera.WorldToScreenPoint(new Vector3(world.x, world.y, 0));
+		return new Touch { fingerId = 1, position = new Vector2(screen.x, screen.y), phase = phase };
+	}
+
+	/// <summary>
+	/// A finger on the zombie nearest the wall, put down in the hero's field of fire and dragged onto
+	/// it (within the screen), following it, until done (frames of game time; the finger lifts while
+	/// no zombie is near).
+	/// </summary>
+	public static bool Fight(Func<bool> done, float seconds)
+	{
+		bool down = false;
+		for (float t = 0; t < seconds; t += Dt)
+		{
+			if (done())
+			{
+				if (down) EngineHost.SetTouches(TouchAt(Vector2.zero, TouchPhase.Ended));
+				EngineHost.RunFrame(Dt);
+				return true;
+			}
+			Zombie target = ZombieSystemManager.instance.zombieList.Where(z => z.Position.y < 240).OrderBy(z => z.Position.y).FirstOrDefault();
+			if (target != null)
+			{
+				Vector2 at = new Vector2(Mathf.Clamp(target.Position.x, -355, 355), Mathf.Clamp(target.Position.y, down ? -235 : -130, down ? 235 : 170));
+				EngineHost.SetTouches(TouchAt(at, down ? TouchPhase.Moved : TouchPhase.Began));
+				down = true;
+			}
+			else if (down)
+			{
+				EngineHost.SetTouches(TouchAt(Vector2.zero, TouchPhase.Ended));
+				down = false;
+			}
+			EngineHost.RunFrame(Dt);
+		}
+		return done();
+	}
+}
