@@ -153,23 +153,63 @@ public static class TestWorld
 
 	/// <summary>
 	/// Boots as the start does (Player.Program.Boot) against a new server stand-in on the version port,
-	/// with the start's player (past the tutorial), and runs until the Menu has loaded. setUp changes
-	/// the server's player first; newPlayer keeps the server's new player (no tutorial done), and the
-	/// boot then ends where the game takes it.
+	/// with the start's player (past the tutorial, the day's login bonus taken), and runs until the
+	/// Menu has loaded. setUp changes the server's player first; newPlayer keeps the server's new
+	/// player (no name, no tutorial done), and the boot then ends where the game takes it.
+	/// atTheChoice stops at the log-in choice in BootStrap, for the test to choose.
 	/// </summary>
-	public static GameServer.Server Boot(bool newPlayer = false, Action<GameServer.Player> setUp = null)
+	public static GameServer.Server Boot(bool newPlayer = false, Action<GameServer.Player> setUp = null, bool atTheChoice = false)
 	{
 		GameServer.Server server = new GameServer.Server(0, VersionPort);
 		server.Start();
 		servers.Add(server);
 		if (!newPlayer)
+		{
 			Player.Program.PastTheTutorial(server);
+			// The day's login bonus was taken at an earlier log-in: no calendar over the Menu.
+			lock (server.player) server.player.lastLogonDay = DateTime.Now.Date;
+		}
 		if (setUp != null)
 			lock (server.player) setUp(server.player);
-		string scene = Player.Program.Boot(server, 300);
-		if (!newPlayer && scene != "Menu")
+		string scene = Player.Program.Boot(server, 300, !atTheChoice);
+		if (!newPlayer && !atTheChoice && scene != "Menu")
 			throw new InvalidOperationException("The boot ended in " + scene + ", not the Menu");
 		return server;
+	}
+
+	/// <summary>
+	/// From the Menu to the world map; runs until the light has swept it and its regions show.
+	/// </summary>
+	public static void OpenWorldMap()
+	{
+		Tap("Airfield/Airfield(Clone)/Image");
+		if (!RunUntil(() => GameObject.Find("WorldMap/Points/Region1") != null && GameObject.Find("WorldMap/GrayBg") == null, 10))
+			throw new InvalidOperationException("The world map didn't show; the scene is " + Application.loadedLevelName);
+	}
+
+	/// <summary>
+	/// From the Menu into a stage's battle as a player goes: the world map, the region of the stage's
+	/// series, the stage (on the chapter that the map opens at), the briefing's accept; runs until
+	/// Test_Qi has loaded. The player has seen the world map's one-time tips before.
+	/// </summary>
+	public static void PlayStage(int taskId)
+	{
+		PlayerPrefControler.firstOpenRandomMission = 1;
+		PlayerPrefControler.firstFail = 1;
+		OpenWorldMap();
+		Tap("WorldMap/Points/Region" + taskId / 1000 % 100);
+		EventOnTaskPrefab stage = null;
+		if (!RunUntil(() => (stage = UnityEngine.Object.FindObjectsOfType<EventOnTaskPrefab>().FirstOrDefault(s => s.GetTaskId() == taskId
+			&& s.transform.root.name == "TasksUI" && s.gameObject.activeInHierarchy)) != null))
+			throw new InvalidOperationException("No stage " + taskId + " on the chapter map");
+		Tap(stage.taskImage);
+		TaskAndFriendChoose briefing = null;
+		if (!RunUntil(() => (briefing = UnityEngine.Object.FindObjectOfType<TaskAndFriendChoose>()) != null
+			&& briefing.accept.touchableObject.isTouchAble && briefing.transform.position.y == 0))
+			throw new InvalidOperationException("No briefing of stage " + taskId);
+		Tap(briefing.accept);
+		if (!RunUntil(() => Application.loadedLevelName == SceneType.Test_Qi.ToString() && !LoadingView.isLoading, 10))
+			throw new InvalidOperationException("Stage " + taskId + " ended in " + Application.loadedLevelName + ", not the battle");
 	}
 
 	/// <summary>The active scene object at this path ("Root/Child/..."), as GameObject.Find finds it.</summary>
