@@ -34,7 +34,8 @@ public class MenuJobTests
 		{
 			Assert.Equal(seen, LoggedExceptions.Count);
 			Tap(building[0] + "/" + building[0] + "(Clone)/Image");
-			Assert.True(RunUntil(() => Application.loadedLevelName == building[1] && !LoadingView.isLoading, 10), building[0]);
+			Assert.True(RunUntil(() => Application.loadedLevelName == building[1] && !LoadingView.isLoading
+				&& (building[1] != "WorldScene" || WorldMapShown()), 10), building[0]);
 			EngineHost.RunFrames(20, 0.05f);
 			seen = LoggedExceptions.Count;
 			Back();

@@ -177,13 +177,19 @@ public static class TestWorld
 		return server;
 	}
 
+	/// <summary>The world map's light has swept it: its regions show and its back key works.</summary>
+	public static bool WorldMapShown()
+	{
+		return GameObject.Find("WorldMap/Points/Region1") != null && GameObject.Find("WorldMap/GrayBg") == null && !GameGlobal.isAnimationPlay;
+	}
+
 	/// <summary>
 	/// From the Menu to the world map; runs until the light has swept it and its regions show.
 	/// </summary>
 	public static void OpenWorldMap()
 	{
 		Tap("Airfield/Airfield(Clone)/Image");
-		if (!RunUntil(() => GameObject.Find("WorldMap/Points/Region1") != null && GameObject.Find("WorldMap/GrayBg") == null, 10))
+		if (!RunUntil(WorldMapShown, 10))
 			throw new InvalidOperationException("The world map didn't show; the scene is " + Application.loadedLevelName);
 	}
 
