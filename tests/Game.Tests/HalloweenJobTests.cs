@@ -228,7 +228,7 @@ public class HalloweenJobTests
 	}
 
 	[Fact]
-	public void TheFirstVisitPointsAtTheFirstStageWhoseBriefingBeginsItsBattleAndTakesAnAttempt()
+	public void TheFirstVisitPointsAtTheFirstStageWhoseBattleTakesAnAttemptAndItsWinBringsSoulsAndTheNextStage()
 	{
 		GameServer.Server server = BootWithTheEvent();
 		HalloweenMissionManager map = OpenTheMap(OpenTheWindow());
@@ -247,8 +247,6 @@ public class HalloweenJobTests
 			&& briefing.accept.touchableObject.isTouchAble && briefing.transform.position.y == 0));
 		Assert.Equal(201100, GameGlobal.currentTaskID);
 
-		Assert.Empty(LoggedExceptions);
-
 		Tap(briefing.accept);
 		Assert.True(RunUntil(() => Application.loadedLevelName == SceneType.Test_Qi.ToString() && !LoadingView.isLoading, 10));
 		lock (server.player)
@@ -258,5 +256,29 @@ public class HalloweenJobTests
 			Assert.Equal(MissionType.ActivityMission, begun.MissionType);
 			Assert.Equal(4, server.player.leftHalloweenCount);
 		}
+
+		// Won: the souls that the zombies dropped are reported, and the world map opens on the
+		// Halloween map with the next stage.
+		EngineHost.RunFrames(2, 0.05f);
+		Tap("FightingUI/StartButton");
+		GameWinUI win = Object.FindObjectOfType<FightingUIControl>().gameWinUI;
+		Assert.True(Battles.Fight(() => win.victoryUI.activeInHierarchy, 120));
+		EngineHost.RunFrames(30, 0.05f);
+		Tap(win.victoryUI.transform);
+		Assert.True(RunUntil(() => win.buttonToWorld.touchableObject.isTouchAble, 15));
+		int souls = GameGlobal.zombieSoulAmount;
+		Assert.True(souls > 0);
+		lock (server.player)
+		{
+			Assert.Equal(201100, server.player.lastFinish.TaskId);
+			Assert.Equal(souls, server.player.soulStones);
+		}
+		Assert.Equal(souls, UserInformation.zombieSoulAmount);
+		Tap(win.buttonToWorld);
+		Assert.True(RunUntil(() => Application.loadedLevelName == "WorldScene" && (map = Object.FindObjectOfType<HalloweenMissionManager>()) != null
+			&& map.gameObject.activeInHierarchy, 10));
+		Assert.Equal(new[] { 201100, 201101 }, map.GetComponentsInChildren<EventOnTaskPrefab>().Select(s => s.GetTaskId()).OrderBy(id => id));
+		Assert.Equal("4/5", map.leftCount.text);
+		Assert.Empty(LoggedExceptions);
 	}
 }
