@@ -141,6 +141,8 @@ public class LoadingView : MonoBehaviour
 	{
 		// The loading screen is drawn for one frame before the load starts.
 		yield return null;
+		// The windows of the scene left go with it, and so does their back key handler.
+		BackController.hasWindowOpen = false;
 		yield return Application.LoadLevelAsync(scene.ToString());
 		currentScene = scene;
 		SceneController.currentScene = scene;

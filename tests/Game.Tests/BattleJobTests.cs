@@ -173,17 +173,13 @@ public static class Battles
 	const float Dt = 0.05f;
 
 	/// <summary>
-	/// Boots (setUp changes the server's player first) and goes into the battle of the task, the way
-	/// the stage's briefing does, and runs until Test_Qi has loaded and started.
+	/// Boots (setUp changes the server's player first), plays the task's stage from the Menu and runs
+	/// until the battle has started its scene.
 	/// </summary>
 	public static GameServer.Server Battle(int taskId = 101101, Action<GameServer.Player> setUp = null)
 	{
 		GameServer.Server server = Boot(setUp: setUp);
-		GameGlobal.currentTaskID = taskId;
-		GameGlobal.missionType = MissionType.KeyMission;
-		GameGlobal.BeginNewBattle();
-		if (!RunUntil(() => Application.loadedLevelName == "Test_Qi" && !LoadingView.isLoading))
-			throw new InvalidOperationException("The battle didn't load");
+		PlayStage(taskId);
 		EngineHost.RunFrames(2, Dt);
 		return server;
 	}
