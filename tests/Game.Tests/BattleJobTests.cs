@@ -83,6 +83,26 @@ public class BattleJobTests
 	}
 
 	[Fact]
+	public void AFilledSkillsTapTakesEffect()
+	{
+		// At level 10 all the skills are open; life enough to wait for the third, which blows up
+		// every zombie on the screen.
+		Battle(setUp: p => { p.info.Level = 10; p.info.HitPoint = 100000; });
+		Tap("FightingUI/StartButton");
+		TouchableObject skill = Find("Skills/Skill3").GetComponent<TouchableObject>();
+		Assert.False(skill.isTouchAble);
+		for (int frame = 0; frame < 2400 && !skill.isTouchAble; frame++)
+			EngineHost.RunFrame(Dt);
+		Assert.True(skill.isTouchAble);
+		Assert.NotEmpty(ZombieSystemManager.instance.zombieList);
+
+		Tap(skill);
+		Assert.Empty(ZombieSystemManager.instance.zombieList);
+		Assert.False(skill.isTouchAble);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
 	public void TheWinScreenReportsTheBattleWhenItsBannerIsTapped()
 	{
 		GameServer.Server server = Battle();

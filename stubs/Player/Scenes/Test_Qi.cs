@@ -5,12 +5,13 @@ namespace Player
 	{
 		// The battle. The zombies: ZombieSystemManager starts the battle's flow; the factory and the
 		// spawner are found by others. The device placement (the researched devices come into the
-		// wrapper, whose cell grid's arrows nudge them). The hero (below the touch that aims and fires
-		// it) with its four gun icons, one per gun category, and its four skills (the last is the
-		// helper's title skill). The HUD with the start button, the win screen (its banner reports the
-		// battle; base, next and retry) and the fail screen (revive, then the way back to the base),
-		// the pause menu (resume, music, sound, home, task map, retry), the gun meter, the effects
-		// that others find, and the back key.
+		// wrapper, whose cell grid's arrows nudge them; a tap puts one down). The hero (below the
+		// touch that aims and fires it) with its four gun icons, one per gun category, and its four
+		// skills (the last is the helper's title skill; a skill's lock covers it while it is locked).
+		// The end screens come before the HUD, which hides them once they are awake: the win screen
+		// (its banner reports the battle; base, next and retry) and the fail screen (revive, then the
+		// way back to the base). The HUD with the start button, the pause menu (resume, music, sound,
+		// home, task map, retry), the gun meter, the effects that others find, and the back key.
 		const string Test_Qi = """
 		{
 			"ZombieSystemManager": { "ZombieSystemManager": { "obstacleCreater": "/ObstacleCreater" } },
@@ -89,15 +90,19 @@ namespace Player
 			"Skills": {
 				"SkillsControler": { "skills": ["/Skills/Skill1", "/Skills/Skill2", "/Skills/Skill3", "/Skills/Skill4"], "hero": "/Hero" },
 				"children": {
-					"Skill1": { "position": [150, -210, -10], "SkillView": { "index": 1 }, "TouchableObject": {}, "Rectangle": { "_size": [50, 50] } },
-					"Skill2": { "position": [210, -210, -10], "SkillView": { "index": 2 }, "TouchableObject": {}, "Rectangle": { "_size": [50, 50] } },
-					"Skill3": { "position": [270, -210, -10], "SkillView": { "index": 3 }, "TouchableObject": {}, "Rectangle": { "_size": [50, 50] } },
+					"Skill1": { "position": [150, -210, -10], "SkillView": { "index": 1 }, "TouchableObject": {}, "Rectangle": { "_size": [50, 50] },
+						"children": { "lockIcon": { "active": false, "position": [0, 0, -1], "TouchableObject": {}, "Rectangle": { "_size": [50, 50] } } } },
+					"Skill2": { "position": [210, -210, -10], "SkillView": { "index": 2 }, "TouchableObject": {}, "Rectangle": { "_size": [50, 50] },
+						"children": { "lockIcon": { "active": false, "position": [0, 0, -1], "TouchableObject": {}, "Rectangle": { "_size": [50, 50] } } } },
+					"Skill3": { "position": [270, -210, -10], "SkillView": { "index": 3 }, "TouchableObject": {}, "Rectangle": { "_size": [50, 50] },
+						"children": { "lockIcon": { "active": false, "position": [0, 0, -1], "TouchableObject": {}, "Rectangle": { "_size": [50, 50] } } } },
 					"Skill4": {
 						"position": [330, -210, -10],
 						"SkillView": { "index": 4, "coolingTime": 50 },
 						"TitleSkillViewer": { "icons": 4 },
 						"TouchableObject": {},
-						"Rectangle": { "_size": [50, 50] }
+						"Rectangle": { "_size": [50, 50] },
+						"children": { "lockIcon": { "active": false, "position": [0, 0, -1], "TouchableObject": {}, "Rectangle": { "_size": [50, 50] } } }
 					}
 				}
 			},
