@@ -387,6 +387,30 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void BelowLevelFiveTheSecondTiersResearchTellsTheLevelItNeeds()
+	{
+		BootOpen(p =>
+		{
+			p.info.Level = 4;
+			p.info.Devices.Add(new DeviceInformation { DeviceId = 2001, ResearchLevel = 1, UpgradeLevels = new Dictionary<int, int>() });
+		});
+		Enter(SceneType.DeviceCenter);
+		DeviceResearchManager lab = UnityEngine.Object.FindObjectOfType<DeviceResearchManager>();
+		Tap(UnityEngine.Object.FindObjectOfType<DeviceCard>().researchButton);
+		SlidIn(lab.cardsDialog, -10);
+		DeviceItem second = lab.cardsDialog.items[1];
+		// The third tier has no data: nothing to tap on its card.
+		Assert.False(lab.cardsDialog.items[2].researchButton.gameObject.activeSelf);
+
+		Tap(second.researchButton);
+
+		Assert.True(ConfirmWindow.isActive);
+		Assert.Equal(StaticData.textSettings.RESEARCH_TIPS + "5.", ConfirmWindow.GetInstance().words.text);
+		Assert.False(lab.upgradeDialog.gameObject.activeSelf);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
 	public void AGunUpgradeSendsItsRequestAndLightsTheNextStar()
 	{
 		server = Boot();
