@@ -42,11 +42,10 @@ public class ShopTests
 		});
 	}
 
-	// Into a building's scene from the Menu, as its ButtonToScene loads it (the Menu doesn't hold the
-	// buildings yet).
-	static void Enter(SceneType scene)
+	// Into a building's scene from the Menu: a tap on its model.
+	static void Enter(string building, SceneType scene)
 	{
-		LoadingView.LoadLevelAsync(scene);
+		Tap(building + "/" + building + "(Clone)/Image");
 		Assert.True(RunUntil(() => LoadingView.currentScene == scene && !LoadingView.isLoading));
 	}
 
@@ -80,7 +79,7 @@ public class ShopTests
 
 	static SundryGoodsManager EnterShop()
 	{
-		Enter(SceneType.SundryGoods);
+		Enter("Shop", SceneType.SundryGoods);
 		Assert.True(RunUntil(() => UnityEngine.Object.FindObjectsOfType<GoodsItem>().Length == 12
 			&& UnityEngine.Object.FindObjectsOfType<GoodsItem>().All(g => g.goodsData != null)));
 		return UnityEngine.Object.FindObjectOfType<SundryGoodsManager>();
@@ -205,7 +204,7 @@ public class ShopTests
 
 	static GachaManager EnterCasino()
 	{
-		Enter(SceneType.Gacha);
+		Enter("Gacha", SceneType.Gacha);
 		Assert.True(RunUntil(() => UnityEngine.Object.FindObjectsOfType<GachaCard>().Count(c => c.rewardName.text.StartsWith("X ")) == 14));
 		return UnityEngine.Object.FindObjectOfType<GachaManager>();
 	}
@@ -306,7 +305,7 @@ public class ShopTests
 	{
 		// Machine-gun damage already raised: past the first visit's tutorial.
 		BootOpen(p => p.info.GunTechLevels[0] = 1);
-		Enter(SceneType.WeaponCenter);
+		Enter("Ordnance", SceneType.WeaponCenter);
 		WeaponUIManager center = UnityEngine.Object.FindObjectOfType<WeaponUIManager>();
 		Tap(center.icons[(int)GunCategory.FlameGun]);
 		// The rows slide in.
@@ -348,7 +347,7 @@ public class ShopTests
 			foreach (int id in new[] { 2101, 2102, 2103, 2104 })
 				p.info.NormalMaterials.Add(new NormalMaterialInformation { MaterialId = id, Amount = 2 });
 		});
-		Enter(SceneType.DeviceCenter);
+		Enter("Laboratory", SceneType.DeviceCenter);
 		DeviceResearchManager lab = UnityEngine.Object.FindObjectOfType<DeviceResearchManager>();
 		DeviceCard battery = Assert.Single(UnityEngine.Object.FindObjectsOfType<DeviceCard>());
 
@@ -394,7 +393,7 @@ public class ShopTests
 			p.info.Level = 4;
 			p.info.Devices.Add(new DeviceInformation { DeviceId = 2001, ResearchLevel = 1, UpgradeLevels = new Dictionary<int, int>() });
 		});
-		Enter(SceneType.DeviceCenter);
+		Enter("Laboratory", SceneType.DeviceCenter);
 		DeviceResearchManager lab = UnityEngine.Object.FindObjectOfType<DeviceResearchManager>();
 		Tap(UnityEngine.Object.FindObjectOfType<DeviceCard>().researchButton);
 		SlidIn(lab.cardsDialog, -10);
