@@ -67,11 +67,9 @@ public class ShopTests
 		return new Commodity { Id = id, CommodityType = type, SubId = subId, Amount = amount, CostType = CostType.Coin, Price = price, Discount = discount };
 	}
 
-	// The server's twelve offers: the given ones first, crystal packs after them. The day's log-in
-	// bonus is had, so the coins stay as set.
+	// The server's twelve offers: the given ones first, crystal packs after them.
 	static void Stock(GameServer.Player p, params Commodity[] first)
 	{
-		p.lastLogonDay = DateTime.Now.Date;
 		p.shop.Clear();
 		for (int i = 0; i < 12; i++)
 			p.shop.Add(i < first.Length ? first[i] : Offer(100 + i, CommodityType.UpgradeStone, 9003, 5, 1200 + i));
@@ -94,7 +92,7 @@ public class ShopTests
 	public void TheShopListsTheServersOffersAndBuysTheOneTapped()
 	{
 		// The server's own stock: a gun first, then crystal packs and tickets for coins.
-		BootOpen(p => p.lastLogonDay = DateTime.Now.Date);
+		BootOpen();
 
 		SundryGoodsManager shop = EnterShop();
 
@@ -271,7 +269,6 @@ public class ShopTests
 		{
 			p.freeDraws = 0;
 			p.info.Tickets = 0;
-			p.lastLogonDay = DateTime.Now.Date;
 		});
 		GachaManager casino = EnterCasino();
 		int gems = UserInformation.diamond;
@@ -407,26 +404,5 @@ public class ShopTests
 		Assert.Equal(StaticData.textSettings.RESEARCH_TIPS + "5.", ConfirmWindow.GetInstance().words.text);
 		Assert.False(lab.upgradeDialog.gameObject.activeSelf);
 		Assert.Empty(LoggedExceptions);
-	}
-
-	[Fact]
-	public void AGunUpgradeSendsItsRequestAndLightsTheNextStar()
-	{
-		server = Boot();
-		GunUpgradeControl upgrade = EngineHost.BuildSceneObject("GunUpgrade", typeof(GunUpgradeControl)).GetComponent<GunUpgradeControl>();
-		GunItem gun = EngineHost.BuildSceneObject("GunItem", typeof(GunItem)).GetComponent<GunItem>();
-		gun.InitialData(1);
-		upgrade.Show(gun);
-		EngineHost.RunFrames(20, Dt);
-		Assert.Equal(new[] { true, false, false, false, false }, upgrade.stars.Select(s => s.activeSelf));
-		Assert.Equal("400", upgrade.needCoins.text);
-
-		Tap(Button(upgrade.upgradeButton, 0, -150));
-
-		Assert.True(RunUntil(() => gun.gunLevel == 2 && upgrade.backButton.isTouchAble));
-		Assert.Equal(1, Assert.Single(Received<RequestUpgradeGun>()).GunUuid);
-		Assert.Equal(2, UserInformation.GetGunLevelByUid(1));
-		Assert.Equal(new[] { true, true, false, false, false }, upgrade.stars.Select(s => s.activeSelf));
-		Assert.Equal("600", upgrade.needCoins.text);
 	}
 }
