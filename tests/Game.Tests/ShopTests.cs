@@ -131,7 +131,7 @@ public class ShopTests
 		Assert.Empty(LoggedExceptions);
 	}
 
-	[Fact(Skip = "MaterialManager.cs:20, pending the materials")]
+	[Fact]
 	public void TooFewCoinsOpensTheGemsExchangeWhoseOkBuysTheOfferPayingTheShortfallWithGems()
 	{
 		BootOpen(p =>
@@ -334,7 +334,7 @@ public class ShopTests
 		Assert.True(RunUntil(() => dialog.gameObject.activeSelf && dialog.transform.position.y == y));
 	}
 
-	[Fact(Skip = "MaterialManager.cs:20, pending the materials")]
+	[Fact(Skip = "pending the materials table (battle)")]
 	public void ResearchingAndUpgradingADeviceChangeThePlayersDevicesAndClosingTheCardsBringsTheStripBack()
 	{
 		// The Battery's key material and the four materials of its research.

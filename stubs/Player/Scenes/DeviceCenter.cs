@@ -8,8 +8,9 @@ namespace Player
 		// starts its flow in Awake. The three dialogs start hidden: a device's card set (a card per
 		// research tier, whose research and upgrade buttons show as the data and the player's
 		// progress allow; closing it brings the strip back), the research of a first tier, and the
-		// research or upgrade of a tier (each mode's button under its own part). The back key
-		// closes the dialog on top, else returns to the scene before.
+		// research or upgrade of a tier (each mode's button under its own part); both take the
+		// materials' pictures from the common material table. The back key closes the dialog on
+		// top, else returns to the scene before.
 		const string DeviceCenter = """
 		{
 			"DeviceResearchManager": { "DeviceResearchManager": {
@@ -60,7 +61,11 @@ namespace Player
 			"ResearchDialog": {
 				"active": false,
 				"position": [0, 500, -100],
-				"DeviceDevelopeView": { "developeButton": "/ResearchDialog/Develope", "backButton": "/ResearchDialog/Back" },
+				"DeviceDevelopeView": {
+					"materialsTextures": "Local/CommonUI/MaterialManager",
+					"developeButton": "/ResearchDialog/Develope",
+					"backButton": "/ResearchDialog/Back"
+				},
 				"children": {
 					"Develope": { "position": [0, -160, -10], "TouchableObject": {}, "Rectangle": { "_size": [140, 50] } },
 					"Back": { "position": [300, 180, -10], "TouchableObject": {}, "Rectangle": { "_size": [50, 50] } }
@@ -70,6 +75,7 @@ namespace Player
 				"active": false,
 				"position": [0, 500, -100],
 				"DeviceResearchView": {
+					"materialsTextures": "Local/CommonUI/MaterialManager",
 					"upgradeButton": "/UpgradeDialog/UpgradeUI/Upgrade",
 					"researchButton": "/UpgradeDialog/ResearchUI/Research",
 					"upgradeUI": "/UpgradeDialog/UpgradeUI",
