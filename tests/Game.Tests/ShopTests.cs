@@ -334,7 +334,7 @@ public class ShopTests
 		Assert.True(RunUntil(() => dialog.gameObject.activeSelf && dialog.transform.position.y == y));
 	}
 
-	[Fact(Skip = "pending the materials table (battle)")]
+	[Fact]
 	public void ResearchingAndUpgradingADeviceChangeThePlayersDevicesAndClosingTheCardsBringsTheStripBack()
 	{
 		// The Battery's key material and the four materials of its research.
