@@ -13,13 +13,11 @@ namespace UnityEngine
 	/// and "position" (local, [x, y, z]), "active" (false: it starts inactive) and "children" (child
 	/// name -> object). A prefab is one object; a scene is root name -> object. The objects named have
 	/// those components and no others; below them the placeholders answer. Fields are set before Awake
-	/// and before the placeholders wire the rest. A field's value: "/a/b" is the object at that path in
-	/// the same description (a prefab's paths start at its root), made as a placeholder if not named;
-	/// null leaves an object field empty, as an unset field in the inspector (the placeholders don't wire it),
-	/// and so do null slots of an array;
-	/// another string is an asset's path; a number where an array or list of objects goes gives that
-	/// many: blank pictures (missing art), or placeholder children field0, field1...; [x, y, z] fills a
-	/// struct's fields in order.
+	/// and before the placeholders wire the rest; a field given stays as given (null stays null). A
+	/// field's value: "/a/b" is the object at that path in the same description (a prefab's paths
+	/// start at its root), made as a placeholder if not named; another string is an asset's path; a
+	/// number where an array or list of objects goes gives that many: blank pictures (missing art), or
+	/// placeholder children field0, field1...; [x, y, z] fills a struct's fields in order.
 	/// </summary>
 	internal sealed class Description
 	{
@@ -30,8 +28,8 @@ namespace UnityEngine
 		readonly List<KeyValuePair<GameObject, JsonElement>> _named = new List<KeyValuePair<GameObject, JsonElement>>();
 		// A prefab's root, or a scene's roots.
 		readonly List<GameObject> _roots = new List<GameObject>();
-		// The fields given as null: left empty (None in the inspector), not wired.
-		readonly List<KeyValuePair<Component, string>> _none = new List<KeyValuePair<Component, string>>();
+		// The fields that the description gives, which the placeholders leave as given (a null stays null).
+		readonly Dictionary<Component, HashSet<string>> _given = new Dictionary<Component, HashSet<string>>();
 		bool _isScene;
 
 		internal Description(AssetBundle bundle, bool asset)
@@ -117,15 +115,7 @@ namespace UnityEngine
 			foreach (KeyValuePair<GameObject, JsonElement> o in _named) o.Key.isPlaceholder = true;
 			foreach (KeyValuePair<GameObject, JsonElement> o in _named)
 				foreach (Component c in o.Key._components.ToArray())
-					if (!(c is Transform) && !c._destroyed) Placeholders.Wire(c, f => _none.Contains(new KeyValuePair<Component, string>(c, f.Name)));
-		}
-
-		static bool HasNull(JsonElement array)
-		{
-			if (array.ValueKind == JsonValueKind.Array)
-				foreach (JsonElement e in array.EnumerateArray())
-					if (e.ValueKind == JsonValueKind.Null) return true;
-			return false;
+					if (!(c is Transform) && !c._destroyed) Placeholders.Wire(c, _given.ContainsKey(c) ? _given[c] : null);
 		}
 
 		static Component Own(GameObject go, Type t)
@@ -147,8 +137,11 @@ namespace UnityEngine
 					JsonElement value;
 					if (!json.TryGetProperty(f.Name, out value)) continue;
 					f.SetValue(target, Read(value, f.FieldType, target as Component, f.Name));
-					if ((value.ValueKind == JsonValueKind.Null || HasNull(value)) && target is Component)
-						_none.Add(new KeyValuePair<Component, string>((Component)target, f.Name));
+					if (target is Component)
+					{
+						if (!_given.ContainsKey((Component)target)) _given[(Component)target] = new HashSet<string>();
+						_given[(Component)target].Add(f.Name);
+					}
 				}
 			}
 			if (target is Component)

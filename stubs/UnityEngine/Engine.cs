@@ -452,13 +452,13 @@ namespace UnityEngine
 			return t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t);
 		}
 
-		internal static void Wire(Component c, Predicate<FieldInfo> none = null)
+		internal static void Wire(Component c, HashSet<string> given = null)
 		{
 			int depth = 0;
 			for (Transform t = c.transform._parent; t != null; t = t._parent) depth++;
 			foreach (FieldInfo f in ScriptFields(c.GetType()))
 			{
-				if (!IsSerialized(f) || (none != null && none(f))) continue;
+				if (!IsSerialized(f) || (given != null && given.Contains(f.Name))) continue;
 				Type ft = f.FieldType;
 				object value = f.GetValue(c);
 				if (IsObjectRef(ft))
