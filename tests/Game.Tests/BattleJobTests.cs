@@ -83,6 +83,26 @@ public class BattleJobTests
 	}
 
 	[Fact]
+	public void AFilledSkillsTapTakesEffect()
+	{
+		// At level 10 all the skills are open; life enough to wait for the third, which blows up
+		// every zombie on the screen.
+		Battle(setUp: p => { p.info.Level = 10; p.info.HitPoint = 100000; });
+		Tap("FightingUI/StartButton");
+		TouchableObject skill = Find("Skills/Skill3").GetComponent<TouchableObject>();
+		Assert.False(skill.isTouchAble);
+		for (int frame = 0; frame < 2400 && !skill.isTouchAble; frame++)
+			EngineHost.RunFrame(Dt);
+		Assert.True(skill.isTouchAble);
+		Assert.NotEmpty(ZombieSystemManager.instance.zombieList);
+
+		Tap(skill);
+		Assert.Empty(ZombieSystemManager.instance.zombieList);
+		Assert.False(skill.isTouchAble);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
 	public void TheWinScreenReportsTheBattleWhenItsBannerIsTapped()
 	{
 		GameServer.Server server = Battle();
@@ -173,17 +193,13 @@ public static class Battles
 	const float Dt = 0.05f;
 
 	/// <summary>
-	/// Boots (setUp changes the server's player first) and goes into the battle of the task, the way
-	/// the stage's briefing does, and runs until Test_Qi has loaded and started.
+	/// Boots (setUp changes the server's player first), plays the task's stage from the Menu and runs
+	/// until the battle has started its scene.
 	/// </summary>
 	public static GameServer.Server Battle(int taskId = 101101, Action<GameServer.Player> setUp = null)
 	{
 		GameServer.Server server = Boot(setUp: setUp);
-		GameGlobal.currentTaskID = taskId;
-		GameGlobal.missionType = MissionType.KeyMission;
-		GameGlobal.BeginNewBattle();
-		if (!RunUntil(() => Application.loadedLevelName == "Test_Qi" && !LoadingView.isLoading))
-			throw new InvalidOperationException("The battle didn't load");
+		PlayStage(taskId);
 		EngineHost.RunFrames(2, Dt);
 		return server;
 	}
