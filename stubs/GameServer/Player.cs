@@ -605,6 +605,10 @@ namespace GameServer
 						stranger.UserId = 2;
 						stranger.NickName = "Stranger";
 						stranger.Level = 1;
+						// A soldier, the first of the titles that the stand-in sends.
+						stranger.CurrentTitle = new Title();
+						stranger.CurrentTitle.Id = info.Titles[0].Id;
+						stranger.CurrentTitle.Level = 1;
 						response.BattleCompanions.Add(stranger);
 					}
 					return response;
@@ -850,8 +854,6 @@ namespace GameServer
 					info.Diamonds -= ReviveGems;
 					return Ok();
 				case RequestVerifyIAP r:
-					return Unpaid(r.ParaList == null ? 0 : r.ParaList.Count);
-				case VRequestVerifyAmazonIAB r:
 					return Unpaid(r.ParaList == null ? 0 : r.ParaList.Count);
 				case RequestSetNotification r:
 					info.ReceiveNotification = r.Open;
