@@ -19,8 +19,8 @@ public class BattleJobTests
 	}
 
 	// Fights the battle through to the win screen, taps its banner, closes the first clear's reward
-	// and waits for the exit buttons.
-	static GameWinUI Win()
+	// (and, after a level up, its popup) and waits for the exit buttons.
+	static GameWinUI Win(bool levelUp = false)
 	{
 		Tap("FightingUI/StartButton");
 		GameWinUI win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
@@ -29,6 +29,11 @@ public class BattleJobTests
 		Tap(win.victoryUI.transform);
 		Assert.True(RunUntil(() => RewardWindowView.isActive && RewardWindowView.GetInstance().transform.localScale.x == 1));
 		Tap(RewardWindowView.GetInstance().okButton);
+		if (levelUp)
+		{
+			Assert.True(RunUntil(() => win.levelUpUI.closeButton.gameObject.activeInHierarchy, 10));
+			Tap(win.levelUpUI.closeButton);
+		}
 		Assert.True(RunUntil(() => win.buttonRetry.isTouchAble, 15));
 		return win;
 	}
@@ -103,20 +108,23 @@ public class BattleJobTests
 	}
 
 	[Fact]
-	public void TheWinScreenReportsTheBattleWhenItsBannerIsTapped()
+	public void TheWinScreenReportsTheBattleWhenItsBannerIsTappedAndItsExperienceRollsTheLevelOver()
 	{
-		GameServer.Server server = Battle();
-		Win();
+		// 5 short of the next level; the stage gives 20 (its GamingData row).
+		GameServer.Server server = Battle(setUp: p => p.info.Experience = p.info.CurrLevelNeedExp - 5);
+		Win(levelUp: true);
 
-		// The stage's experience (its GamingData row) and the first clear's gems, on both sides.
+		// The experience over the level's need, a level up, and the first clear's gems, on both sides.
 		lock (server.player)
 		{
 			Assert.Equal(101101, server.player.lastFinish.TaskId);
 			Assert.Equal(8, server.player.lastFinish.KilledZombieAmount);
-			Assert.Equal(20, server.player.info.Experience);
+			Assert.Equal(2, server.player.info.Level);
+			Assert.Equal(15, server.player.info.Experience);
 			Assert.Equal(55, server.player.info.Diamonds);
 		}
-		Assert.Equal(20, UserInformation.experience);
+		Assert.Equal(2, UserInformation.level);
+		Assert.Equal(15, UserInformation.experience);
 		Assert.Equal(55, UserInformation.diamond);
 		Assert.Empty(LoggedExceptions);
 	}
