@@ -18,21 +18,6 @@ public class BattleJobTests
 		Reset();
 	}
 
-	// Fights the battle through to the win screen, taps its banner, closes the first clear's reward
-	// and waits for the exit buttons.
-	static GameWinUI Win()
-	{
-		Tap("FightingUI/StartButton");
-		GameWinUI win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
-		Assert.True(Fight(() => win.victoryUI.activeInHierarchy, 120));
-		EngineHost.RunFrames(30, Dt);
-		Tap(win.victoryUI.transform);
-		Assert.True(RunUntil(() => RewardWindowView.isActive && RewardWindowView.GetInstance().transform.localScale.x == 1));
-		Tap(RewardWindowView.GetInstance().okButton);
-		Assert.True(RunUntil(() => win.buttonRetry.isTouchAble, 15));
-		return win;
-	}
-
 	[Fact]
 	public void TheResearchedDeviceIsPlacedBeforeTheStartAndStaysInTheBattle()
 	{
@@ -102,25 +87,6 @@ public class BattleJobTests
 		Assert.Empty(LoggedExceptions);
 	}
 
-	[Fact]
-	public void TheWinScreenReportsTheBattleWhenItsBannerIsTapped()
-	{
-		GameServer.Server server = Battle();
-		Win();
-
-		// The stage's experience (its GamingData row) and the first clear's gems, on both sides.
-		lock (server.player)
-		{
-			Assert.Equal(101101, server.player.lastFinish.TaskId);
-			Assert.Equal(8, server.player.lastFinish.KilledZombieAmount);
-			Assert.Equal(20, server.player.info.Experience);
-			Assert.Equal(55, server.player.info.Diamonds);
-		}
-		Assert.Equal(20, UserInformation.experience);
-		Assert.Equal(55, UserInformation.diamond);
-		Assert.Empty(LoggedExceptions);
-	}
-
 	// Confirms the war points that a retry costs and waits for the battle to load again.
 	static void ConfirmRetry(GameServer.Server server)
 	{
@@ -135,10 +101,30 @@ public class BattleJobTests
 	}
 
 	[Fact]
-	public void TheWinScreensRetryStartsTheBattleAgain()
+	public void TheWinScreenReportsTheBattleWhenItsBannerIsTappedAndItsRetryStartsItAgain()
 	{
 		GameServer.Server server = Battle();
-		GameWinUI win = Win();
+		Tap("FightingUI/StartButton");
+		GameWinUI win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
+		Assert.True(Fight(() => win.victoryUI.activeInHierarchy, 120));
+		EngineHost.RunFrames(30, Dt);
+		Tap(win.victoryUI.transform);
+		// The first clear's reward, closed; then the exit buttons.
+		Assert.True(RunUntil(() => RewardWindowView.isActive && RewardWindowView.GetInstance().transform.localScale.x == 1));
+		Tap(RewardWindowView.GetInstance().okButton);
+		Assert.True(RunUntil(() => win.buttonRetry.isTouchAble, 15));
+
+		// The stage's experience (its GamingData row) and the first clear's gems, on both sides.
+		lock (server.player)
+		{
+			Assert.Equal(101101, server.player.lastFinish.TaskId);
+			Assert.Equal(8, server.player.lastFinish.KilledZombieAmount);
+			Assert.Equal(20, server.player.info.Experience);
+			Assert.Equal(55, server.player.info.Diamonds);
+		}
+		Assert.Equal(20, UserInformation.experience);
+		Assert.Equal(55, UserInformation.diamond);
+
 		Tap(win.buttonRetry);
 		ConfirmRetry(server);
 		Assert.Empty(LoggedExceptions);

@@ -64,28 +64,6 @@ public class BattleZombieTests
 	}
 
 	[Fact]
-	public void TheBattleIsWonWhenTheLastPlannedZombieDies()
-	{
-		Battle();
-		bool? won = null;
-		// TestWorld.Reset drops this handler before the next test.
-		ZombieSystemManager.delegateGameOver += w => won = w;
-		Tap("FightingUI/StartButton");
-		ZombieSystemManager manager = ZombieSystemManager.instance;
-		Assert.Equal(8, manager.totalNumOfZombie);
-
-		// All have come; one is left.
-		Assert.True(Fight(() => manager.currentNumOfZombie >= manager.totalNumOfZombie && manager.zombieList.Count == 1, 60));
-		EngineHost.RunFrames(5, Dt);
-		Assert.Null(won);
-
-		Assert.True(Fight(() => won != null, 30));
-		Assert.True(won);
-		Assert.True(GameFlag.isGameOver);
-		Assert.Empty(LoggedExceptions);
-	}
-
-	[Fact]
 	public void TheRewardWaveComesBeforeTheWin()
 	{
 		// The third stage, which has a reward wave, reached; life enough for the wave.

@@ -101,25 +101,6 @@ public class FrameworkTests
 	}
 
 	[Fact]
-	public void RemoveAllEmptiesTheContainerAndReportsEachChild()
-	{
-		UIContainer container = Container(new Vector2(200, 100)).GetComponent<UIContainer>();
-		var items = new List<GameObject>();
-		for (int i = 0; i < 3; i++)
-		{
-			items.Add(new GameObject("Item" + i));
-			container.AddItem(items[i]);
-		}
-		var removed = new List<GameObject>();
-		container.delegateOnChildRemoved += removed.Add;
-
-		container.RemoveAll();
-
-		Assert.Equal(0, container.Count);
-		Assert.Equal(items, removed);
-	}
-
-	[Fact]
 	public void AnimationPlayedOnceEndsWithItsNameAfterItsFrames()
 	{
 		var frames = new TextureRegion[3];

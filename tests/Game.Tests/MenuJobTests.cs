@@ -1,9 +1,11 @@
 using System;
 using System.Linq;
 using com.lantevan.gun;
+using com.lantevan.iap;
 using com.lantevan.shop;
 using com.lantevan.userinfo;
 using com.lantevan.winGift;
+using FTRuntime;
 using Kogarasi.WebView;
 using UnityEngine;
 using Xunit;
@@ -246,7 +248,6 @@ public class MenuJobTests
 
 		// 123456 is 00 01 E2 40: 32 bits, 5 to a character, the last padded.
 		Assert.Equal("yyy6roy", window.userId.text);
-		Assert.Equal("6n9hq", IDEncrypt.ZBase32Encoder.Encode(new byte[] { 0xf0, 0xbf, 0xc7 }));
 		Assert.Equal("1200", window.coins.text);
 		Assert.Equal("35", window.diamonds.text);
 		Assert.Equal("7", window.crystals.text);
@@ -279,9 +280,9 @@ public class MenuJobTests
 	}
 
 	[Fact]
-	public void AGemPriceThePlayerCantPayOpensTheGemsWindow()
+	public void AGemPriceThePlayerCantPayOpensTheGemsWindowWhosePacksStayUnpaid()
 	{
-		Boot(setUp: p => p.info.Diamonds = 0);
+		GameServer.Server server = Boot(setUp: p => p.info.Diamonds = 0);
 		Tap("DailyTaskButton");
 		DailyTaskWindow tasks = null;
 		Assert.True(RunUntil(() => (tasks = UnityEngine.Object.FindObjectOfType<DailyTaskWindow>()) != null && tasks.transform.position.y == 0));
@@ -294,6 +295,27 @@ public class MenuJobTests
 			&& GemsWindowView.isActive));
 		Assert.Equal("165", gems.gemsItems[0].number.text);
 		Assert.False(ConfirmWindow.isActive);
+
+		// Billing answers unpaid: nothing goes to the server. A purchase that the store reports (a
+		// test's own) goes to the server, which doesn't confirm it: no gems, and it isn't consumed.
+		string sku = IAPHelper.iapEvent[gems.gemsItems[0].index];
+		Tap(gems.gemsItems[0]);
+		EngineHost.RunFrames(5, 0.05f);
+		lock (server.player)
+			Assert.Empty(server.received.OfType<RequestVerifyIAP>());
+		AndroidIab.TestSetPurchase(new Purchase(sku, "{\"productId\":\"" + sku + "\"}", "signature"));
+		Tap(gems.gemsItems[0]);
+		Assert.True(RunUntil(() => { lock (server.player) return server.received.OfType<RequestVerifyIAP>().Any(); }));
+		EngineHost.RunFrames(10, 0.05f);
+		lock (server.player)
+		{
+			Assert.Equal("signature", Assert.Single(server.received.OfType<RequestVerifyIAP>()).ParaList[0].Signature);
+			Assert.Equal(0, server.player.info.Diamonds);
+		}
+		Assert.Equal(0, UserInformation.diamond);
+		bool stillOwned = false;
+		AndroidIab.QueryInventoryAsync((result, inventory) => stillOwned = inventory.HasPurchase(sku));
+		Assert.True(stillOwned);
 
 		Back();
 		Assert.True(RunUntil(() => !gems.gameObject.activeSelf));

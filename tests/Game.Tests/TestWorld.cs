@@ -9,8 +9,6 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
-using BrariRio.ClientAPI;
-using Thrift.Protocol;
 using FTRuntime;
 using UnityEngine;
 
@@ -18,7 +16,7 @@ using UnityEngine;
 /// What the game's own start has fresh, made again before each test: no connection and no server
 /// left from the last test, a clean engine with its own prefs folder, the game's static state as
 /// the process began (so no table cached from another bundle, no handler of a gone object on a
-/// static event) and, with BindData, the shipped data as the data and prefab bundles.
+/// static event).
 /// </summary>
 public static class TestWorld
 {
@@ -69,15 +67,6 @@ public static class TestWorld
 		prefsFolder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
 		EngineHost.SetPaths(prefsFolder, DataFolder());
 		EngineHost.SceneBuilder = Player.Scenes.Build;
-	}
-
-	/// <summary>The shipped data as the data bundle and both prefab bundles.</summary>
-	public static void BindData()
-	{
-		AssetBundle bundle = AssetBundle.CreateFromFile(DataFolder());
-		PrefabAssetManager.Bind(bundle);
-		PrefabAssetManager.Bind(bundle, true);
-		DataAssetManager.Bind(bundle);
 	}
 
 	// The first value of every static field of the game's classes, taken when the tests load, before
@@ -246,15 +235,6 @@ public static class TestWorld
 		EngineHost.PressKey(KeyCode.Escape);
 		EngineHost.RunFrame(0.05f);
 	}
-
-	// A button as its prefab lays it out: its own spot and size, in front of everything else.
-	public static TouchableObject Button(Component button, float x, float y)
-	{
-		TouchableObject touch = button.GetComponent<TouchableObject>();
-		touch.rectangle.Size = new Vector2(60, 40);
-		button.transform.position = new Vector3(x, y, -500);
-		return touch;
-	}
 }
 
 /// <summary>Passes the console's output on and keeps the lines that tell of an exception.</summary>
@@ -276,30 +256,3 @@ class LogWatch : TextWriter
 	}
 }
 
-/// <summary>Passes everything to the real client and keeps what NetworkCenter sends.</summary>
-public class RecordingClient : IClient
-{
-	public readonly IClient inner;
-	public readonly List<TBase> sent = new List<TBase>();
-	public int replies;
-
-	public RecordingClient(IClient inner) { this.inner = inner; }
-	public void setGameID(int gameID) { inner.setGameID(gameID); }
-	public void setUserID(uint userID) { inner.setUserID(userID); }
-	public void regDisconnect(onDisconnect callback) { inner.regDisconnect(callback); }
-	public void regLogCallback(onLogger callback) { inner.regLogCallback(callback); }
-	public void connect(string ip, int port, onConnect callback, object state) { inner.connect(ip, port, callback, state); }
-	public bool hasConnected() { return inner.hasConnected(); }
-	public void disconnect() { inner.disconnect(); }
-
-	public void sendRequest(int type, TBase message, onMessage callback, object state)
-	{
-		lock (sent) sent.Add(message);
-		inner.sendRequest(type, message, (reply, s) => { callback(reply, s); Interlocked.Increment(ref replies); }, state);
-	}
-
-	public void sendInfo(int type, TBase message) { lock (sent) sent.Add(message); inner.sendInfo(type, message); }
-	public void sendInfo(TBase message) { lock (sent) sent.Add(message); inner.sendInfo(message); }
-
-	public List<T> Sent<T>() { lock (sent) return sent.OfType<T>().ToList(); }
-}
