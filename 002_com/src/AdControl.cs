@@ -7,8 +7,6 @@ public class AdControl : MonoBehaviour
 {
 	private static AdControl _instance;
 
-	public bool isSliderAdShow = false;
-
 	public static AdControl instance
 	{
 		get
@@ -29,7 +27,6 @@ public class AdControl : MonoBehaviour
 
 	public void HideSliderAd()
 	{
-		isSliderAdShow = false;
 	}
 
 	/// <summary>

@@ -29,8 +29,6 @@ namespace UnityEngine
 			set { _gameObject.tag = value; }
 		}
 
-		public bool CompareTag(string tag) { return _gameObject.tag == tag; }
-
 		public Component GetComponent(Type type) { return _gameObject.GetComponent(type); }
 		public T GetComponent<T>() where T : Component { return _gameObject.GetComponent<T>(); }
 		public Component GetComponent(string type) { return _gameObject.GetComponent(type); }
@@ -110,7 +108,5 @@ namespace UnityEngine
 		public void Invoke(string methodName, float time) { Invokes.Add(this, methodName, time, -1f); }
 		public void CancelInvoke() { Invokes.Cancel(this, null); }
 		public void CancelInvoke(string methodName) { Invokes.Cancel(this, methodName); }
-		public bool IsInvoking() { return Invokes.Has(this, null); }
-		public bool IsInvoking(string methodName) { return Invokes.Has(this, methodName); }
 	}
 }

@@ -222,11 +222,6 @@ namespace UnityEngine
 			_entries.RemoveAll(e => (object)e.owner == owner && (method == null || e.method == method));
 		}
 
-		internal static bool Has(MonoBehaviour owner, string method)
-		{
-			return _entries.Exists(e => (object)e.owner == owner && (method == null || e.method == method));
-		}
-
 		internal static void Run()
 		{
 			List<Entry> due = _entries.FindAll(e => e.due <= Time._time + 1e-5);

@@ -81,12 +81,6 @@ namespace UnityEngine
 		DontRequireReceiver
 	}
 
-	public enum TextureWrapMode
-	{
-		Repeat,
-		Clamp
-	}
-
 	public enum TextureFormat
 	{
 		Alpha8 = 1,
@@ -104,15 +98,5 @@ namespace UnityEngine
 		PVRTC_RGB4 = 32,
 		PVRTC_RGBA4 = 33,
 		ETC_RGB4 = 34
-	}
-
-	public enum WrapMode
-	{
-		Default = 0,
-		Once = 1,
-		Clamp = 1,
-		Loop = 2,
-		PingPong = 4,
-		ClampForever = 8
 	}
 }

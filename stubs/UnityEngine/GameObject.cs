@@ -80,8 +80,6 @@ namespace UnityEngine
 			}
 		}
 
-		public bool CompareTag(string tag) { return this.tag == tag; }
-
 		// ---- components ----
 
 		public Component AddComponent(Type componentType)

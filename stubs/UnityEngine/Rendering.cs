@@ -1,8 +1,6 @@
 // Part of the plain stand-in for the Unity engine: shaders, textures, cameras, sound, particles and animation hold state only; nothing is drawn or played.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.IO.Compression;
 
 namespace UnityEngine
 {
@@ -34,13 +32,11 @@ namespace UnityEngine
 
 		public virtual int width { get { return _width; } set { _width = value; } }
 		public virtual int height { get { return _height; } set { _height = value; } }
-		public TextureWrapMode wrapMode = TextureWrapMode.Repeat;
 	}
 
 	public sealed class Texture2D : Texture
 	{
 		TextureFormat _format;
-		Color[] _pixels;
 
 		public Texture2D() : this(2, 2) { }
 		public Texture2D(int width, int height) : this(width, height, TextureFormat.ARGB32, true) { }
@@ -57,7 +53,6 @@ namespace UnityEngine
 		// Only the size is read from the image: an 8-byte PNG signature, then the IHDR chunk with width and height.
 		public bool LoadImage(byte[] data)
 		{
-			_pixels = null;
 			if (data != null && data.Length >= 24 && data[0] == 0x89 && data[1] == (byte)'P' && data[2] == (byte)'N' && data[3] == (byte)'G'
 				&& data[12] == (byte)'I' && data[13] == (byte)'H' && data[14] == (byte)'D' && data[15] == (byte)'R')
 			{
@@ -73,51 +68,18 @@ namespace UnityEngine
 			return false;
 		}
 
-		public Color GetPixel(int x, int y)
-		{
-			if (_pixels == null || _width <= 0 || _height <= 0) return Color.clear;
-			x = Mathf.Clamp(x, 0, _width - 1);
-			y = Mathf.Clamp(y, 0, _height - 1);
-			return _pixels[y * _width + x];
-		}
-
 		public void Apply() { }
 		public void Apply(bool updateMipmaps) { }
 		public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
 
-		// A real PNG of the stored pixels (clear where none were set), so LoadImage reads its size back.
+		// The PNG signature and the head of its IHDR chunk: the size, all that LoadImage reads back.
 		public byte[] EncodeToPNG()
 		{
-			int w = Math.Max(1, _width), h = Math.Max(1, _height);
-			byte[] raw = new byte[h * (w * 4 + 1)];
-			for (int y = 0; y < h; y++)
-			{
-				int row = y * (w * 4 + 1);
-				for (int x = 0; x < w; x++)
-				{
-					// PNG rows go top to bottom; texture rows go bottom to top.
-					Color32 c = GetPixel(x, h - 1 - y);
-					int p = row + 1 + x * 4;
-					raw[p] = c.r;
-					raw[p + 1] = c.g;
-					raw[p + 2] = c.b;
-					raw[p + 3] = c.a;
-				}
-			}
-			MemoryStream packed = new MemoryStream();
-			using (ZLibStream z = new ZLibStream(packed, CompressionLevel.Fastest, true)) z.Write(raw, 0, raw.Length);
-
-			MemoryStream png = new MemoryStream();
-			png.Write(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10 }, 0, 8);
-			byte[] ihdr = new byte[13];
-			WriteInt(ihdr, 0, w);
-			WriteInt(ihdr, 4, h);
-			ihdr[8] = 8;
-			ihdr[9] = 6;
-			WriteChunk(png, "IHDR", ihdr);
-			WriteChunk(png, "IDAT", packed.ToArray());
-			WriteChunk(png, "IEND", new byte[0]);
-			return png.ToArray();
+			byte[] png = new byte[24];
+			new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10, 0, 0, 0, 13, (byte)'I', (byte)'H', (byte)'D', (byte)'R' }.CopyTo(png, 0);
+			WriteInt(png, 16, _width);
+			WriteInt(png, 20, _height);
+			return png;
 		}
 
 		static int ReadInt(byte[] d, int i) { return (d[i] << 24) | (d[i + 1] << 16) | (d[i + 2] << 8) | d[i + 3]; }
@@ -129,92 +91,32 @@ namespace UnityEngine
 			d[i + 2] = (byte)(v >> 8);
 			d[i + 3] = (byte)v;
 		}
-
-		static void WriteChunk(Stream s, string type, byte[] data)
-		{
-			byte[] head = new byte[8];
-			WriteInt(head, 0, data.Length);
-			for (int i = 0; i < 4; i++) head[4 + i] = (byte)type[i];
-			s.Write(head, 0, 8);
-			s.Write(data, 0, data.Length);
-			uint crc = 0xFFFFFFFF;
-			for (int i = 4; i < 8; i++) crc = Crc(crc, head[i]);
-			foreach (byte b in data) crc = Crc(crc, b);
-			byte[] tail = new byte[4];
-			WriteInt(tail, 0, (int)~crc);
-			s.Write(tail, 0, 4);
-		}
-
-		static uint Crc(uint crc, byte b)
-		{
-			crc ^= b;
-			for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? 0xEDB88320 ^ (crc >> 1) : crc >> 1;
-			return crc;
-		}
 	}
 
+	// Orthographic, as the game's Camera2D makes it.
 	public sealed class Camera : Behaviour
 	{
 		public bool orthographic;
 		public float orthographicSize = 5f;
-		public float fieldOfView = 60f;
-		public float depth;
 		public Rect rect = new Rect(0f, 0f, 1f, 1f);
-		float _aspect = -1f;
-
-		public static Camera main
-		{
-			get
-			{
-				Camera first = null;
-				foreach (Camera c in allCameras)
-				{
-					if (c.gameObject.tag == "MainCamera") return c;
-					if (first == null) first = c;
-				}
-				return first;
-			}
-		}
-
-		public static Camera current { get { return main; } }
-
-		public static Camera[] allCameras
-		{
-			get
-			{
-				List<Camera> on = new List<Camera>();
-				foreach (Camera c in FindObjectsOfType<Camera>()) if (c.enabled) on.Add(c);
-				on.Sort((a, b) => a.depth.CompareTo(b.depth));
-				return on.ToArray();
-			}
-		}
 
 		public Rect pixelRect
 		{
 			get { return new Rect(rect.x * Screen.width, rect.y * Screen.height, rect.width * Screen.width, rect.height * Screen.height); }
-			set { rect = new Rect(value.x / Screen.width, value.y / Screen.height, value.width / Screen.width, value.height / Screen.height); }
 		}
 
 		public float aspect
 		{
 			get
 			{
-				if (_aspect > 0f) return _aspect;
 				Rect p = pixelRect;
 				return p.height > 0f ? p.width / p.height : 1f;
 			}
-			set { _aspect = value; }
-		}
-
-		// Half the view height at a distance from the camera.
-		float HalfHeight(float distance)
-		{
-			return orthographic ? orthographicSize : distance * (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
 		}
 
 		public Vector3 ViewportToWorldPoint(Vector3 position)
 		{
-			float hh = HalfHeight(position.z);
+			float hh = orthographicSize;
 			Vector3 local = new Vector3((position.x * 2f - 1f) * hh * aspect, (position.y * 2f - 1f) * hh, position.z);
 			return transform.position + transform.rotation * local;
 		}
@@ -222,7 +124,7 @@ namespace UnityEngine
 		public Vector3 WorldToViewportPoint(Vector3 position)
 		{
 			Vector3 local = Quaternion.Inverse(transform.rotation) * (position - transform.position);
-			float hh = HalfHeight(local.z);
+			float hh = orthographicSize;
 			if (hh == 0f) return new Vector3(0.5f, 0.5f, local.z);
 			return new Vector3(local.x / (hh * aspect) * 0.5f + 0.5f, local.y / hh * 0.5f + 0.5f, local.z);
 		}
@@ -312,7 +214,6 @@ namespace UnityEngine
 		bool _playing;
 		bool _paused;
 		float _startTime;
-		int _emitted;
 
 		public ParticleSystem()
 		{
@@ -322,7 +223,6 @@ namespace UnityEngine
 
 		// A system that doesn't loop stops once its duration and the last particle's life are over.
 		public float time { get { return _playing ? Math.Max(0f, Time.time - _startTime - startDelay) : 0f; } }
-		public int particleCount { get { return _playing ? Math.Min(maxParticles, _emitted) : 0; } }
 
 		public void Play() { Play(true); }
 		public void Play(bool withChildren)
@@ -348,14 +248,7 @@ namespace UnityEngine
 			if (withChildren) foreach (ParticleSystem p in Children()) p.Pause(false);
 		}
 
-		public void Clear() { Clear(true); }
-		public void Clear(bool withChildren)
-		{
-			_emitted = 0;
-			if (withChildren) foreach (ParticleSystem p in Children()) p.Clear(false);
-		}
-
-		public void Emit(int count) { _emitted += count; }
+		public void Clear() { }
 
 		IEnumerable<ParticleSystem> Children()
 		{
@@ -393,8 +286,6 @@ namespace UnityEngine
 
 		List<Particle> _particles = new List<Particle>();
 		float _lastStep = -1f;
-
-		public int particleCount { get { Step(); return _particles.Count; } }
 
 		public Particle[] particles
 		{
@@ -463,7 +354,6 @@ namespace UnityEngine
 	{
 		public float length;
 		public float frameRate = 60f;
-		public WrapMode wrapMode;
 
 		public AnimationClip() { }
 	}
@@ -474,7 +364,6 @@ namespace UnityEngine
 		public string name;
 		public AnimationClip clip;
 		public float speed = 1f;
-		public WrapMode wrapMode;
 		public int layer;
 		internal bool _enabled;
 		internal float _startTime;
@@ -499,7 +388,6 @@ namespace UnityEngine
 	public sealed class Animation : Behaviour
 	{
 		public AnimationClip clip;
-		public WrapMode wrapMode;
 		List<AnimationState> _states = new List<AnimationState>();
 
 		public AnimationState this[string name]
