@@ -95,18 +95,23 @@ public class BattleGunTests
 		Assert.Empty(LoggedExceptions);
 	}
 
-	[Fact]
-	public void ALostBattleOffersTheReviveWhichForGemsGivesTheHeroHisLifeBack()
+	// A battle with little life, lost at the wall: the revive countdown comes up and the battle stops.
+	static GameOverUI Lose(GameServer.Server server)
 	{
-		// Little life: the first zombies at the wall take it.
-		GameServer.Server server = Battle(setUp: p => p.info.HitPoint = 10);
 		Tap("FightingUI/StartButton");
 		GameOverUI over = Object.FindObjectOfType<FightingUIControl>().gameOverUI;
-		// The revive countdown comes up and the battle stops.
 		Assert.True(RunUntil(() => over.reviveButton.gameObject.activeInHierarchy, 10));
 		Assert.True(GameFlag.isGameOver);
 		Assert.True(Hero.life <= 0);
 		Assert.Equal(0, Time.timeScale);
+		return over;
+	}
+
+	[Fact]
+	public void ALostBattleOffersTheReviveWhichForGemsGivesTheHeroHisLifeBack()
+	{
+		GameServer.Server server = Battle(setUp: p => p.info.HitPoint = 10);
+		GameOverUI over = Lose(server);
 		int gems = UserInformation.diamond;
 
 		Tap(over.reviveButton);
@@ -115,6 +120,21 @@ public class BattleGunTests
 		Assert.False(over.gameObject.activeSelf);
 		Assert.False(GameFlag.isGameOver);
 		Assert.Equal(1, Time.timeScale);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void TheReviveWithTooFewGemsOffersTheGemsAndSendsNothing()
+	{
+		GameServer.Server server = Battle(setUp: p => { p.info.HitPoint = 10; p.info.Diamonds = 1; });
+		GameOverUI over = Lose(server);
+
+		Tap(over.reviveButton);
+		Assert.True(RunUntil(() => GemsWindowView.GetInstance().gameObject.activeSelf));
+		EngineHost.RunFrames(10, Dt);
+		lock (server.player) Assert.Empty(server.received.OfType<com.lantevan.battle.RequestSubDiamond>());
+		Assert.True(over.gameObject.activeSelf);
+		Assert.True(GameFlag.isGameOver);
 		Assert.Empty(LoggedExceptions);
 	}
 }

@@ -18,26 +18,6 @@ public class BattleJobTests
 		Reset();
 	}
 
-	// Fights the battle through to the win screen, taps its banner, closes the first clear's reward
-	// (and, after a level up, its popup) and waits for the exit buttons.
-	static GameWinUI Win(bool levelUp = false)
-	{
-		Tap("FightingUI/StartButton");
-		GameWinUI win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
-		Assert.True(Fight(() => win.victoryUI.activeInHierarchy, 120));
-		EngineHost.RunFrames(30, Dt);
-		Tap(win.victoryUI.transform);
-		Assert.True(RunUntil(() => RewardWindowView.isActive && RewardWindowView.GetInstance().transform.localScale.x == 1));
-		Tap(RewardWindowView.GetInstance().okButton);
-		if (levelUp)
-		{
-			Assert.True(RunUntil(() => win.levelUpUI.closeButton.gameObject.activeInHierarchy, 10));
-			Tap(win.levelUpUI.closeButton);
-		}
-		Assert.True(RunUntil(() => win.buttonRetry.isTouchAble, 15));
-		return win;
-	}
-
 	[Fact]
 	public void TheResearchedDeviceIsPlacedBeforeTheStartAndStaysInTheBattle()
 	{
@@ -107,28 +87,6 @@ public class BattleJobTests
 		Assert.Empty(LoggedExceptions);
 	}
 
-	[Fact]
-	public void TheWinScreenReportsTheBattleWhenItsBannerIsTappedAndItsExperienceRollsTheLevelOver()
-	{
-		// 5 short of the next level; the stage gives 20 (its GamingData row).
-		GameServer.Server server = Battle(setUp: p => p.info.Experience = p.info.CurrLevelNeedExp - 5);
-		Win(levelUp: true);
-
-		// The experience over the level's need, a level up, and the first clear's gems, on both sides.
-		lock (server.player)
-		{
-			Assert.Equal(101101, server.player.lastFinish.TaskId);
-			Assert.Equal(8, server.player.lastFinish.KilledZombieAmount);
-			Assert.Equal(2, server.player.info.Level);
-			Assert.Equal(15, server.player.info.Experience);
-			Assert.Equal(55, server.player.info.Diamonds);
-		}
-		Assert.Equal(2, UserInformation.level);
-		Assert.Equal(15, UserInformation.experience);
-		Assert.Equal(55, UserInformation.diamond);
-		Assert.Empty(LoggedExceptions);
-	}
-
 	// Confirms the war points that a retry costs and waits for the battle to load again.
 	static void ConfirmRetry(GameServer.Server server)
 	{
@@ -143,10 +101,35 @@ public class BattleJobTests
 	}
 
 	[Fact]
-	public void TheWinScreensRetryStartsTheBattleAgain()
+	public void TheWinScreenReportsTheBattleItsExperienceRollsTheLevelOverAndItsRetryStartsItAgain()
 	{
-		GameServer.Server server = Battle();
-		GameWinUI win = Win();
+		// 5 short of the next level; the stage gives 20 (its GamingData row).
+		GameServer.Server server = Battle(setUp: p => p.info.Experience = p.info.CurrLevelNeedExp - 5);
+		Tap("FightingUI/StartButton");
+		GameWinUI win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
+		Assert.True(Fight(() => win.victoryUI.activeInHierarchy, 120));
+		EngineHost.RunFrames(30, Dt);
+		Tap(win.victoryUI.transform);
+		// The first clear's reward and the level-up popup, closed; then the exit buttons.
+		Assert.True(RunUntil(() => RewardWindowView.isActive && RewardWindowView.GetInstance().transform.localScale.x == 1));
+		Tap(RewardWindowView.GetInstance().okButton);
+		Assert.True(RunUntil(() => win.levelUpUI.closeButton.gameObject.activeInHierarchy, 10));
+		Tap(win.levelUpUI.closeButton);
+		Assert.True(RunUntil(() => win.buttonRetry.isTouchAble, 15));
+
+		// The experience over the level's need, a level up, and the first clear's gems, on both sides.
+		lock (server.player)
+		{
+			Assert.Equal(101101, server.player.lastFinish.TaskId);
+			Assert.Equal(8, server.player.lastFinish.KilledZombieAmount);
+			Assert.Equal(2, server.player.info.Level);
+			Assert.Equal(15, server.player.info.Experience);
+			Assert.Equal(55, server.player.info.Diamonds);
+		}
+		Assert.Equal(2, UserInformation.level);
+		Assert.Equal(15, UserInformation.experience);
+		Assert.Equal(55, UserInformation.diamond);
+
 		Tap(win.buttonRetry);
 		ConfirmRetry(server);
 		Assert.Empty(LoggedExceptions);
