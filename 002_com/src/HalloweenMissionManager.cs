@@ -136,7 +136,8 @@ public class HalloweenMissionManager : MonoBehaviour
             // The shop button is drawn normally when the shop is unlocked and greyed out when it
             // is locked.
             ShaderAssetManager.ChangeSpriteShader(shopButton.sprite,ShaderName.UnlitTransparentVertexColor);
-            if (PlayerPrefControler.firstInHalloweenShop == 0) {
+            // The guide to the shop comes once the souls reach the first tier.
+            if (PlayerPrefControler.firstInHalloweenShop == 0 && UserInformation.zombieSoulAmount >= ConstantData.halloweenRewardData[0]) {
                 GuideMask.GetInstance().Show(PersonType.COMMANDER,false,shopButton.rectangle, StaticData.textSettings.TUTORIAL_HALLOWEEN_ARRAY[4], null);
             }
         }

@@ -688,7 +688,8 @@ public class HalloweenShop : MonoBehaviour
     }
 
     private void ShowTutorial(){
-        if(PlayerPrefControler.firstInHalloweenShop==0){
+        // Shown once the souls reach the first tier, which the hold hint below waits for.
+        if(PlayerPrefControler.firstInHalloweenShop==0 && UserInformation.zombieSoulAmount >= _targets[1]){
             TutorialMask.GetInstance().Show(PersonType.COMMANDER,StaticData.textSettings.TUTORIAL_HALLOWEEN_ARRAY[5],string.Empty,delegate {
                 ShowHoldHand();
             },true);

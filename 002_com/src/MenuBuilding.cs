@@ -236,6 +236,7 @@ public class MenuBuilding : MonoBehaviour
         else
         {
             SetDarkness(1);
+            SetTouch(true);
             HideUpgradeBtn();
         }
     }

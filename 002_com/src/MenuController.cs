@@ -74,8 +74,9 @@ public class MenuController
 	}
 
 	/// <summary>
-	/// Waits out the stored (or a new) end time; then the level goes up by one, the timer is
-	/// cleared and the buildings hear that the upgrade finished.
+	/// Waits out the stored (or a new) end time; then the level goes up by one, the timer and the
+	/// status are cleared (the building may be gone with its scene) and the buildings hear that
+	/// the upgrade finished.
 	/// </summary>
 	public static void ShowTime(BuildingType type, Action<float> onWaitting)
 	{
@@ -92,6 +93,7 @@ public class MenuController
 			_waitings.Remove(type);
 			PlayerPrefs.SetInt("building_level_" + type, GetLevel(type) + 1);
 			SetTime(type, 0);
+			SetBuildingStatus(type, 0);
 			if (delegateOnUpgradeFinished != null)
 			{
 				delegateOnUpgradeFinished(type);

@@ -133,10 +133,6 @@ public class RewardWindowView : MonoBehaviour {
 
 		yield return new WaitForSeconds(0.75f);
 		bottomLight.SetActive(false);
-    	
-    	// Back is bound only after the animation ends, so it cannot close the popup partway
-    	// through.
-    	BackController.SetBackEvent(Hide) ;
     }	
 
 	public void Hide()

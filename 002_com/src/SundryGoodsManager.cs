@@ -551,7 +551,7 @@ public class SundryGoodsManager : MonoBehaviour
         {
             _goodsList[i].InitialGoods(commodities[i]);
         }
-        ShowGoodsDetail(_goodsList[0].goodsData);
+        ShowGoodsDetail(selectedGoods.goodsData);
     }
 
     private void EventAfterPay(Commodity commodity, int gunUid, bool result)
@@ -594,6 +594,9 @@ public class SundryGoodsManager : MonoBehaviour
                 break;
             case CommodityType.UpgradeStone:
                 UserInformation.upgradeStones += commodity.Amount;
+                break;
+            case CommodityType.Ticket:
+                UserInformation.tickets += commodity.Amount;
                 break;
             case CommodityType.KeyMaterial:
                 UserInformation.AddKeyMaterial(commodity.SubId);

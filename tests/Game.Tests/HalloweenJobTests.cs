@@ -102,7 +102,7 @@ public class HalloweenJobTests
 	}
 
 	[Fact]
-	public void TheShopChargesSoulsWhileTheButtonIsHeldAndExchangesTheFullTierForItsReward()
+	public void TheShopChargesSoulsWhileTheButtonIsHeldAndExchangesTheFullTierForItsRewardAndBackClosesEachInTurn()
 	{
 		GameServer.Server server = BootWithTheEvent(souls: 500);
 		int gems = UserInformation.diamond;
@@ -141,14 +141,17 @@ public class HalloweenJobTests
 		Assert.Equal("0", charged.text);
 
 		// Go again puts the reward away and shows it in the reward window; back closes that, then
-		// the shop.
+		// the shop, then the window.
 		Tap(go);
 		Assert.True(RunUntil(() => !shop.rewardName.gameObject.activeSelf && RewardWindowView.isActive));
+		EngineHost.RunFrames(40, 0.05f);
 		Back();
 		Assert.False(RewardWindowView.isActive);
 		Back();
 		Assert.True(RunUntil(() => !shop.gameObject.activeSelf));
 		Assert.False(HalloweenShop.isOpen);
+		Back();
+		Assert.True(RunUntil(() => !window.gameObject.activeSelf));
 		Assert.Empty(LoggedExceptions);
 	}
 
@@ -230,7 +233,14 @@ public class HalloweenJobTests
 	[Fact]
 	public void TheFirstVisitPointsAtTheFirstStageWhoseBattleTakesAnAttemptAndItsWinBringsSoulsAndTheNextStage()
 	{
-		GameServer.Server server = BootWithTheEvent();
+		// The exchange tiers of 100 to 1000 souls: the first stage gives fewer than the first tier.
+		GameServer.Server server = Boot(setUp: p =>
+		{
+			p.halloweenCount = 5;
+			p.leftHalloweenCount = 5;
+			foreach (int tier in p.halloweenExchange.Keys.ToList())
+				p.halloweenExchange[tier] *= 10;
+		});
 		HalloweenMissionManager map = OpenTheMap(OpenTheWindow());
 		EventOnTaskPrefab first = Assert.Single(map.GetComponentsInChildren<EventOnTaskPrefab>());
 		Assert.Equal(201100, first.GetTaskId());
@@ -279,6 +289,22 @@ public class HalloweenJobTests
 			&& map.gameObject.activeInHierarchy, 10));
 		Assert.Equal(new[] { 201100, 201101 }, map.GetComponentsInChildren<EventOnTaskPrefab>().Select(s => s.GetTaskId()).OrderBy(id => id));
 		Assert.Equal("4/5", map.leftCount.text);
+
+		// Below the first tier: no guide leads to the shop, which opens with no tutorial and closes
+		// by the back key; the next stage goes on to its briefing.
+		Assert.True(RunUntil(() => !CloudAnimation.isActive));
+		EngineHost.RunFrames(5, 0.05f);
+		Assert.True(GameGlobal.isBackEnable);
+		Tap(map.shopButton);
+		HalloweenShop shop = null;
+		Assert.True(RunUntil(() => (shop = Object.FindObjectOfType<HalloweenShop>()) != null && shop.transform.position.y == -50));
+		Assert.False(TutorialMask.isActive);
+		Back();
+		Assert.True(RunUntil(() => !shop.gameObject.activeSelf));
+		Tap(map.GetComponentsInChildren<EventOnTaskPrefab>().Single(s => s.GetTaskId() == 201101).taskImage);
+		Assert.True(RunUntil(() => (briefing = Object.FindObjectOfType<TaskAndFriendChoose>()) != null
+			&& briefing.accept.touchableObject.isTouchAble && briefing.transform.position.y == 0));
+		Assert.Equal(201101, GameGlobal.currentTaskID);
 		Assert.Empty(LoggedExceptions);
 	}
 }

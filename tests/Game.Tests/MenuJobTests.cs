@@ -102,10 +102,10 @@ public class MenuJobTests
 	}
 
 	[Fact]
-	public void TheUpgradeSwitchShowsTheBuildingsUpgradeButtonsAndOneStartsItsUpgrade()
+	public void TheUpgradeSwitchShowsTheBuildingsUpgradeButtonsAndOneStartsItsUpgradeAndOffTheOthersTakeTapsAgain()
 	{
-		// At level 2 every building may be upgraded.
-		Boot(setUp: p => p.info.Level = 2);
+		// At level 7, past stage 101202: every building is open and may be upgraded.
+		Boot(setUp: p => { p.info.Level = 7; p.info.Mission.Chapter = 2; p.info.Mission.TaskIndex = 2; });
 		string[] buildings = { "Airfield", "Laboratory", "Ordnance", "Gacha", "Shop" };
 
 		Tap("UpgradeSwitch");
@@ -123,13 +123,42 @@ public class MenuJobTests
 		Assert.All(buttons, b => Assert.False(b.activeSelf));
 		Assert.True(Find("Laboratory/TimeBar(Clone)").activeSelf);
 
-		// Away from the lobby and back: the running upgrade's countdown goes on over the new building.
-		PlayerPrefControler.firstOpenRandomMission = 1;
-		OpenWorldMap();
+		// Off, the other buildings take taps again: the shop's leads to its scene. Away from the
+		// lobby and back, the running upgrade's countdown goes on over the new building.
+		Tap("Shop/Shop(Clone)/Image");
+		Assert.True(RunUntil(() => Application.loadedLevelName == "SundryGoods" && !LoadingView.isLoading, 10));
 		Back();
-		Assert.True(RunUntil(() => Application.loadedLevelName == "Menu" && GameObject.Find("Laboratory/TimeBar(Clone)") != null));
+		Assert.True(RunUntil(() => Application.loadedLevelName == "Menu" && GameObject.Find("Laboratory/TimeBar(Clone)") != null, 10));
 		EngineHost.RunFrames(5, 0.05f);
 		Assert.NotEqual("0:00:00", Find("Laboratory/TimeBar(Clone)").GetComponent<TimerCountDownView>().timeText.text);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void AnUpgradeThatEndsWhileInTheWorldMapIsDoneOnReturnAndDoesntStartAgain()
+	{
+		Boot();
+		PlayerPrefControler.firstOpenRandomMission = 1;
+		// The laboratory's upgrade, started at an earlier session (the lobby loaded again takes it
+		// up), ends a few seconds from now.
+		MenuController.SetBuildingStatus(BuildingType.Laboratory, 1);
+		MenuController.SetTime(BuildingType.Laboratory, MenuController.SystemTime + 8);
+		OpenWorldMap();
+		Back();
+		Assert.True(RunUntil(() => Application.loadedLevelName == "Menu" && !LoadingView.isLoading, 10));
+		Assert.True(Find("Laboratory/TimeBar(Clone)").activeSelf);
+
+		OpenWorldMap();
+		Assert.Equal(0, MenuController.GetLevel(BuildingType.Laboratory));
+		Assert.True(RunUntil(() => MenuController.GetLevel(BuildingType.Laboratory) == 1, 10));
+		Back();
+		Assert.True(RunUntil(() => Application.loadedLevelName == "Menu" && !LoadingView.isLoading, 10));
+		EngineHost.RunFrames(5, 0.05f);
+
+		Assert.Equal(0, MenuController.GetBuildingStatus(BuildingType.Laboratory));
+		Assert.Equal(0, MenuController.GetTime(BuildingType.Laboratory));
+		Assert.Null(GameObject.Find("Laboratory/TimeBar(Clone)"));
+		Assert.Equal(1, MenuController.GetLevel(BuildingType.Laboratory));
 		Assert.Empty(LoggedExceptions);
 	}
 

@@ -132,13 +132,14 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void TooFewCoinsOpensTheGemsExchangeWhoseOkBuysTheOfferPayingTheShortfallWithGems()
+	public void TooFewCoinsOpensTheGemsExchangeWhoseOkBuysTheOfferPayingTheShortfallWithGemsAndTheTicketsShowInTheCasino()
 	{
 		BootOpen(p =>
 		{
 			Stock(p, Offer(1, CommodityType.Ticket, 9005, 3, 800));
 			p.info.Coins = 100;
 		});
+		int tickets = UserInformation.tickets;
 		SundryGoodsManager shop = EnterShop();
 
 		Tap(shop.buyButton);
@@ -159,20 +160,30 @@ public class ShopTests
 		{
 			Assert.Equal(0, server.player.info.Coins);
 			Assert.Equal(UserInformation.diamond, server.player.info.Diamonds);
+			Assert.Equal(tickets + 3, server.player.info.Tickets);
 		}
+		Assert.Equal(tickets + 3, UserInformation.tickets);
+
+		BackToMenu();
+		PlayerPrefControler.firstInGacha = 1;
+		Enter("Gacha", SceneType.Gacha);
+		GachaManager casino = UnityEngine.Object.FindObjectOfType<GachaManager>();
+		Assert.True(RunUntil(() => casino.ticketsAmount.text == (tickets + 3).ToString()));
 		Assert.Empty(LoggedExceptions);
 	}
 
 	[Fact]
-	public void AfterARefreshTheSoldOutSlotSellsItsNewOffer()
+	public void AfterARefreshTheSoldOutSlotSellsItsNewOfferWhichTheDetailsShow()
 	{
-		BootOpen(p => Stock(p, Offer(1, CommodityType.UpgradeStone, 9003, 5, 100)));
+		// The second slot is picked and bought.
+		BootOpen(p => Stock(p, Offer(1, CommodityType.UpgradeStone, 9003, 5, 100), Offer(2, CommodityType.UpgradeStone, 9003, 5, 100)));
 		SundryGoodsManager shop = EnterShop();
+		Tap(Slot(2));
 		Tap(shop.buyButton);
-		Assert.True(RunUntil(() => Slot(1).soldOutTag.activeSelf));
+		Assert.True(RunUntil(() => Slot(2).soldOutTag.activeSelf));
 		lock (server.player)
 			for (int i = 0; i < 12; i++)
-				server.player.shop[i] = Offer(201 + i, CommodityType.UpgradeStone, 9003, 5, 100);
+				server.player.shop[i] = Offer(201 + i, CommodityType.UpgradeStone, 9003, 1 + i, 100);
 
 		Tap(shop.refreshButton);
 		Assert.True(ConfirmWindow.isActive);
@@ -182,13 +193,15 @@ public class ShopTests
 		Assert.Equal(42, UserInformation.diamond);
 		lock (server.player)
 			Assert.Equal(42, server.player.info.Diamonds);
-		Assert.False(Slot(201).soldOutTag.activeSelf);
+		Assert.False(Slot(202).soldOutTag.activeSelf);
 		// The shelf is back in place.
 		EngineHost.RunFrames(20, Dt);
 
+		// The details show the offer that Buy buys.
+		Assert.Equal(ShopData.GetNameById(9003, 2), shop.goodsName.text);
 		Tap(shop.buyButton);
 		Assert.True(RunUntil(() => Received<RequestBuyCommodity>().Count == 2));
-		Assert.Equal(201, Received<RequestBuyCommodity>()[1].CommodityId);
+		Assert.Equal(202, Received<RequestBuyCommodity>()[1].CommodityId);
 		Assert.Empty(LoggedExceptions);
 	}
 
@@ -291,7 +304,7 @@ public class ShopTests
 		Assert.Equal(5, UserInformation.tickets);
 		Assert.Equal(gems - 45, UserInformation.diamond);
 
-		Tap(window.colseButton);
+		Back();
 		Assert.True(RunUntil(() => !window.gameObject.activeSelf));
 		BackToMenu();
 		Assert.Empty(LoggedExceptions);
