@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -57,5 +58,24 @@ public class BootTests
 		TestWorld.Reset();
 		TestWorld.Boot(setUp: p => { p.halloweenCount = 5; p.resourceVersion = "1_1_1"; });
 		Assert.NotNull(UnityEngine.Object.FindObjectOfType<HalloweenEntrance>());
+	}
+
+	[Fact]
+	public void OnAGermanDeviceTheDailyTasksAndTheLaboratoryShowTheirGermanTables()
+	{
+		Application.systemLanguage = SystemLanguage.German;
+		// At level 7, past stage 101202: the laboratory is open.
+		TestWorld.Boot(setUp: p => { p.info.Level = 7; p.info.Mission.Chapter = 2; p.info.Mission.TaskIndex = 2; });
+
+		TestWorld.Tap("DailyTaskButton");
+		DailyTaskWindow window = null;
+		Assert.True(TestWorld.RunUntil(() => (window = UnityEngine.Object.FindObjectOfType<DailyTaskWindow>()) != null && window.transform.position.y == 0
+			&& window.GetComponentsInChildren<ItemTarget>().Any(t => t.transform.Find("Title").GetComponent<NativeTextSprite>().text == "Sammler")));
+		TestWorld.Back();
+		Assert.True(TestWorld.RunUntil(() => !window.gameObject.activeSelf));
+		TestWorld.Tap("Laboratory/Laboratory(Clone)/Image");
+		Assert.True(TestWorld.RunUntil(() => LoadingView.currentScene == SceneType.DeviceCenter && !LoadingView.isLoading));
+		Assert.StartsWith("Batterie", UnityEngine.Object.FindObjectOfType<DeviceCard>().deviceName.text);
+		Assert.Empty(TestWorld.LoggedExceptions);
 	}
 }

@@ -60,6 +60,7 @@ public static class TestWorld
 		servers.Clear();
 		lock (exceptions) exceptions.Clear();
 		EngineHost.Reset();
+		Application.systemLanguage = SystemLanguage.English;
 		ResetStatics();
 		AndroidIab.TestSetPurchase(null);
 		if (prefsFolder != null && Directory.Exists(prefsFolder))
