@@ -74,10 +74,15 @@ public class LoadingView : MonoBehaviour
 	/// Binds the shipped data bundle, checks the version (which gives the game server's address),
 	/// connects, then waits for the log-in choice (Guest, Facebook or Google+); once the player's
 	/// data is in, a new player names himself (LogonPage), then the tutorial battle or the menu loads.
-	/// A failed or cancelled Facebook log-in offers the choice again.
+	/// A failed or cancelled Facebook log-in offers the choice again. The boot is a new start: the
+	/// daily tasks, kept across scenes, close, and the back key leads to no scene left before it.
 	/// </summary>
 	private IEnumerator RoutineBoot()
 	{
+		DailyTaskWindow tasks = (DailyTaskWindow)FindObjectOfType(typeof(DailyTaskWindow));
+		if (tasks != null)
+			tasks.Hide();
+		ClearPageStack();
 		AssetBundle bundle = AssetBundle.CreateFromFile(Application.streamingAssetsPath);
 		DataAssetManager.Bind(bundle);
 		PrefabAssetManager.Bind(bundle);

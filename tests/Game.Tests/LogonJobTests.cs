@@ -93,7 +93,11 @@ public class LogonJobTests
 		// TapjoyControl came along from BootStrap, its offers' credit with it.
 		Assert.Single(Object.FindObjectsOfType<TapjoyControl>());
 
-		// The server goes away: after the retries the tip, then the way back to the first page.
+		// The daily tasks are open when the server goes away: after the retries the tip, then the
+		// way back to the first page, where the window kept across scenes is closed.
+		Tap("DailyTaskButton");
+		DailyTaskWindow tasks = null;
+		Assert.True(RunUntil(() => (tasks = Object.FindObjectOfType<DailyTaskWindow>()) != null && tasks.transform.position.y == 0));
 		server.Stop();
 		Assert.True(RunUntil(() => TextTips.isActive, 10));
 		TapOk("TextTips(Clone)");
@@ -102,6 +106,7 @@ public class LogonJobTests
 		TapOk("ConfirmWindow(Clone)");
 		Assert.True(RunUntil(() => LoadingView.currentScene == SceneType.BootStrap
 			&& Object.FindObjectOfType<ChooseLogon>().delegateGuest != null));
+		Assert.True(RunUntil(() => !tasks.gameObject.activeSelf));
 		Tap("ChooseLogon/Guest");
 		Assert.True(RunUntil(() => LoadingView.currentScene == SceneType.Menu));
 
@@ -109,6 +114,28 @@ public class LogonJobTests
 		Assert.Single(Object.FindObjectsOfType<TapjoyControl>());
 		Assert.True(Object.FindObjectsOfType<MusicManager>().Length <= 1);
 		Assert.True(Object.FindObjectsOfType<ExitGameController>().Length <= 1);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void AfterAPacksDownloadTheLogInChoiceStaysClearItsBackKeyStaysThereAndGuestGoesOn()
+	{
+		Boot(setUp: p => { p.halloweenCount = 5; p.leftHalloweenCount = 5; });
+		Tap("HalloweenEntrance");
+		Assert.True(RunUntil(() => LoadingView.currentScene == SceneType.BootStrap && !LoadingView.isLoading
+			&& Object.FindObjectOfType<ChooseLogon>().delegateGuest != null));
+
+		// A minute at the choice: no mask, no tip, no dialog over it.
+		EngineHost.RunFrames(1200, 0.05f);
+		Assert.False(NetWorkMask.isActive);
+		Assert.DoesNotContain(Object.FindObjectsOfType<NetWorkMask>(), m => m.gameObject.activeSelf);
+		Assert.False(TextTips.isActive || ConfirmWindow.isActive);
+		Back();
+		EngineHost.RunFrames(20, 0.05f);
+		Assert.Equal(SceneType.BootStrap, LoadingView.currentScene);
+
+		Tap("ChooseLogon/Guest");
+		Assert.True(RunUntil(() => LoadingView.currentScene == SceneType.Menu && !LoadingView.isLoading));
 		Assert.Empty(LoggedExceptions);
 	}
 }

@@ -4,14 +4,14 @@ namespace Player
 	public static partial class Scenes
 	{
 		// The first scene: ApplicationLifeTrace first (the texts, the prefs, the SDKs), the
-		// components kept across scenes that set their instance in Awake (MusicManager and
-		// ExitGameController are made by their classes on demand), the log-in choice with its
-		// buttons, and LoadingView, which runs the boot.
+		// components kept across scenes that set their instance in Awake (MusicManager,
+		// ExitGameController and NetWorkMask are made by their classes on demand, so that a
+		// reload makes no second one), the log-in choice with its buttons, and LoadingView, which
+		// runs the boot.
 		const string BootStrap = """
 		{
 			"ApplicationLifeTrace": { "ApplicationLifeTrace": {} },
 			"MainThreadRunner": { "MainThreadRunner": {} },
-			"NetWorkMask": { "NetWorkMask": {} },
 			"Vungle": { "VunglePlugin": {}, "VungleControl": {} },
 			"NavigationControl": { "NavigationControl": {} },
 			"TapjoyControl": { "TapjoyControl": {} },
