@@ -71,11 +71,13 @@ public class LoadingView : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Binds the shipped data bundle, checks the version (which gives the game server's address),
-	/// connects, then waits for the log-in choice (Guest, Facebook or Google+); once the player's
-	/// data is in, a new player names himself (LogonPage), then the tutorial battle or the menu loads.
-	/// A failed or cancelled Facebook log-in offers the choice again. The boot is a new start: the
-	/// daily tasks, kept across scenes, close, and the back key leads to no scene left before it.
+	/// Binds the shipped data bundle, and the folder of the downloaded packs as the external one
+	/// (read at each load of a pack's prefab, so a pack downloaded later is in it), checks the
+	/// version (which gives the game server's address), connects, then waits for the log-in choice
+	/// (Guest, Facebook or Google+); once the player's data is in, a new player names himself
+	/// (LogonPage), then the tutorial battle or the menu loads. A failed or cancelled Facebook
+	/// log-in offers the choice again. The boot is a new start: the daily tasks, kept across
+	/// scenes, close, and the back key leads to no scene left before it.
 	/// </summary>
 	private IEnumerator RoutineBoot()
 	{
@@ -86,6 +88,7 @@ public class LoadingView : MonoBehaviour
 		AssetBundle bundle = AssetBundle.CreateFromFile(Application.streamingAssetsPath);
 		DataAssetManager.Bind(bundle);
 		PrefabAssetManager.Bind(bundle);
+		PrefabAssetManager.Bind(AssetBundle.CreateFromFile(Application.persistentDataPath), true);
 		yield return AssetDownLoadControl.UpdateApk();
 		NetworkCenter.Connect();
 		while (NetworkCenter.CheckNetWorkConnectError())

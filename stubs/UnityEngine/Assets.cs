@@ -241,8 +241,11 @@ namespace UnityEngine
 			}
 			if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
 			{
-				// A prefab with a name.json file is built from that description (Description).
+				// A prefab with a name.json file is built from that description (Description). A
+				// placeholder stands in for one that the shipped data lacks; any other bundle (the
+				// packs that the game downloaded) holds only its files.
 				string file = FileOf(folder, name, ".json");
+				if (file == null && (folder == null || Path.GetFullPath(folder) != Path.GetFullPath(Application.streamingAssetsPath))) return null;
 				GameObject go = file != null ? Description.Prefab(leaf, File.ReadAllText(file), bundle) : Engine.NewPlaceholder(leaf, true);
 				return typeof(Component).IsAssignableFrom(type) ? go.GetComponent(type) : go;
 			}

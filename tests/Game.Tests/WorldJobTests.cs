@@ -224,4 +224,19 @@ public class WorldJobTests
 		Assert.True(RunUntil(() => Application.loadedLevelName == SceneType.Test_Qi.ToString() && !LoadingView.isLoading, 10));
 		AssertNoExceptionBeforeTheBattle();
 	}
+
+	[Fact]
+	public void ASeriesTwoPlayerTakesTheRegionsPackAndEntersRegionOne()
+	{
+		Boot(setUp: p => { p.info.Mission.Series = 2; p.info.Mission.Chapter = 1; p.info.Mission.TaskIndex = 1; });
+		PlayerPrefControler.firstOpenRandomMission = 1;
+		PlayerPrefControler.firstFail = 1;
+		OpenWorldMap();
+
+		// Past 102101 the region's pack is taken first; the chapter maps that the pack doesn't hold are skipped.
+		Tap("WorldMap/Points/Region1");
+		Stage(101101);
+		StorageManager.LoadAssetsVersion(v => Assert.Equal(1, v), ResourceType.Russia);
+		Assert.Empty(LoggedExceptions);
+	}
 }
