@@ -1,9 +1,11 @@
 using UnityEngine;
 
 /// <summary>
-/// A text field. The keyboard is the player's; here the text and the cursor state are kept.
+/// A text field. A tap on it opens the device's keyboard over its text; what is typed there becomes
+/// its text. The cursor state is kept for the page.
 /// </summary>
 [AddComponentMenu("2D/UI/Text Input")]
+[RequireComponent(typeof(TouchableObject))]
 public class UITextInput : BaseMonoBehaviour
 {
 	[SerializeField]
@@ -11,9 +13,28 @@ public class UITextInput : BaseMonoBehaviour
 	
 	public bool isCursoVisiable = true;
 	
+	TouchScreenKeyboard _keyboard;
+	
 	public string text
 	{
 		get { return _text; }
 		set { _text = value ?? ""; }
+	}
+	
+	
+	void Awake()
+	{
+		touchableObject.SetClickEvent( touch => _keyboard = TouchScreenKeyboard.Open( _text ) );
+	}
+	
+	
+	void Update()
+	{
+		if( _keyboard != null )
+		{
+			text = _keyboard.text;
+			if( _keyboard.done )
+				_keyboard = null;
+		}
 	}
 }

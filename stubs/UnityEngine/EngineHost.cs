@@ -106,6 +106,17 @@ namespace UnityEngine
 			Input._pendingKeys.Add(key);
 		}
 
+		/// <summary>Types the text on the open keyboard and closes it, done; false if no keyboard is open.</summary>
+		public static bool Type(string text)
+		{
+			TouchScreenKeyboard keyboard = TouchScreenKeyboard._open;
+			if (keyboard == null) return false;
+			keyboard.text = text;
+			keyboard.done = true;
+			TouchScreenKeyboard._open = null;
+			return true;
+		}
+
 		public static void SetPaths(string persistentDataPath, string streamingAssetsPath)
 		{
 			Application._persistentDataPath = persistentDataPath;

@@ -76,7 +76,23 @@ namespace UnityEngine
 		{
 			_pendingTouches = new Touch[0];
 			_pendingKeys.Clear();
+			TouchScreenKeyboard._open = null;
 			EndFrame();
+		}
+	}
+
+	/// <summary>The on-screen keyboard: Open shows it over a text; the host types into the open one (EngineHost.Type).</summary>
+	public class TouchScreenKeyboard
+	{
+		internal static TouchScreenKeyboard _open;
+
+		public string text { get; internal set; }
+		public bool done { get; internal set; }
+
+		public static TouchScreenKeyboard Open(string text)
+		{
+			_open = new TouchScreenKeyboard { text = text };
+			return _open;
 		}
 	}
 

@@ -20,6 +20,13 @@ public class LogonJobTests
 		Tap(dialog + "/Ok");
 	}
 
+	static void TypeName(string name)
+	{
+		Tap("PutNamePage/InputBar");
+		Assert.True(EngineHost.Type(name));
+		EngineHost.RunFrame(0.05f);
+	}
+
 	[Fact]
 	public void ANewPlayerNamesHimselfAndPicksAPortraitAndTheGameGoesOnToTheTutorialBattle()
 	{
@@ -28,12 +35,14 @@ public class LogonJobTests
 		Assert.Null(GameObject.Find("ChooseHeroType"));
 		UITextInput input = Find("PutNamePage/InputBar").GetComponent<UITextInput>();
 
-		// No name, then one typed with a character the page refuses: a tip each, and the page stays.
+		// A name of spaces, then one with a character the page refuses, typed on the keyboard that
+		// a tap on the field opens: a tip each, and the page stays.
+		TypeName("  ");
 		Tap("PutNamePage/Next");
 		Assert.True(ConfirmWindow.isActive);
 		TapOk("ConfirmWindow(Clone)");
 		Assert.False(ConfirmWindow.isActive);
-		input.text = "Zed<3";
+		TypeName("Zed<3");
 		Tap("PutNamePage/Next");
 		Assert.True(ConfirmWindow.isActive);
 		Back();
@@ -41,10 +50,12 @@ public class LogonJobTests
 		Assert.Null(GameGlobal.registerName);
 		Find("PutNamePage");
 
-		// The dice gives a name; Next hands it on to the portraits.
+		// The dice gives a name; the player types his own over it, and Next hands it on to the portraits.
 		Tap("PutNamePage/Sifter");
-		string name = input.text;
-		Assert.False(string.IsNullOrEmpty(name));
+		Assert.False(string.IsNullOrEmpty(input.text));
+		string name = "Zed 3";
+		TypeName(name);
+		Assert.Equal(name, input.text);
 		Tap("PutNamePage/Next");
 		Assert.Null(GameObject.Find("PutNamePage"));
 		Assert.Null(GameObject.Find("ChooseHeroType/LeftArrow"));

@@ -10,7 +10,7 @@ namespace Player
 			"PutNamePage": {
 				"PutNamePage": {},
 				"children": {
-					"InputBar": { "position": [0, 40, -5], "UITextInput": {} },
+					"InputBar": { "position": [0, 40, -5], "UITextInput": {}, "TouchableObject": {}, "Rectangle": { "_size": [300, 60] } },
 					"Sifter": { "position": [200, 40, -10], "TouchableObject": {}, "Rectangle": { "_size": [70, 70] } },
 					"Next": { "position": [0, -150, -10], "BaseButton": {}, "Rectangle": { "_size": [180, 60] } }
 				}
