@@ -75,9 +75,9 @@ public class LoadingView : MonoBehaviour
 	/// (read at each load of a pack's prefab, so a pack downloaded later is in it), checks the
 	/// version (which gives the game server's address), connects, then waits for the log-in choice
 	/// (Guest, Facebook or Google+); once the player's data is in, a new player names himself
-	/// (LogonPage), then the tutorial battle or the menu loads. A failed or cancelled Facebook
-	/// log-in offers the choice again. The boot is a new start: the daily tasks, kept across
-	/// scenes, close, and the back key leads to no scene left before it.
+	/// (LogonPage), then the tutorial battle or the menu loads. A failed or cancelled Facebook or
+	/// Google+ log-in offers the choice again. The boot is a new start: the daily tasks, kept
+	/// across scenes, close, and the back key leads to no scene left before it.
 	/// </summary>
 	private IEnumerator RoutineBoot()
 	{

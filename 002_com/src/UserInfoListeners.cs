@@ -24,4 +24,16 @@ public static class UserInfoListeners
 		if (delegateUserLogoutFB != null)
 			delegateUserLogoutFB();
 	}
+
+	public static void LogonGooglePlus()
+	{
+		if (delegateGooglePlusLogon != null)
+			delegateGooglePlusLogon();
+	}
+
+	public static void LogoutGooglePlus()
+	{
+		if (delegateGooglePlusLogout != null)
+			delegateGooglePlusLogout();
+	}
 }

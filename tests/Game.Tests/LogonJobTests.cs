@@ -82,9 +82,16 @@ public class LogonJobTests
 	}
 
 	[Fact]
-	public void ACancelledFacebookLogInOffersTheChoiceAgainAndGuestStillGoesOn()
+	public void ACancelledFacebookOrGooglePlusLogInOffersTheChoiceAgainAndGuestStillGoesOn()
 	{
-		Boot(atTheChoice: true);
+		GameServer.Server server = Boot(atTheChoice: true);
+
+		// Google+: the plugin's sign-in is cancelled, nothing is bound, the choice is there again.
+		Tap("ChooseLogon/GooglePlus");
+		Find("ChooseLogon");
+		Assert.False(ConfirmWindow.isActive || NetWorkMask.isActive);
+		lock (server.player)
+			Assert.Empty(server.received.OfType<com.lantevan.logon.BindRequest>());
 
 		Tap("ChooseLogon/Facebook");
 		Assert.Null(GameObject.Find("ChooseLogon"));
