@@ -20,6 +20,13 @@ public class LogonJobTests
 		Tap(dialog + "/Ok");
 	}
 
+	static void TypeName(string name)
+	{
+		Tap("PutNamePage/InputBar");
+		Assert.True(EngineHost.Type(name));
+		EngineHost.RunFrame(0.05f);
+	}
+
 	[Fact]
 	public void ANewPlayerNamesHimselfAndPicksAPortraitAndTheGameGoesOnToTheTutorialBattle()
 	{
@@ -28,12 +35,14 @@ public class LogonJobTests
 		Assert.Null(GameObject.Find("ChooseHeroType"));
 		UITextInput input = Find("PutNamePage/InputBar").GetComponent<UITextInput>();
 
-		// No name, then one typed with a character the page refuses: a tip each, and the page stays.
+		// A name of spaces, then one with a character the page refuses, typed on the keyboard that
+		// a tap on the field opens: a tip each, and the page stays.
+		TypeName("  ");
 		Tap("PutNamePage/Next");
 		Assert.True(ConfirmWindow.isActive);
 		TapOk("ConfirmWindow(Clone)");
 		Assert.False(ConfirmWindow.isActive);
-		input.text = "Zed<3";
+		TypeName("Zed<3");
 		Tap("PutNamePage/Next");
 		Assert.True(ConfirmWindow.isActive);
 		Back();
@@ -41,10 +50,12 @@ public class LogonJobTests
 		Assert.Null(GameGlobal.registerName);
 		Find("PutNamePage");
 
-		// The dice gives a name; Next hands it on to the portraits.
+		// The dice gives a name; the player types his own over it, and Next hands it on to the portraits.
 		Tap("PutNamePage/Sifter");
-		string name = input.text;
-		Assert.False(string.IsNullOrEmpty(name));
+		Assert.False(string.IsNullOrEmpty(input.text));
+		string name = "Zed 3";
+		TypeName(name);
+		Assert.Equal(name, input.text);
 		Tap("PutNamePage/Next");
 		Assert.Null(GameObject.Find("PutNamePage"));
 		Assert.Null(GameObject.Find("ChooseHeroType/LeftArrow"));
@@ -71,9 +82,16 @@ public class LogonJobTests
 	}
 
 	[Fact]
-	public void ACancelledFacebookLogInOffersTheChoiceAgainAndGuestStillGoesOn()
+	public void ACancelledFacebookOrGooglePlusLogInOffersTheChoiceAgainAndGuestStillGoesOn()
 	{
-		Boot(atTheChoice: true);
+		GameServer.Server server = Boot(atTheChoice: true);
+
+		// Google+: the plugin's sign-in is cancelled, nothing is bound, the choice is there again.
+		Tap("ChooseLogon/GooglePlus");
+		Find("ChooseLogon");
+		Assert.False(ConfirmWindow.isActive || NetWorkMask.isActive);
+		lock (server.player)
+			Assert.Empty(server.received.OfType<com.lantevan.logon.BindRequest>());
 
 		Tap("ChooseLogon/Facebook");
 		Assert.Null(GameObject.Find("ChooseLogon"));
@@ -93,7 +111,11 @@ public class LogonJobTests
 		// TapjoyControl came along from BootStrap, its offers' credit with it.
 		Assert.Single(Object.FindObjectsOfType<TapjoyControl>());
 
-		// The server goes away: after the retries the tip, then the way back to the first page.
+		// The daily tasks are open when the server goes away: after the retries the tip, then the
+		// way back to the first page, where the window kept across scenes is closed.
+		Tap("DailyTaskButton");
+		DailyTaskWindow tasks = null;
+		Assert.True(RunUntil(() => (tasks = Object.FindObjectOfType<DailyTaskWindow>()) != null && tasks.transform.position.y == 0));
 		server.Stop();
 		Assert.True(RunUntil(() => TextTips.isActive, 10));
 		TapOk("TextTips(Clone)");
@@ -102,6 +124,7 @@ public class LogonJobTests
 		TapOk("ConfirmWindow(Clone)");
 		Assert.True(RunUntil(() => LoadingView.currentScene == SceneType.BootStrap
 			&& Object.FindObjectOfType<ChooseLogon>().delegateGuest != null));
+		Assert.True(RunUntil(() => !tasks.gameObject.activeSelf));
 		Tap("ChooseLogon/Guest");
 		Assert.True(RunUntil(() => LoadingView.currentScene == SceneType.Menu));
 
@@ -109,6 +132,28 @@ public class LogonJobTests
 		Assert.Single(Object.FindObjectsOfType<TapjoyControl>());
 		Assert.True(Object.FindObjectsOfType<MusicManager>().Length <= 1);
 		Assert.True(Object.FindObjectsOfType<ExitGameController>().Length <= 1);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void AfterAPacksDownloadTheLogInChoiceStaysClearItsBackKeyStaysThereAndGuestGoesOn()
+	{
+		Boot(setUp: p => { p.halloweenCount = 5; p.leftHalloweenCount = 5; });
+		Tap("HalloweenEntrance");
+		Assert.True(RunUntil(() => LoadingView.currentScene == SceneType.BootStrap && !LoadingView.isLoading
+			&& Object.FindObjectOfType<ChooseLogon>().delegateGuest != null));
+
+		// A minute at the choice: no mask, no tip, no dialog over it.
+		EngineHost.RunFrames(1200, 0.05f);
+		Assert.False(NetWorkMask.isActive);
+		Assert.DoesNotContain(Object.FindObjectsOfType<NetWorkMask>(), m => m.gameObject.activeSelf);
+		Assert.False(TextTips.isActive || ConfirmWindow.isActive);
+		Back();
+		EngineHost.RunFrames(20, 0.05f);
+		Assert.Equal(SceneType.BootStrap, LoadingView.currentScene);
+
+		Tap("ChooseLogon/Guest");
+		Assert.True(RunUntil(() => LoadingView.currentScene == SceneType.Menu && !LoadingView.isLoading));
 		Assert.Empty(LoggedExceptions);
 	}
 }
