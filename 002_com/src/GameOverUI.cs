@@ -46,6 +46,11 @@ public class GameOverUI : MonoBehaviour
         number.meshWrapper.Color = new Color(1, 1, 1, 0);
         number.transform.localScale = new Vector3(4, 4, 1);
         yield return StartCoroutine(AnimationForCoroutine.StarFlashIn(continueText, 4, 0.5f));
+        // A revive (or the close) during the title animation has already ended this screen.
+        if (_isOver)
+        {
+            yield break;
+        }
         // Time is paused only after the title animation, so that animation runs at normal speed.
         GameGlobal.SetTimeScale(false);
         buttons.gameObject.SetActive(true);

@@ -5,11 +5,12 @@ public static class MapTool
 {
 	/// <summary>
 	/// Cells (row, column) in front of the base wall, on the bottom row, that zombies walk to when
-	/// no structure is left to attack.
+	/// no structure is left to attack. The middle (column 15) is the hero's own place, too near
+	/// for his bullets.
 	/// </summary>
 	public static readonly int[,] WALL_POINT_GRID = new int[,]
 	{
-		{0, 3}, {0, 7}, {0, 11}, {0, 15}, {0, 19}, {0, 23}, {0, 27}
+		{0, 3}, {0, 7}, {0, 11}, {0, 19}, {0, 23}, {0, 27}
 	};
 
 	/// <summary>

@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The lobby: what it opens with on entering (the gun dialog when another screen asked for it,
-/// else the login calendar while the day's bonus is not yet taken), and its notice page.
+/// else the login calendar while the day's bonus is not yet taken; the tutorial's step 2), and its
+/// notice page.
 /// </summary>
 public class MenuManager : MonoBehaviour
 {
@@ -11,6 +12,8 @@ public class MenuManager : MonoBehaviour
 	public GunDialogManager gunDialog;
 
 	public LogonRewardView logonReward;
+
+	public MenuBuilding airfield;
 
 	private void Start()
 	{
@@ -22,6 +25,24 @@ public class MenuManager : MonoBehaviour
 		else if (!UserInformation.hasGetBonus)
 		{
 			logonReward.Show();
+		}
+		ShowTutorial();
+	}
+
+	/// <summary>
+	/// Step 2 of the tutorial: its tips one after another, then the pointer at the Airfield, whose
+	/// tap moves the step on (the world map goes on with step 3).
+	/// </summary>
+	private void ShowTutorial()
+	{
+		if (TutorialsControler.GetSmallStep() < 4)
+		{
+			TutorialsControler.ShowBigTutorial(2, PersonType.COMMANDER, ShowTutorial);
+		}
+		else
+		{
+			Rectangle heliport = airfield.GetComponentInChildren<ButtonToScene>().GetComponent<Rectangle>();
+			TutorialsControler.ShowSmallTutorial(2, PersonType.COMMANDER, heliport, TutorialsControler.NextStep);
 		}
 	}
 

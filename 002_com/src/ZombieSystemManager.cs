@@ -30,6 +30,7 @@ public class ZombieSystemManager : MonoBehaviour
 	private float _rewardWaveStartTime;
 	private bool _duringRewardWave;
 	private bool _rewardWaveEnd;
+	private bool _bossShown;
 
 	private List<SpotWaves> _spotWavesList;
 
@@ -78,6 +79,7 @@ public class ZombieSystemManager : MonoBehaviour
 	void OnDestroy()
 	{   
 		GamingUIControler.delegateOnStartGame -= StartGame;
+		GamingUIControler.delegateOnFinishGame -= NoticeAndActivityData.SubmitDailyTask;
 		// Unsubscribing and clearing the reference lets the next scene find or create a fresh
 		// manager.
 		_instance = null;
@@ -113,6 +115,10 @@ public class ZombieSystemManager : MonoBehaviour
 		InitZombieTypes();
 		ZombieFactory.instance.Init();
 		GamingUIControler.delegateOnStartGame += StartGame;
+		// The battle's kills count from 0 and go to their daily tasks once, at its end (the win, or
+		// the fail that the revive's offer leaves).
+		NoticeAndActivityData.ResetKillData();
+		GamingUIControler.delegateOnFinishGame += NoticeAndActivityData.SubmitDailyTask;
 	}
 	
 	public MapData map
@@ -161,11 +167,22 @@ public class ZombieSystemManager : MonoBehaviour
 			_rewardWaveStartTime = Time.time;
 		}
 		bool lost = GameFlag.GameOverByLife();
-		if(lost || GameFlag.GameOverByNum())
+		bool won = GameFlag.GameOverByNum();
+		// The first mission's waves end at tutorial step 1 in its boss, whom the hero's script
+		// takes on to the base: that battle is not won.
+		if(won && !lost && GameGlobal.currentTaskID == 101100 && (_bossShown || TutorialsControler.GetCurrentStep() == 1))
+		{
+			if(!_bossShown)
+			{
+				_bossShown = true;
+				BossControl.instance.showBoss(true);
+				TutorialsControler.ShowSimpleTutorial(1, PersonType.COMMANDER);
+			}
+			return;
+		}
+		if(lost || won)
 		{
 			GameFlag.isGameOver = true;
-			// The battle's kills and refuel costs go to their daily tasks.
-			NoticeAndActivityData.SubmitDailyTask();
 			if(delegateGameOver != null) delegateGameOver(!lost);
 		}
 	}

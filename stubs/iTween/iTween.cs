@@ -70,9 +70,10 @@ public class iTween : MonoBehaviour
 	{
 		if (target == null)
 			return;
-		// A new tween of the same kind on the same object replaces the older one.
+		// A new tween of the same kind on the same object replaces the older one; value tweens (each
+		// with its own callbacks) run side by side.
 		foreach (iTween old in running.ToArray())
-			if (old.gameObject == target && old.kind == kind)
+			if (old.gameObject == target && old.kind == kind && kind != Kind.Value)
 				old.Finish(false);
 		iTween tween = target.AddComponent<iTween>();
 		tween.kind = kind;

@@ -73,6 +73,32 @@ public class BattleGunTests
 	}
 
 	[Fact]
+	public void AChallengeBattleIsFoughtAndWonWithItsOwnGun()
+	{
+		// The combo board's second stage, the flame gun's, from its Go (its first opening's tip first).
+		Boot(setUp: p => p.progress[3011] = 1);
+		PlayerPrefControler.firstOpenRandomMission = 1;
+		OpenWorldMap();
+		Tap("WorldMap/Points/ChallengeMissionPoint");
+		ChallengeWindowView board = null;
+		Assert.True(RunUntil(() => (board = Object.FindObjectOfType<ChallengeWindowView>()) != null && board.transform.position.x == 308));
+		Tap(board.goBt);
+		Tap(board.goBt);
+		Assert.True(RunUntil(() => Application.loadedLevelName == SceneType.Test_Qi.ToString() && !LoadingView.isLoading, 10));
+		EngineHost.RunFrames(2, Dt);
+
+		bool? won = null;
+		ZombieSystemManager.delegateGameOver += w => won = w;
+		Tap("FightingUI/StartButton");
+		Hero hero = TheHero();
+		Assert.Equal(1201, hero.currentGun.gunPropertyData.data.gunID);
+		Assert.Equal(1, hero.guns.Count(g => g.gameObject.activeSelf));
+		Assert.True(Fight(() => won != null, 120));
+		Assert.True(won);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
 	public void AStreakOfFiveKillsWithOneGunEndsInItsComboTextAndCoins()
 	{
 		Battle();

@@ -136,6 +136,33 @@ public class BattleJobTests
 	}
 
 	[Fact]
+	public void EachWonBattlesKillsMoveTheDailyKillTaskOnce()
+	{
+		// The first stage, cleared before: no first clear's reward on the way to the retry.
+		GameServer.Server server = Battle(setUp: p => p.info.Mission.TaskIndex = 2);
+		Tap("FightingUI/StartButton");
+		GameWinUI win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
+		Assert.True(Fight(() => win.victoryUI.activeInHierarchy, 120));
+		EngineHost.RunFrames(30, Dt);
+		Tap(win.victoryUI.transform);
+		Assert.True(RunUntil(() => win.buttonRetry.isTouchAble, 15));
+		Tap(win.buttonRetry);
+		ConfirmRetry(server);
+
+		Tap("FightingUI/StartButton");
+		win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
+		Assert.True(Fight(() => win.victoryUI.activeInHierarchy, 120));
+		// 8 kills a battle, each battle's sent once.
+		Assert.True(RunUntil(() => NoticeAndActivityData.dailyTaskList[0].CurrValue == 16));
+		lock (server.player)
+		{
+			Assert.Equal(16, server.player.dailyTasks[0].CurrValue);
+			Assert.Equal(2, server.received.OfType<com.lantevan.logon.RequestUpdateDailyTaskStatus>().Count());
+		}
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
 	public void ThePauseMenusRetryStartsTheBattleAgain()
 	{
 		GameServer.Server server = Battle();
@@ -162,15 +189,14 @@ public class BattleJobTests
 	}
 
 	[Fact]
-	public void TheFailWindowLeadsBackToTheBase()
+	public void TheReviveCountdownRunningOutShowsTheFailWindowWhoseBaseLeadsBackToTheBase()
 	{
 		// Little life: the first zombies at the wall take it.
 		Battle(setUp: p => p.info.HitPoint = 10);
 		Tap("FightingUI/StartButton");
 		GameOverUI over = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameOverUI;
 		Assert.True(RunUntil(() => over.closeButton.gameObject.activeInHierarchy, 10));
-		Tap(over.closeButton);
-		Assert.True(RunUntil(() => over.failWindow.activeSelf));
+		Assert.True(RunUntil(() => over.failWindow.activeSelf, 15));
 		Tap("GameOver/FailWindow/Base");
 		Assert.True(RunUntil(() => Application.loadedLevelName == "Menu" && !LoadingView.isLoading));
 		Assert.Equal(1, Time.timeScale);

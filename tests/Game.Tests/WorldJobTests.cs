@@ -199,12 +199,41 @@ public class WorldJobTests
 	}
 
 	[Fact]
-	public void AtTutorialStepThreeTheMapLeadsToTheFirstStageAndItsAcceptSendsTheNextStep()
+	public void ANewPlayersTutorialGoesFromTheFirstBattlesBossThroughTheBaseAndTheMapIntoTheFirstStage()
 	{
-		GameServer.Server server = BootToTheBattle(p => p.info.Tutorial = 3);
-		OpenWorldMap();
+		GameServer.Server server = Boot(newPlayer: true);
+		Tap("PutNamePage/Sifter");
+		Tap("PutNamePage/Next");
+		Tap("ChooseHeroType/StartButton");
+		Assert.True(RunUntil(() => Application.loadedLevelName == SceneType.Test_Qi.ToString() && !LoadingView.isLoading, 10));
 
-		// The tip, the pointer at the first region, the tip again, the pointer at the first stage.
+		// Step 1: the first mission's waves, fought, end in its boss, not in a win; his strikes
+		// bring the hero low, and the tips and the explosions lead to the base.
+		bool? won = null;
+		ZombieSystemManager.delegateGameOver += w => won = w;
+		TapThroughTheTip(Find("FightingUI/StartButton").transform);
+		Tap("FightingUI/StartButton");
+		Assert.True(Battles.Fight(() => GameFlag.bossHadFirstAttack, 120));
+		Assert.True(BossControl.instance.GetBoss().activeSelf);
+		for (int tip = 0; tip < 2; tip++)
+		{
+			Assert.True(RunUntil(() => TutorialMask.isActive, 20));
+			TapThroughTheTip(Find("Hero").transform);
+		}
+		Assert.True(RunUntil(() => Application.loadedLevelName == SceneType.Menu.ToString() && !LoadingView.isLoading, 10));
+		Assert.Null(won);
+
+		// Step 2: the base's four tips, then the pointer at the Airfield, whose tap opens the map.
+		for (int tip = 0; tip < 4; tip++)
+		{
+			Assert.True(RunUntil(() => TutorialMask.isActive));
+			Tap("Airfield");
+		}
+		Assert.False(TutorialMask.isActive);
+		OpenWorldMap();
+		Assert.Equal(3, TutorialsControler.GetCurrentStep());
+
+		// Step 3: the tip, the pointer at the first region, the tip again, the pointer at the first stage.
 		TapThroughTheTip(Find("WorldMap/Points/Region1").transform);
 		Assert.Null(GameObject.Find("BackToWorld"));
 		Tap("WorldMap/Points/Region1");
@@ -222,6 +251,12 @@ public class WorldJobTests
 		Assert.True(RunUntil(() => server.player.info.Tutorial == 4));
 		Assert.Equal(4, TutorialsControler.GetCurrentStep());
 		Assert.True(RunUntil(() => Application.loadedLevelName == SceneType.Test_Qi.ToString() && !LoadingView.isLoading, 10));
-		AssertNoExceptionBeforeTheBattle();
+		lock (server.player)
+		{
+			Assert.Equal(101101, server.player.battleTaskId);
+			// Each step once (the new player's 0 comes back at the log-in).
+			Assert.Equal(new[] { 0, 1, 2, 3, 4 }, server.received.OfType<com.lantevan.userinfo.RequestUpdateTutorial>().Select(r => (int)r.Tutorial));
+		}
+		Assert.Empty(LoggedExceptions);
 	}
 }

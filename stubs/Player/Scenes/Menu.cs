@@ -63,7 +63,7 @@ namespace Player
 			"DailyTaskButton": { "position": [300, 180, -10], "DailyTaskControl": {}, "Rectangle": { "_size": [80, 60] } },
 			"HalloweenEntrance": { "position": [290, -190, -10], "HalloweenEntrance": {}, "TouchableObject": {}, "Rectangle": { "_size": [80, 60] } },
 			"BackController": { "BackController": {} },
-			"MenuManager": { "MenuManager": { "gunDialog": "/GunDialog", "logonReward": "/LogonReward" } },
+			"MenuManager": { "MenuManager": { "gunDialog": "/GunDialog", "logonReward": "/LogonReward", "airfield": "/Airfield" } },
 
 			"Portrait": { "position": [-310, 200, -10], "Player.WindowButton": { "window": "/UserDetailWindow" }, "Sprite": {}, "Rectangle": { "_size": [60, 60] } },
 			"SettingButton": { "position": [-230, 200, -10], "Player.WindowButton": { "window": "/SettingWindow" }, "Rectangle": { "_size": [60, 60] } },

@@ -6,8 +6,9 @@ namespace Player
 		// The battle. The zombies: ZombieSystemManager starts the battle's flow; the factory and the
 		// spawner are found by others. The device placement (the researched devices come into the
 		// wrapper, whose cell grid's arrows nudge them; a tap puts one down). The hero (below the
-		// touch that aims and fires it) with its four gun icons, one per gun category, and its four
-		// skills (the last is the helper's title skill; a skill's lock covers it while it is locked).
+		// touch that aims and fires it) with the scene's four guns, its four gun icons, one per gun
+		// category, and its four skills (the last is the helper's title skill; a skill's lock covers
+		// it while it is locked).
 		// The end screens come before the HUD, which hides them once they are awake: the win screen
 		// (its banner reports the battle; base, next and retry) and the fail screen (revive, then the
 		// way back to the base). The HUD with the start button, the pause menu (resume, music, sound,
@@ -49,13 +50,23 @@ namespace Player
 				"Hero": {
 					"skillsWrapper": "/Skills",
 					"gunsIcon": ["/GunIcons/MachineGun", "/GunIcons/FlameGun", "/GunIcons/GrenadeGun", "/GunIcons/LaserGun"],
-					"guns": [null, null, null, null],
+					"guns": ["/Hero/bodyWrapper/MachineGun", "/Hero/bodyWrapper/FlameGun", "/Hero/bodyWrapper/GrenadeGun", "/Hero/bodyWrapper/LaserGun"],
 					"beAttackedAnimation": 2,
 					"blackMask": "/Hero/BlackMask"
 				},
 				"AudioSource": {},
 				"children": {
-					"BlackMask": { "active": false, "position": [0, 0, -100], "Mask": {} }
+					"BlackMask": { "active": false, "position": [0, 0, -100], "Mask": {} },
+					// The scene's own guns, hidden: the campaign puts the player's guns in their slots, a
+					// challenge its one gun in its category's slot.
+					"bodyWrapper": {
+						"children": {
+							"MachineGun": { "active": false, "position": [0, 50, 0], "Gun": { "category": "MachineGun", "gunPropertyData": "Data/Guns/1101", "gunFightTexture": 5 } },
+							"FlameGun": { "active": false, "position": [0, 50, 0], "Gun": { "category": "FlameGun", "gunPropertyData": "Data/Guns/1201", "gunFightTexture": 5 } },
+							"GrenadeGun": { "active": false, "position": [0, 50, 0], "Gun": { "category": "GrenadeGun", "gunPropertyData": "Data/Guns/1303", "gunFightTexture": 5 } },
+							"LaserGun": { "active": false, "position": [0, 50, 0], "Gun": { "category": "LaserGun", "gunPropertyData": "Data/Guns/1404", "gunFightTexture": 5 } }
+						}
+					}
 				}
 			},
 			"GunIcons": {
