@@ -219,6 +219,9 @@ public class GameWinUI : BaseMonoBehaviour
 
 
             UserInformation.fullWP = rsp.CurrLevelWp;
+            // A new level fills the war points, as its popup says.
+            if (rsp.IsLevelUp)
+                UserInformation.warPoint = Mathf.Max(UserInformation.warPoint, rsp.CurrLevelWp);
             UserInformation.refulePoint = rsp.CurrRefulePoint;
 
             UserInformation.currLevelExp = rsp.CurrLevelNeedExp;

@@ -26,8 +26,9 @@ namespace GameServer
 	/// <summary>
 	/// One player and the answers built from it. Requests change only what they name (a stored
 	/// step, a price taken, an item given); the prices are those of the tables that the log-in sends
-	/// and of the shipped data (002_com/data), and there are no other game rules here. The server
-	/// calls Handle under a lock on the player.
+	/// and of the shipped data (002_com/data). Its own rules are few: a level's need, the boxes'
+	/// order, what moves the daily tasks on, the rewards of the battles and of the soul exchange,
+	/// and the campaign's progress. The server calls Handle under a lock on the player.
 	/// </summary>
 	public class Player
 	{
@@ -41,6 +42,9 @@ namespace GameServer
 		static readonly string Data = DataFolder();
 		static readonly List<Dictionary<string, string>> Stages = Table("Data/DataSettings/GamingData.txt");
 		static readonly List<Dictionary<string, string>> LoginBonus = Table("Data/DataSettings/LoginBonus.txt");
+		// The rewards that the world map's random and combo boards show.
+		static readonly List<Dictionary<string, string>> RandomBoard = Table("Data/DataSettings/RewardMission.txt");
+		static readonly List<Dictionary<string, string>> ComboBoard = Table("Data/DataSettings/ComboMission.txt");
 
 		public UserInfo info = new UserInfo();
 		public string guid;
@@ -66,7 +70,11 @@ namespace GameServer
 		public List<GiftItem> gifts = new List<GiftItem>();
 		public List<Commodity> shop = new List<Commodity>();
 		public List<Commodity> gachaRewards = new List<Commodity>();
+		// The events on (the log-in's ActivityList, such as a higher drop rate): none unless set.
+		public List<Activity> activities = new List<Activity>();
 		public int battleTaskId;
+		// The boxes opened in all the battles so far: their materials follow on from one battle to the next.
+		public int boxes;
 		public RequestFinishBattle lastFinish;
 		public THashSet<byte> downloadedAssets = new THashSet<byte>();
 		public Dictionary<int, int> halloweenExchange = new Dictionary<int, int> { { 0, 10 }, { 1, 30 }, { 2, 60 }, { 3, 100 } };
@@ -119,7 +127,7 @@ namespace GameServer
 			dailyTasks.Add(Task(1, com.lantevan.logon.TaskType.Kill, 100));
 			dailyTasks.Add(Task(2, com.lantevan.logon.TaskType.CompleteMission, 3));
 			dailyTasks.Add(Task(3, com.lantevan.logon.TaskType.WatchVideo, 1));
-			dailyTasks.Add(Task(4, com.lantevan.logon.TaskType.GetResource, 1));
+			dailyTasks.Add(Task(4, com.lantevan.logon.TaskType.CostValue, 1));
 			dailyTasks.Add(Task(5, com.lantevan.logon.TaskType.GetResource, 2));
 
 			GiftItem gift = new GiftItem();
@@ -312,14 +320,23 @@ namespace GameServer
 			foreach (KeyValuePair<int, int> m in materials ?? new Dictionary<int, int>())
 				if (m.Value > Material(m.Key).Amount)
 					gems += (m.Value - Material(m.Key).Amount) / (float)exchangeGems[m.Key];
-			int price = (int)Math.Ceiling(gems);
-			if (price > info.Diamonds)
+			if (!SpendGems((int)Math.Ceiling(gems)))
 				return false;
-			info.Diamonds -= price;
 			info.Coins = Math.Max(0, info.Coins - coins);
 			info.UpgradeStones = Math.Max(0, info.UpgradeStones - crystals);
 			foreach (KeyValuePair<int, int> m in materials ?? new Dictionary<int, int>())
 				Material(m.Key).Amount = Math.Max(0, Material(m.Key).Amount - m.Value);
+			return true;
+		}
+
+		/// <summary>Takes the gems, which moves the gem-spending task on; false (and none taken) when there aren't enough.</summary>
+		private bool SpendGems(int gems)
+		{
+			if (gems > info.Diamonds)
+				return false;
+			info.Diamonds -= gems;
+			if (gems > 0)
+				Advance(com.lantevan.logon.TaskType.CostValue);
 			return true;
 		}
 
@@ -468,7 +485,7 @@ namespace GameServer
 			bonusDue = false;
 			ResponseUserInit init = new ResponseUserInit();
 			init.UserInfo = info;
-			init.ActivityList = new List<Activity>();
+			init.ActivityList = activities;
 			init.DailyTaskList = dailyTasks;
 			init.NoticeText = "";
 			init.NewFriendPoint = newFriendPoints;
@@ -574,11 +591,12 @@ namespace GameServer
 				{
 					if (info.Diamonds < RefreshTaskGems)
 						return Ok(false);
-					info.Diamonds -= RefreshTaskGems;
-					// The claimed tasks stay claimed; the others start again.
+					// The claimed tasks stay claimed; the others start again, and the gems paid for
+					// it count in the new round.
 					foreach (DailyTask task in dailyTasks)
 						if (!task.GotRewards)
 							task.CurrValue = 0;
+					SpendGems(RefreshTaskGems);
 					ResponseOnRefreshTasks response = new ResponseOnRefreshTasks();
 					response.DailyTaskList = dailyTasks;
 					response.DiamondAmount = info.Diamonds;
@@ -651,9 +669,8 @@ namespace GameServer
 					// The gems of StaticData.ticketsItem, which the ticket cards show; the game takes
 					// them and adds the tickets itself.
 					int row = Enumerable.Range(0, StaticData.ticketsItem.GetLength(0)).FirstOrDefault(i => StaticData.ticketsItem[i, 0] == r.Amount, -1);
-					if (row < 0 || info.Diamonds < StaticData.ticketsItem[row, 1])
+					if (row < 0 || !SpendGems(StaticData.ticketsItem[row, 1]))
 						return RetCode(1, "not enough gems");
-					info.Diamonds -= StaticData.ticketsItem[row, 1];
 					info.Tickets += r.Amount;
 					return RetCode(0, "");
 				}
@@ -664,8 +681,12 @@ namespace GameServer
 					response.Result = halloweenExchange.TryGetValue(r.Index, out cost) && Pay(r.CostType, cost);
 					if (response.Result)
 					{
-						response.Commodity = Item(0, CommodityType.Diamond, 9002, 10 * (r.Index + 1), r.CostType, cost);
-						Grant(response.Commodity);
+						// 10 gems a tier; the top tier gives the first of the shipped guns that the
+						// player lacks, while there is one.
+						int gun = r.Index == halloweenExchange.Keys.Max() ? gunCost.Keys.FirstOrDefault(id => !info.Guns.Exists(g => g.GunId == id)) : 0;
+						response.Commodity = gun != 0 ? Item(0, CommodityType.Gun, gun, 1, r.CostType, cost)
+							: Item(0, CommodityType.Diamond, 9002, 10 * (r.Index + 1), r.CostType, cost);
+						response.Commodity.GunUid = Grant(response.Commodity);
 					}
 					response.LeftAmount = soulStones;
 					return response;
@@ -730,9 +751,8 @@ namespace GameServer
 						shopRestock = shopRestock.AddSeconds(ShopSeconds);
 					if (r.RequestType == RequestShopType.UpdateShopInfo)
 					{
-						if (info.Diamonds < RefreshShopGems)
+						if (!SpendGems(RefreshShopGems))
 							return Ok(false);
-						info.Diamonds -= RefreshShopGems;
 						restock = true;
 					}
 					if (restock)
@@ -788,9 +808,8 @@ namespace GameServer
 				}
 				case RequestAddChances r:
 				{
-					if (info.Diamonds < chancePrice)
+					if (!SpendGems(chancePrice))
 						return Ok(false);
-					info.Diamonds -= chancePrice;
 					leftHalloweenCount = halloweenCount;
 					RspAddChances response = new RspAddChances();
 					response.NextPrice = chancePrice;
@@ -813,9 +832,8 @@ namespace GameServer
 					RefillWP();
 					if (r.OperationType == UpdateWPType.FullWP)
 					{
-						if (info.Diamonds < FullWPGems)
+						if (!SpendGems(FullWPGems))
 							return Ok(false);
-						info.Diamonds -= FullWPGems;
 						info.WarPoint = info.FullWP;
 					}
 					else if (r.OperationType == UpdateWPType.FullWPFree)
@@ -849,9 +867,8 @@ namespace GameServer
 				case RequestFinishBattle r:
 					return FinishBattle(r);
 				case RequestSubDiamond r:
-					if (info.Diamonds < ReviveGems)
+					if (!SpendGems(ReviveGems))
 						return Ok(false);
-					info.Diamonds -= ReviveGems;
 					return Ok();
 				case RequestVerifyIAP r:
 					return Unpaid(r.ParaList == null ? 0 : r.ParaList.Count);
@@ -876,7 +893,8 @@ namespace GameServer
 		/// <summary>
 		/// A won battle: the coins, souls, experience (the stage's GamingData row) and boxes that it
 		/// gave; the first win of the furthest campaign stage gives that row's reward and opens the
-		/// next stage, a win of the reached stage of another run moves that run on.
+		/// next stage, a win of the reached stage of another run moves that run on, a won random or
+		/// combo stage gives its board's reward, and a new level fills the war points.
 		/// </summary>
 		private RspOnFinishBattle FinishBattle(RequestFinishBattle r)
 		{
@@ -894,14 +912,17 @@ namespace GameServer
 				info.Experience -= info.CurrLevelNeedExp;
 				info.Level++;
 				response.IsLevelUp = true;
+				// A new level fills the war points.
+				info.WarPoint = Math.Max(info.WarPoint, info.FullWP);
 			}
 
 			// Each box opens into one of the materials that the devices need, in turn, and every
-			// fifth into crystals.
+			// fifth into crystals, counted over all the player's boxes.
 			int[] materials = exchangeGems.Keys.Where(id => id / 1000 == 2).OrderBy(id => id).ToArray();
 			response.GainMaterialList = new List<GainMaterial>();
-			for (int box = 0; box < r.GainMaterialAmount; box++)
+			for (int i = 0; i < r.GainMaterialAmount; i++)
 			{
+				int box = boxes++;
 				if (box % (materials.Length + 1) == materials.Length)
 				{
 					response.UpgradeStone++;
@@ -947,6 +968,14 @@ namespace GameServer
 				progress.TryGetValue(r.TaskId / 100, out reached);
 				if (r.TaskId % 100 == reached)
 					progress[r.TaskId / 100] = reached + 1;
+			}
+			// A won random or combo stage pays the reward that its board shows, in coins.
+			List<Dictionary<string, string>> board = r.TaskId / 100000 == 4 ? RandomBoard : r.TaskId / 100000 == 3 ? ComboBoard : null;
+			if (board != null && Value(board, r.TaskId, "reward") > 0)
+			{
+				response.TaskRewardId = 9001;
+				response.RewardAmount = Value(board, r.TaskId, "reward");
+				Grant(Reward(response.TaskRewardId, response.RewardAmount));
 			}
 
 			response.TaskStatus = new List<ResponseUpdateDailyTaskStatus>();

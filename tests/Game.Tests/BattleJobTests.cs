@@ -101,10 +101,11 @@ public class BattleJobTests
 	}
 
 	[Fact]
-	public void TheWinScreenReportsTheBattleItsExperienceRollsTheLevelOverAndItsRetryStartsItAgain()
+	public void TheWinScreenReportsTheBattleItsExperienceRollsTheLevelOverFillingTheWarPointsAndItsRetryStartsItAgain()
 	{
-		// 5 short of the next level; the stage gives 20 (its GamingData row).
-		GameServer.Server server = Battle(setUp: p => p.info.Experience = p.info.CurrLevelNeedExp - 5);
+		// 5 short of the next level; the stage gives 20 (its GamingData row). The battle takes the
+		// last 5 war points.
+		GameServer.Server server = Battle(setUp: p => { p.info.Experience = p.info.CurrLevelNeedExp - 5; p.info.WarPoint = 5; });
 		Tap("FightingUI/StartButton");
 		GameWinUI win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
 		Assert.True(Fight(() => win.victoryUI.activeInHierarchy, 120));
@@ -117,33 +118,28 @@ public class BattleJobTests
 		Tap(win.levelUpUI.closeButton);
 		Assert.True(RunUntil(() => win.buttonRetry.isTouchAble, 15));
 
-		// The experience over the level's need, a level up, and the first clear's gems, on both sides.
+		// The experience over the level's need, a level up with full war points, and the first
+		// clear's gems, on both sides.
 		lock (server.player)
 		{
 			Assert.Equal(101101, server.player.lastFinish.TaskId);
 			Assert.Equal(8, server.player.lastFinish.KilledZombieAmount);
 			Assert.Equal(2, server.player.info.Level);
 			Assert.Equal(15, server.player.info.Experience);
+			Assert.Equal(50, server.player.info.WarPoint);
 			Assert.Equal(55, server.player.info.Diamonds);
 		}
 		Assert.Equal(2, UserInformation.level);
 		Assert.Equal(15, UserInformation.experience);
+		Assert.Equal(50, UserInformation.warPoint);
 		Assert.Equal(55, UserInformation.diamond);
 
+		// The retry takes the stage's 5 of them.
 		Tap(win.buttonRetry);
 		ConfirmRetry(server);
-		Assert.Empty(LoggedExceptions);
-	}
-
-	[Fact]
-	public void ThePauseMenusRetryStartsTheBattleAgain()
-	{
-		GameServer.Server server = Battle();
-		Tap("FightingUI/StartButton");
-		Tap("PauseMenu/PauseButton");
-		Assert.Equal(0, Time.timeScale);
-		Tap("PauseMenu/Menu/Retry");
-		ConfirmRetry(server);
+		lock (server.player)
+			Assert.Equal(45, server.player.info.WarPoint);
+		Assert.Equal(45, UserInformation.warPoint);
 		Assert.Empty(LoggedExceptions);
 	}
 

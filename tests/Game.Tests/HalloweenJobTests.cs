@@ -1,5 +1,6 @@
 using System.Linq;
 using com.lantevan.battle;
+using com.lantevan.logon;
 using com.lantevan.xAddMessage;
 using UnityEngine;
 using Xunit;
@@ -153,6 +154,45 @@ public class HalloweenJobTests
 	}
 
 	[Fact]
+	public void TheTopTierGivesAGunThePlayerLacksWhoseNoticeLeadsToTheGunDialogOnItsCategory()
+	{
+		GameServer.Server server = BootWithTheEvent(souls: 150);
+		HalloweenWindow window = OpenTheWindow();
+		// The shop's first-visit tutorial was seen before.
+		PlayerPrefControler.firstInHalloweenShop = 1;
+		Tap(window.shopButton);
+		HalloweenShop shop = null;
+		Assert.True(RunUntil(() => (shop = Object.FindObjectOfType<HalloweenShop>()) != null && shop.transform.position.y == -50));
+		NativeTextSprite charged = shop.transform.Find("CurrentText").GetComponent<NativeTextSprite>();
+		TouchableObject go = shop.transform.Find("GoTouch").GetComponent<TouchableObject>();
+
+		// Held to the top tier (100 souls, the log-in's table): the player has only the machine gun,
+		// and gets the flame gun.
+		Hold(shop.transform.Find("LeftBar/EnergyButton"), 400);
+		Assert.True(RunUntil(() => charged.text == "100" && go.isTouchAble));
+		Tap(go);
+		Assert.True(RunUntil(() => shop.rewardName.gameObject.activeSelf && !GameGlobal.isAnimationPlay));
+		int uid;
+		lock (server.player)
+		{
+			Assert.Equal(3, Assert.Single(server.received.OfType<RequestOnExchange>()).Index);
+			uid = Assert.Single(server.player.info.Guns, g => g.GunId == 1201).Uid;
+		}
+		Assert.Equal(1201, UserInformation.gunList[UserInformation.gunsUID.IndexOf(uid)]);
+
+		// Go again: the new gun's notice, whose OK loads the Menu with the gun dialog on its category.
+		Tap(go);
+		Assert.Equal(StaticData.textSettings.GET_NEW_GUN, Confirm());
+		GunDialogManager dialog = null;
+		Assert.True(RunUntil(() => Application.loadedLevelName == "Menu" && !LoadingView.isLoading
+			&& (dialog = Object.FindObjectOfType<GunDialogManager>()) != null && dialog.gameObject.activeInHierarchy, 10));
+		Assert.Equal(1, dialog.gunList.Count);
+		Assert.Equal(uid, dialog.gunList[0].GetComponent<GunItem>().uId);
+		Assert.Equal(MenuSceneState.Normal, MenuManager.menuState);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
 	public void TheMapShowsTheReachedStagesAndTheAttemptsAStageWithNoneLeftOffersToBuyThemAndTheyFillUp()
 	{
 		// Three exchange tiers: the shop isn't open yet.
@@ -279,6 +319,62 @@ public class HalloweenJobTests
 			&& map.gameObject.activeInHierarchy, 10));
 		Assert.Equal(new[] { 201100, 201101 }, map.GetComponentsInChildren<EventOnTaskPrefab>().Select(s => s.GetTaskId()).OrderBy(id => id));
 		Assert.Equal("4/5", map.leftCount.text);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void UnderTheMaterialEventTheBoxesOfTheNextBattleOpenIntoTheMaterialsThatFollowTheLastBattles()
+	{
+		// The event multiplies the stage's box rate (5%, Halloweenmission) by 20: each kill drops a
+		// box, up to the stage's most.
+		GameServer.Server server = Boot(setUp: p =>
+		{
+			p.halloweenCount = 5;
+			p.leftHalloweenCount = 5;
+			p.activities.Add(new Activity { Type = ActivityType.MaterialRate, Value = 20 });
+		});
+		HalloweenWindow window = OpenTheWindow();
+		// The map's and the shop's first-visit guides were seen before.
+		PlayerPrefControler.firstInHalloweenTask = 1;
+		PlayerPrefControler.firstInHalloweenShop = 1;
+		HalloweenMissionManager map = OpenTheMap(window);
+		Tap(Assert.Single(map.GetComponentsInChildren<EventOnTaskPrefab>()).taskImage);
+		TaskAndFriendChoose briefing = null;
+		Assert.True(RunUntil(() => (briefing = Object.FindObjectOfType<TaskAndFriendChoose>()) != null
+			&& briefing.accept.touchableObject.isTouchAble && briefing.transform.position.y == 0));
+		Tap(briefing.accept);
+
+		// Two wins, the second begun again by the win screen's retry.
+		FightingUIControl last = null;
+		for (int battle = 1; battle <= 2; battle++)
+		{
+			FightingUIControl ui = null;
+			Assert.True(RunUntil(() => Application.loadedLevelName == SceneType.Test_Qi.ToString() && !LoadingView.isLoading
+				&& (ui = Object.FindObjectOfType<FightingUIControl>()) != null && ui != last, 10));
+			last = ui;
+			EngineHost.RunFrames(2, 0.05f);
+			Tap("FightingUI/StartButton");
+			GameWinUI win = ui.gameWinUI;
+			Assert.True(Battles.Fight(() => win.victoryUI.activeInHierarchy, 120));
+			EngineHost.RunFrames(30, 0.05f);
+			Tap(win.victoryUI.transform);
+			Assert.True(RunUntil(() => win.buttonRetry.isTouchAble, 15));
+			if (battle == 1)
+				Tap(win.buttonRetry);
+		}
+
+		// The first battle's boxes opened into the materials from the first on, the second's into
+		// those that follow (every fifth box is crystals), on both sides.
+		int[] boxes;
+		lock (server.player)
+			boxes = server.received.OfType<RequestFinishBattle>().Select(f => f.GainMaterialAmount).ToArray();
+		Assert.Equal(2, boxes.Length);
+		Assert.True(boxes[0] % 5 != 0 && boxes[1] > 0);
+		int[] materials = { 2101, 2102, 2103, 2104 };
+		int[] inTurn = materials.Select(id => Enumerable.Range(0, boxes.Sum()).Count(box => box % 5 == id - 2101)).ToArray();
+		Assert.Equal(inTurn, materials.Select(UserInformation.GetMaterialAmount));
+		lock (server.player)
+			Assert.Equal(inTurn, materials.Select(id => server.player.info.NormalMaterials.Where(m => m.MaterialId == id).Sum(m => m.Amount)));
 		Assert.Empty(LoggedExceptions);
 	}
 }

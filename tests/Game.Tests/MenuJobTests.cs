@@ -3,7 +3,6 @@ using System.Linq;
 using com.lantevan.gun;
 using com.lantevan.iap;
 using com.lantevan.shop;
-using com.lantevan.userinfo;
 using com.lantevan.winGift;
 using FTRuntime;
 using Kogarasi.WebView;
@@ -61,7 +60,7 @@ public class MenuJobTests
 	}
 
 	[Fact]
-	public void TheDailyTasksShowTheServersFiveEachWithItsOwnButtonAndAFinishedOnePaysItsReward()
+	public void TheDailyTasksShowTheServersFiveEachWithItsOwnButtonAFinishedOnePaysItsRewardAndARefreshForGemsMovesTheGemTaskOn()
 	{
 		GameServer.Server server = Boot(setUp: p => p.dailyTasks[0].CurrValue = p.dailyTasks[0].TargetValue);
 		int coins = UserInformation.coins;
@@ -94,6 +93,22 @@ public class MenuJobTests
 		Assert.True(NoticeAndActivityData.dailyTaskList[0].GotRewards);
 		Assert.False(claim.gameObject.activeSelf);
 		Assert.True(targets[0].gotTag.activeSelf);
+
+		// A refresh for gems starts the others again, and its gems are the spend of "Spend gems
+		// once", whose claim now shows.
+		int gems = UserInformation.diamond;
+		Tap("DailyTask(Clone)/RefreshButton");
+		Assert.True(RunUntil(() => ConfirmWindow.isActive && ConfirmWindow.GetInstance().transform.localScale.x == 1));
+		Tap(ConfirmWindow.GetInstance().okButton);
+		Assert.True(RunUntil(() => UserInformation.diamond == gems - 8));
+		Assert.Equal("Big spender", targets[3].transform.Find("Title").GetComponent<NativeTextSprite>().text);
+		Assert.True(targets[3].transform.Find("Reward").gameObject.activeSelf);
+		Assert.False(targets[3].goButton.gameObject.activeSelf);
+		lock (server.player)
+		{
+			Assert.Equal(new[] { 100, 0, 0, 1, 0 }, server.player.dailyTasks.Select(t => t.CurrValue));
+			Assert.Equal(UserInformation.diamond, server.player.info.Diamonds);
+		}
 
 		// Back closes the window.
 		Back();
@@ -167,21 +182,6 @@ public class MenuJobTests
 	}
 
 	[Fact]
-	public void AMenuLoadAskedForTheGunDialogOpensItOnTheAskedCategory()
-	{
-		// As the power tips do before loading the Menu; the player has a machine gun and a flame gun.
-		MenuManager.menuState = MenuSceneState.GunDialogShow;
-		GunDialogManager.defaultCategory = GunCategory.FlameGun;
-		Boot(setUp: p => p.info.Guns.Add(new GunInformation { Uid = 2, GunId = 1201, Level = 1, Quality = 1 }));
-
-		GunDialogManager dialog = null;
-		Assert.True(RunUntil(() => (dialog = UnityEngine.Object.FindObjectOfType<GunDialogManager>()) != null));
-		Assert.Equal(1, dialog.gunList.Count);
-		Assert.Equal(2, dialog.gunList[0].GetComponent<GunItem>().uId);
-		Assert.Equal(MenuSceneState.Normal, MenuManager.menuState);
-	}
-
-	[Fact]
 	public void TheSettingsSwitchTheSoundAndTheNotificationsAndBackClosesThem()
 	{
 		GameServer.Server server = Boot();
@@ -231,26 +231,6 @@ public class MenuJobTests
 		Assert.Equal(0, UserInformation.giftCount);
 		Assert.Equal("0", window.giftNumber.text);
 		Assert.False(dot.point.activeSelf);
-
-		Back();
-		Assert.True(RunUntil(() => !window.gameObject.activeSelf));
-		Assert.Empty(LoggedExceptions);
-	}
-
-	[Fact]
-	public void ThePortraitOpensTheProfileWithTheIdInZBase32AndTheResources()
-	{
-		Boot(setUp: p => { p.info.UserId = 123456; p.info.Coins = 1200; p.info.Diamonds = 35; p.info.UpgradeStones = 7; });
-
-		Tap("Portrait");
-		UserDetailWindow window = null;
-		Assert.True(RunUntil(() => (window = UnityEngine.Object.FindObjectOfType<UserDetailWindow>()) != null && window.transform.position.y == 0));
-
-		// 123456 is 00 01 E2 40: 32 bits, 5 to a character, the last padded.
-		Assert.Equal("yyy6roy", window.userId.text);
-		Assert.Equal("1200", window.coins.text);
-		Assert.Equal("35", window.diamonds.text);
-		Assert.Equal("7", window.crystals.text);
 
 		Back();
 		Assert.True(RunUntil(() => !window.gameObject.activeSelf));

@@ -167,7 +167,7 @@ public class WorldJobTests
 	}
 
 	[Fact]
-	public void TheFirstVisitsTipLeadsToTheRandomBoardWhoseStageIsBriefedAndBegunWithNoTipLeftOver()
+	public void TheFirstVisitsTipLeadsToTheRandomBoardWhoseStageIsBegunWithNoTipLeftOverAndItsWinPaysTheBoardsReward()
 	{
 		GameServer.Server server = BootToTheBattle();
 		OpenWorldMap();
@@ -180,7 +180,8 @@ public class WorldJobTests
 		Assert.True(RunUntil(() => (board = UnityEngine.Object.FindObjectOfType<RandomWindowView>()) != null && board.transform.position.x == 308));
 		int taskId = GameGlobal.currentTaskID;
 		Assert.InRange(taskId, 401100, 401105);
-		Assert.Equal((taskId % 100 + 1) * 100 + "", board.rewardValue.text);
+		int reward = (taskId % 100 + 1) * 100;
+		Assert.Equal(reward + "", board.rewardValue.text);
 
 		Tap(board.goBt);
 		TaskAndFriendChoose briefing = Briefing();
@@ -196,6 +197,23 @@ public class WorldJobTests
 		Assert.False(TutorialMask.isActive);
 		Assert.True(GameGlobal.isBackEnable);
 		AssertNoExceptionBeforeTheBattle();
+
+		// Won: the reward window shows the board's reward, which both sides add to the coins picked up.
+		int coins;
+		lock (server.player) coins = server.player.info.Coins;
+		EngineHost.RunFrames(2, 0.05f);
+		Tap("FightingUI/StartButton");
+		GameWinUI win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
+		Assert.True(Battles.Fight(() => win.victoryUI.activeInHierarchy, 120));
+		EngineHost.RunFrames(30, 0.05f);
+		Tap(win.victoryUI.transform);
+		Assert.True(RunUntil(() => RewardWindowView.isActive && RewardWindowView.GetInstance().transform.localScale.x == 1));
+		Tap(RewardWindowView.GetInstance().okButton);
+		Assert.True(RunUntil(() => win.buttonToWorld.touchableObject.isTouchAble, 15));
+		lock (server.player)
+			Assert.Equal(coins + server.player.lastFinish.GainCoins + reward, server.player.info.Coins);
+		Assert.Equal(server.player.info.Coins, UserInformation.coins);
+		Assert.Empty(LoggedExceptions);
 	}
 
 	[Fact]
