@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using com.lantevan.common;
 using com.lantevan.gun;
 using com.lantevan.iap;
 using com.lantevan.shop;
@@ -61,9 +62,9 @@ public class MenuJobTests
 	}
 
 	[Fact]
-	public void TheDailyTasksShowTheServersFiveEachWithItsOwnButtonAndAFinishedOnePaysItsReward()
+	public void TheDailyTasksShowTheServersFiveEachWithItsOwnButtonAndASwipeBringsTheLastTwoWhoseClaimsPayTheirRewards()
 	{
-		GameServer.Server server = Boot(setUp: p => p.dailyTasks[0].CurrValue = p.dailyTasks[0].TargetValue);
+		GameServer.Server server = Boot(setUp: p => { foreach (int i in new[] { 3, 4 }) p.dailyTasks[i].CurrValue = p.dailyTasks[i].TargetValue; });
 		int coins = UserInformation.coins;
 
 		Tap("DailyTaskButton");
@@ -73,27 +74,39 @@ public class MenuJobTests
 			&& (rows = window.transform.Find("TaskList").GetComponent<UIContainer>()).Count == 5
 			&& rows[4].transform.Find("Target/Title").GetComponent<NativeTextSprite>().text == "Collector"));
 
-		// The first task is done: its claim button shows; the others have their Go buttons, each its own.
+		// The last two tasks are done: their claim buttons show; the others have their Go buttons, each its own.
 		ItemTarget[] targets = Enumerable.Range(0, 5).Select(i => rows[i].transform.Find("Target").GetComponent<ItemTarget>()).ToArray();
-		BaseButton claim = targets[0].transform.Find("Reward").GetComponent<BaseButton>();
-		Assert.True(claim.gameObject.activeSelf);
-		Assert.False(targets[0].goButton.gameObject.activeSelf);
-		Component[] buttons = new Component[] { claim }.Concat(targets.Skip(1).Select(t => t.goButton)).ToArray();
+		BaseButton[] claims = targets.Skip(3).Select(t => t.transform.Find("Reward").GetComponent<BaseButton>()).ToArray();
+		Component[] buttons = targets.Take(3).Select(t => (Component)t.goButton).Concat(claims).ToArray();
 		for (int i = 0; i < 5; i++)
 		{
 			Assert.True(buttons[i].gameObject.activeSelf);
 			Assert.Same(rows[i].transform, buttons[i].transform.parent.parent);
 		}
+		Assert.False(targets[3].goButton.gameObject.activeSelf);
 		Assert.Equal(5, buttons.Distinct().Count());
 
-		Tap(claim);
+		// They lie past the list's right edge until a swipe to the left brings them in.
+		Assert.True(rows[4].transform.position.x > 360);
+		Vector2 finger = new Vector2(250, 60);
+		EngineHost.SetTouches(Battles.TouchAt(finger, TouchPhase.Began));
+		for (int step = 0; step < 20; step++)
+		{
+			EngineHost.RunFrame(0.05f);
+			EngineHost.SetTouches(Battles.TouchAt(finger += new Vector2(-25, 0), TouchPhase.Moved));
+		}
+		EngineHost.RunFrame(0.05f);
+		EngineHost.SetTouches(Battles.TouchAt(finger, TouchPhase.Ended));
+		Assert.True(RunUntil(() => Mathf.Abs(rows[4].transform.position.x + 106 - 360) < 0.01f));
+		Tap(claims[0]);
+		Tap(claims[1]);
 
-		Assert.True(RunUntil(() => UserInformation.coins == coins + 100));
+		Assert.True(RunUntil(() => UserInformation.coins == coins + 200));
 		lock (server.player)
-			Assert.Equal((short)1, Assert.Single(server.received.OfType<RequestGetReward>()).TaskID);
-		Assert.True(NoticeAndActivityData.dailyTaskList[0].GotRewards);
-		Assert.False(claim.gameObject.activeSelf);
-		Assert.True(targets[0].gotTag.activeSelf);
+			Assert.Equal(new byte[] { 4, 5 }, server.received.OfType<RequestGetReward>().Select(r => r.TaskID));
+		Assert.True(NoticeAndActivityData.dailyTaskList[4].GotRewards);
+		Assert.False(claims[1].gameObject.activeSelf);
+		Assert.True(targets[4].gotTag.activeSelf);
 
 		// Back closes the window.
 		Back();
@@ -182,7 +195,7 @@ public class MenuJobTests
 	}
 
 	[Fact]
-	public void TheSettingsSwitchTheSoundAndTheNotificationsAndBackClosesThem()
+	public void TheSettingsSwitchTheSoundAndTheNotificationsTheirLikeOpensTheGamesPageAndBackClosesThem()
 	{
 		GameServer.Server server = Boot();
 
@@ -202,6 +215,18 @@ public class MenuJobTests
 		Assert.True(RunUntil(() => UserInformation.receiveNotification));
 		lock (server.player)
 			Assert.True(server.player.info.ReceiveNotification);
+
+		// The like window: its close, then Facebook, which the server answers with the game's page.
+		Tap("SettingWindow/LikeButton");
+		Assert.True(LikeWindow.isShow);
+		Tap(LikeWindow.GetInstance().closeButton);
+		Assert.False(LikeWindow.isShow);
+		Tap("SettingWindow/LikeButton");
+		Tap(LikeWindow.GetInstance().facebookButton);
+		Assert.False(LikeWindow.isShow);
+		Assert.True(RunUntil(() => EngineHost.LastOpenedURL == GameConstant.APPPage));
+		lock (server.player)
+			Assert.Equal(SocialType.Facebook, Assert.Single(server.received.OfType<SocialLike>()).Type);
 
 		Back();
 		Assert.True(RunUntil(() => !window.gameObject.activeSelf));
@@ -234,6 +259,16 @@ public class MenuJobTests
 
 		Back();
 		Assert.True(RunUntil(() => !window.gameObject.activeSelf));
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void WithNoGiftWaitingTheGiftButtonHasNoDot()
+	{
+		Boot(setUp: p => p.gifts.Clear());
+
+		RedPointView dot = Find("GiftButton").GetComponent<RedPointView>();
+		Assert.True(dot.point == null || !dot.point.activeInHierarchy);
 		Assert.Empty(LoggedExceptions);
 	}
 
@@ -280,7 +315,7 @@ public class MenuJobTests
 	}
 
 	[Fact]
-	public void AGemPriceThePlayerCantPayOpensTheGemsWindowWhosePacksStayUnpaid()
+	public void AGemPriceThePlayerCantPayOpensTheGemsWindowWhosePacksStayUnpaidAndWhoseCloseLeavesTheTasks()
 	{
 		GameServer.Server server = Boot(setUp: p => p.info.Diamonds = 0);
 		Tap("DailyTaskButton");
@@ -317,9 +352,13 @@ public class MenuJobTests
 		AndroidIab.QueryInventoryAsync((result, inventory) => stillOwned = inventory.HasPurchase(sku));
 		Assert.True(stillOwned);
 
-		Back();
+		// Its close puts away only the gems window; the back key then closes the tasks.
+		Tap(gems.colseButton);
 		Assert.True(RunUntil(() => !gems.gameObject.activeSelf));
+		EngineHost.RunFrames(10, 0.05f);
 		Assert.True(tasks.gameObject.activeSelf);
+		Back();
+		Assert.True(RunUntil(() => !tasks.gameObject.activeSelf));
 		Assert.Empty(LoggedExceptions);
 	}
 

@@ -335,7 +335,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void ResearchingAndUpgradingADeviceChangeThePlayersDevicesAndClosingTheCardsBringsTheStripBack()
+	public void ResearchingAndUpgradingADeviceChangeThePlayersDevicesItsDialogClosesAloneAndClosingTheCardsBringsTheStripBack()
 	{
 		// The Battery's key material and the four materials of its research.
 		BootOpen(p =>
@@ -373,7 +373,14 @@ public class ShopTests
 		Assert.Equal(DeviceUpgradeType.Low, Assert.Single(Received<RequestUpgradeDevice>()).DeviceUpgradeType);
 		Assert.True(RunUntil(() => lab.upgradeDialog.stars[0].activeSelf && lab.upgradeDialog.upgradeButton.isTouchAble));
 
-		// Back closes the dialog on top, then the card set, which brings the strip back.
+		// The dialog's back button closes it alone. Opened again, the back key closes it, then the
+		// card set, which brings the strip back.
+		Tap(lab.upgradeDialog.backButton);
+		Assert.True(RunUntil(() => !lab.upgradeDialog.gameObject.activeSelf));
+		EngineHost.RunFrames(10, 0.05f);
+		Assert.True(lab.cardsDialog.gameObject.activeSelf);
+		Tap(first.upgradeButton);
+		SlidIn(lab.upgradeDialog, -10);
 		Back();
 		Assert.True(RunUntil(() => !lab.upgradeDialog.gameObject.activeSelf));
 		Back();

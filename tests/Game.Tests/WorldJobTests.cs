@@ -78,9 +78,9 @@ public class WorldJobTests
 	}
 
 	[Fact]
-	public void OnlyThePlayersSeriesAndStageOpenAndAcceptWithoutTheWarPointsOffersTheRefill()
+	public void OnlyThePlayersSeriesAndStageOpenAndAcceptWithoutTheWarPointsOffersTheRefillWithGems()
 	{
-		GameServer.Server server = Boot(setUp: p => p.info.WarPoint = 2);
+		GameServer.Server server = Boot(setUp: p => { p.info.WarPoint = 2; p.info.Diamonds = 30; });
 		PlayerPrefControler.firstOpenRandomMission = 1;
 		PlayerPrefControler.firstFail = 1;
 		OpenWorldMap();
@@ -102,13 +102,28 @@ public class WorldJobTests
 		Assert.Equal(101101, GameGlobal.currentTaskID);
 		Assert.Equal("Need: 5", briefing.wpCost.text);
 
-		// 2 war points: the refill window instead of a battle.
+		// 2 war points: the refill window instead of a battle; its close puts it away.
 		Tap(briefing.accept);
-		Assert.True(AddPowerWindow.isActive);
+		Assert.True(RunUntil(() => AddPowerWindow.GetInstance().transform.position.y == 20));
+		Transform refill = AddPowerWindow.GetInstance().transform;
+		Tap(refill.Find("ShowVideo"));
+		Tap(refill.Find("Close"));
+		Assert.False(AddPowerWindow.isActive);
+		Assert.True(RunUntil(() => refill.position.y == 520));
+
+		// Again, refilled with gems: war points full and gems paid on both sides, and the window goes.
+		Tap(briefing.accept);
+		Assert.True(RunUntil(() => refill.position.y == 20));
+		Tap(refill.Find("AddByDiamond"));
+		Assert.True(RunUntil(() => ConfirmWindow.isActive && ConfirmWindow.GetInstance().transform.localScale.x == 1));
+		Tap(ConfirmWindow.GetInstance().okButton);
+		Assert.True(RunUntil(() => UserInformation.warPoint == 50 && !AddPowerWindow.isActive));
+		Assert.Equal(20, UserInformation.diamond);
 		lock (server.player)
 		{
 			Assert.Empty(server.received.OfType<RequestBeginBattle>());
-			Assert.Equal(2, server.player.info.WarPoint);
+			Assert.Equal(50, server.player.info.WarPoint);
+			Assert.Equal(20, server.player.info.Diamonds);
 		}
 		Assert.Empty(LoggedExceptions);
 	}
@@ -140,7 +155,38 @@ public class WorldJobTests
 	}
 
 	[Fact]
-	public void TheChallengeBoardShowsTheComboStageAndItsGoBeginsIt()
+	public void WinningTheStageWithABonusWaveAsksForARatingOnTheChapterMapWithTheBackKeyOffUntilItsAnswered()
+	{
+		Boot(setUp: p => { p.info.Mission.TaskIndex = 3; p.info.HitPoint = 10000; });
+		PlayStage(101103);
+		EngineHost.RunFrames(2, 0.05f);
+		Tap("FightingUI/StartButton");
+		GameWinUI win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
+		Assert.True(Battles.Fight(() => win.victoryUI.activeInHierarchy, 180));
+		EngineHost.RunFrames(30, 0.05f);
+		Tap(win.victoryUI.transform);
+		Assert.True(RunUntil(() => RewardWindowView.isActive && RewardWindowView.GetInstance().transform.localScale.x == 1));
+		Tap(RewardWindowView.GetInstance().okButton);
+		Assert.True(RunUntil(() => win.buttonToWorld.touchableObject.isTouchAble, 15));
+		Tap(win.buttonToWorld);
+
+		RateWindowControler rate = null;
+		Assert.True(RunUntil(() => (rate = UnityEngine.Object.FindObjectOfType<RateWindowControler>()) != null && rate.transform.position.y == 0, 10));
+		Back();
+		Assert.True(rate.gameObject.activeSelf);
+		// The mail button leaves it open; the rating opens the store's page and puts it away for good.
+		Tap(rate.emailButton);
+		Assert.StartsWith("mailto:", EngineHost.LastOpenedURL);
+		Tap(rate.rateButton);
+		Assert.Equal(GameConstant.GoogleURL, EngineHost.LastOpenedURL);
+		Assert.True(RunUntil(() => !rate.gameObject.activeSelf));
+		Assert.Equal(1, PlayerPrefControler.haveRated);
+		Assert.True(GameGlobal.isBackEnable);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void TheChallengeBoardShowsTheComboStageAndThePassedOnesGoesAwayByATapOnTheMapAndItsGoBeginsIt()
 	{
 		GameServer.Server server = BootToTheBattle(p => p.progress[3011] = 2);
 		PlayerPrefControler.firstOpenRandomMission = 1;
@@ -151,9 +197,17 @@ public class WorldJobTests
 		Assert.True(RunUntil(() => (board = UnityEngine.Object.FindObjectOfType<ChallengeWindowView>()) != null && board.transform.position.x == 308));
 		Assert.Equal("2/10", board.taskIndexText.text);
 		Assert.Equal("7", board.rewardValue.text);
+		Assert.Equal(new[] { 0, 1 }, Enumerable.Range(0, 10).Where(i => board.finishCells[i].activeSelf));
 		// Its first opening explains it.
 		TapThroughTheTip(board.goBt);
 		Assert.Empty(server.received.OfType<RequestBeginBattle>());
+
+		// A tap on the map beside it puts it away; the point brings it back.
+		Tap("WorldMap/BoardHide");
+		Assert.True(RunUntil(() => board.transform.position.x == 550));
+		Assert.False(MissionUIControler.isTaskBoardOpen);
+		Tap("WorldMap/Points/ChallengeMissionPoint");
+		Assert.True(RunUntil(() => board.transform.position.x == 308));
 
 		Tap(board.goBt);
 

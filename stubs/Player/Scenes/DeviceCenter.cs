@@ -8,9 +8,9 @@ namespace Player
 		// starts its flow in Awake. The three dialogs start hidden: a device's card set (a card per
 		// research tier, whose research and upgrade buttons show as the data and the player's
 		// progress allow; closing it brings the strip back), the research of a first tier, and the
-		// research or upgrade of a tier (each mode's button under its own part); both take the
-		// materials' pictures from the common material table. The back key closes the dialog on
-		// top, else returns to the scene before.
+		// research or upgrade of a tier (each mode's button under its own part), each over its
+		// backdrop; both take the materials' pictures from the common material table. The back key
+		// closes the dialog on top, else returns to the scene before.
 		const string DeviceCenter = """
 		{
 			"DeviceResearchManager": { "DeviceResearchManager": {
@@ -67,6 +67,7 @@ namespace Player
 					"backButton": "/ResearchDialog/Back"
 				},
 				"children": {
+					"Mask": { "position": [0, 0, 20], "Mask": {} },
 					"Develope": { "position": [0, -160, -10], "TouchableObject": {}, "Rectangle": { "_size": [140, 50] } },
 					"Back": { "position": [300, 180, -10], "TouchableObject": {}, "Rectangle": { "_size": [50, 50] } }
 				}
@@ -83,6 +84,7 @@ namespace Player
 					"backButton": "/UpgradeDialog/Back"
 				},
 				"children": {
+					"Mask": { "position": [0, 0, 20], "Mask": {} },
 					"UpgradeUI": { "children": {
 						"Upgrade": { "position": [0, -170, -10], "TouchableObject": {}, "Rectangle": { "_size": [140, 50] } }
 					} },

@@ -6,8 +6,9 @@ namespace Player
 		// The lobby: the five buildings (each model's picture above its upgrade button; an open
 		// building's model goes to its scene), the daily-task and Halloween entrances, the back
 		// key, the manager that opens the gun dialog or the login calendar on entering, the
-		// buttons along the top (profile, settings, gifts, friend points) and the bottom (upgrade
-		// switch, gun dialog), the floating video button, and the windows they open.
+		// buttons along the top (profile, settings, gifts, whose red dot is made when gifts wait,
+		// friend points) and the bottom (upgrade switch, gun dialog), the floating video button,
+		// and the windows they open.
 		const string Menu = """
 		{
 			"Airfield": {
@@ -67,7 +68,7 @@ namespace Player
 
 			"Portrait": { "position": [-310, 200, -10], "Player.WindowButton": { "window": "/UserDetailWindow" }, "Sprite": {}, "Rectangle": { "_size": [60, 60] } },
 			"SettingButton": { "position": [-230, 200, -10], "Player.WindowButton": { "window": "/SettingWindow" }, "Rectangle": { "_size": [60, 60] } },
-			"GiftButton": { "position": [-150, 200, -10], "TouchableObject": {}, "RedPointView": {}, "Rectangle": { "_size": [60, 60] } },
+			"GiftButton": { "position": [-150, 200, -10], "TouchableObject": {}, "RedPointView": { "point": null }, "Rectangle": { "_size": [60, 60] } },
 			"FriendPointButton": { "position": [-70, 200, -10], "Player.WindowButton": { "window": "/FriendPointWindow" }, "Rectangle": { "_size": [60, 60] } },
 			"UpgradeSwitch": { "position": [-310, -200, -10], "Player.UpgradeSwitch": {}, "Rectangle": { "_size": [80, 50] } },
 			"GunDialogButton": { "position": [-220, -200, -10], "Player.WindowButton": { "window": "/GunDialog" }, "Rectangle": { "_size": [80, 50] } },

@@ -5,8 +5,9 @@ namespace Player
 	{
 		// The world map: MissionUIManager starts the flow. The map (missionUI) holds the light that
 		// sweeps it and its points: the seven regions, a series each, and the side missions' points,
-		// which open their boards. The chapter maps go under TasksUI; the briefing starts hidden,
-		// with its gear check window.
+		// which open their boards; a tap anywhere on the map, in front of the points, puts an open
+		// board away. The chapter maps go under TasksUI; the briefing starts hidden, with its gear
+		// check window, and so do the windows that ask for a rating and a like.
 		const string WorldScene = """
 		{
 			"MissionUI": {
@@ -22,13 +23,16 @@ namespace Player
 					"backToWorldButton": "/BackToWorld",
 					"missionUI": "/WorldMap",
 					"tasksUI": "/TasksUI",
-					"taskAndFriend": "/TaskAndFriend"
+					"taskAndFriend": "/TaskAndFriend",
+					"rateWindow": "/RateWindow",
+					"likeWindow": "/LikeUsWindow"
 				}
 			},
 			"WorldMap": {
 				"children": {
 					"GrayBg": { "position": [0, 0, -1], "RectMesh": { "_orginalSize": [720, 480] } },
 					"LightLine": { "Rectangle": { "_size": [40, 480] } },
+					"BoardHide": { "position": [0, 0, -20], "MissionBoardHideView": {}, "TouchableObject": {}, "Rectangle": { "_size": [720, 480] } },
 					"Points": {
 						"position": [0, 0, -5],
 						"children": {
@@ -108,6 +112,40 @@ namespace Player
 							"Check": { "position": [-100, -120, -5], "TouchableObject": {}, "Rectangle": { "_size": [120, 44] } }
 						}
 					}
+				}
+			},
+			"RateWindow": {
+				"active": false,
+				"RateWindowControler": {
+					"rateButton": "/RateWindow/Rate",
+					"laterButton": "/RateWindow/Later",
+					"noButton": "/RateWindow/No",
+					"emailButton": "/RateWindow/Email"
+				},
+				"children": {
+					"Mask": { "position": [0, 0, 20], "Mask": {} },
+					"Rate": { "position": [-200, -120, -10], "TouchableObject": {}, "Rectangle": { "_size": [160, 56] } },
+					"Later": { "position": [0, -120, -10], "TouchableObject": {}, "Rectangle": { "_size": [160, 56] } },
+					"No": { "position": [200, -120, -10], "TouchableObject": {}, "Rectangle": { "_size": [160, 56] } },
+					"Email": { "position": [200, 140, -10], "TouchableObject": {}, "Rectangle": { "_size": [100, 44] } }
+				}
+			},
+			"LikeUsWindow": {
+				"active": false,
+				"LikeWindowControl": {
+					"rateButton": "/LikeUsWindow/Like",
+					"laterButton": "/LikeUsWindow/Later",
+					"noButton": "/LikeUsWindow/No",
+					"emailButton": "/LikeUsWindow/Email",
+					"closeButton": "/LikeUsWindow/Close"
+				},
+				"children": {
+					"Mask": { "position": [0, 0, 20], "Mask": {} },
+					"Like": { "position": [-200, -120, -10], "TouchableObject": {}, "Rectangle": { "_size": [160, 56] } },
+					"Later": { "position": [0, -120, -10], "TouchableObject": {}, "Rectangle": { "_size": [160, 56] } },
+					"No": { "position": [200, -120, -10], "TouchableObject": {}, "Rectangle": { "_size": [160, 56] } },
+					"Email": { "position": [200, 140, -10], "TouchableObject": {}, "Rectangle": { "_size": [100, 44] } },
+					"Close": { "position": [300, 190, -10], "TouchableObject": {}, "Rectangle": { "_size": [56, 56] } }
 				}
 			},
 			"BackController": { "BackController": {} }
