@@ -165,7 +165,7 @@ public class BattleJobTests
 		lock (server.player)
 		{
 			Assert.Equal(16, server.player.dailyTasks[0].CurrValue);
-			Assert.Equal(2, server.received.OfType<com.lantevan.logon.RequestUpdateDailyTaskStatus>().Count());
+			Assert.Equal(2, server.received.OfType<com.lantevan.logon.RequestUpdateDailyTaskStatus>().Count(r => r.TaskID == 1));
 		}
 		Assert.Empty(LoggedExceptions);
 	}

@@ -119,9 +119,10 @@ public class MenuJobTests
 		GameServer.Server server = Boot(setUp: p => p.dailyTasks[0].CurrValue = 50);
 
 		Tap("DailyTaskButton");
+		DailyTaskWindow window = null;
 		UIContainer rows = null;
-		Assert.True(RunUntil(() => UnityEngine.Object.FindObjectOfType<DailyTaskWindow>() != null
-			&& (rows = UnityEngine.Object.FindObjectOfType<DailyTaskWindow>().transform.Find("TaskList").GetComponent<UIContainer>()).Count == 5));
+		Assert.True(RunUntil(() => (window = UnityEngine.Object.FindObjectOfType<DailyTaskWindow>()) != null && window.transform.position.y == 0
+			&& (rows = window.transform.Find("TaskList").GetComponent<UIContainer>()).Count == 5));
 		ItemTarget spend = rows[3].transform.Find("Target").GetComponent<ItemTarget>();
 		Assert.True(spend.goButton.gameObject.activeSelf);
 
