@@ -208,7 +208,8 @@ namespace Player
 					"Menu": {
 						"active": false,
 						"children": {
-							"Mask": { "position": [0, 0, 20], "Mask": {} },
+							// The backdrop lies behind the refill window (z -300) that the retry may open.
+							"Mask": { "position": [0, 0, 60], "Mask": {} },
 							"Resume": { "position": [0, 80, -10], "TouchableObject": {}, "Rectangle": { "_size": [160, 50] } },
 							"Music": { "position": [-60, 170, -10], "TouchableObject": {}, "Rectangle": { "_size": [50, 50] } },
 							"Sound": { "position": [60, 170, -10], "TouchableObject": {}, "Rectangle": { "_size": [50, 50] } },
