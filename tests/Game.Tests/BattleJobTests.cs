@@ -106,11 +106,7 @@ public class BattleJobTests
 		// 5 short of the next level; the stage gives 20 (its GamingData row). The battle takes the
 		// last 5 war points.
 		GameServer.Server server = Battle(setUp: p => { p.info.Experience = p.info.CurrLevelNeedExp - 5; p.info.WarPoint = 5; });
-		Tap("FightingUI/StartButton");
-		GameWinUI win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
-		Assert.True(Fight(() => win.victoryUI.activeInHierarchy, 120));
-		EngineHost.RunFrames(30, Dt);
-		Tap(win.victoryUI.transform);
+		GameWinUI win = Win();
 		// The first clear's reward and the level-up popup, closed; then the exit buttons.
 		Assert.True(RunUntil(() => RewardWindowView.isActive && RewardWindowView.GetInstance().transform.localScale.x == 1));
 		Tap(RewardWindowView.GetInstance().okButton);
@@ -148,18 +144,12 @@ public class BattleJobTests
 	{
 		// The first stage, cleared before: no first clear's reward on the way to the retry.
 		GameServer.Server server = Battle(setUp: p => p.info.Mission.TaskIndex = 2);
-		Tap("FightingUI/StartButton");
-		GameWinUI win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
-		Assert.True(Fight(() => win.victoryUI.activeInHierarchy, 120));
-		EngineHost.RunFrames(30, Dt);
-		Tap(win.victoryUI.transform);
+		GameWinUI win = Win();
 		Assert.True(RunUntil(() => win.buttonRetry.isTouchAble, 15));
 		Tap(win.buttonRetry);
 		ConfirmRetry(server);
 
-		Tap("FightingUI/StartButton");
-		win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
-		Assert.True(Fight(() => win.victoryUI.activeInHierarchy, 120));
+		Win();
 		// 8 kills a battle, each battle's sent once.
 		Assert.True(RunUntil(() => NoticeAndActivityData.dailyTaskList[0].CurrValue == 16));
 		lock (server.player)
@@ -231,6 +221,20 @@ public static class Battles
 	{
 		Vector3 screen = Camera2D.instance.camera.WorldToScreenPoint(new Vector3(world.x, world.y, 0));
 		return new Touch { fingerId = 1, position = new Vector2(screen.x, screen.y), phase = phase };
+	}
+
+	/// <summary>
+	/// Starts the battle and fights it until the win screen's banner, which a tap (once it has
+	/// shown) passes on to its report; returns the win screen.
+	/// </summary>
+	public static GameWinUI Win(float seconds = 120)
+	{
+		Tap("FightingUI/StartButton");
+		GameWinUI win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
+		Assert.True(Fight(() => win.victoryUI.activeInHierarchy, seconds));
+		EngineHost.RunFrames(30, Dt);
+		Tap(win.victoryUI.transform);
+		return win;
 	}
 
 	/// <summary>

@@ -310,11 +310,7 @@ public class HalloweenJobTests
 		// Won: the souls that the zombies dropped are reported, and the world map opens on the
 		// Halloween map with the next stage.
 		EngineHost.RunFrames(2, 0.05f);
-		Tap("FightingUI/StartButton");
-		GameWinUI win = Object.FindObjectOfType<FightingUIControl>().gameWinUI;
-		Assert.True(Battles.Fight(() => win.victoryUI.activeInHierarchy, 120));
-		EngineHost.RunFrames(30, 0.05f);
-		Tap(win.victoryUI.transform);
+		GameWinUI win = Battles.Win();
 		Assert.True(RunUntil(() => win.buttonToWorld.touchableObject.isTouchAble, 15));
 		int souls = GameGlobal.zombieSoulAmount;
 		Assert.True(souls > 0);
@@ -379,11 +375,7 @@ public class HalloweenJobTests
 				&& (ui = Object.FindObjectOfType<FightingUIControl>()) != null && ui != last, 10));
 			last = ui;
 			EngineHost.RunFrames(2, 0.05f);
-			Tap("FightingUI/StartButton");
-			GameWinUI win = ui.gameWinUI;
-			Assert.True(Battles.Fight(() => win.victoryUI.activeInHierarchy, 120));
-			EngineHost.RunFrames(30, 0.05f);
-			Tap(win.victoryUI.transform);
+			GameWinUI win = Battles.Win();
 			Assert.True(RunUntil(() => win.buttonRetry.isTouchAble, 15));
 			if (battle == 1)
 				Tap(win.buttonRetry);

@@ -160,11 +160,7 @@ public class WorldJobTests
 		Boot(setUp: p => { p.info.Mission.TaskIndex = 3; p.info.HitPoint = 10000; });
 		PlayStage(101103);
 		EngineHost.RunFrames(2, 0.05f);
-		Tap("FightingUI/StartButton");
-		GameWinUI win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
-		Assert.True(Battles.Fight(() => win.victoryUI.activeInHierarchy, 180));
-		EngineHost.RunFrames(30, 0.05f);
-		Tap(win.victoryUI.transform);
+		GameWinUI win = Battles.Win(180);
 		Assert.True(RunUntil(() => RewardWindowView.isActive && RewardWindowView.GetInstance().transform.localScale.x == 1));
 		Tap(RewardWindowView.GetInstance().okButton);
 		Assert.True(RunUntil(() => win.buttonToWorld.touchableObject.isTouchAble, 15));
@@ -256,11 +252,7 @@ public class WorldJobTests
 		int coins;
 		lock (server.player) coins = server.player.info.Coins;
 		EngineHost.RunFrames(2, 0.05f);
-		Tap("FightingUI/StartButton");
-		GameWinUI win = UnityEngine.Object.FindObjectOfType<FightingUIControl>().gameWinUI;
-		Assert.True(Battles.Fight(() => win.victoryUI.activeInHierarchy, 120));
-		EngineHost.RunFrames(30, 0.05f);
-		Tap(win.victoryUI.transform);
+		GameWinUI win = Battles.Win();
 		Assert.True(RunUntil(() => RewardWindowView.isActive && RewardWindowView.GetInstance().transform.localScale.x == 1));
 		Tap(RewardWindowView.GetInstance().okButton);
 		Assert.True(RunUntil(() => win.buttonToWorld.touchableObject.isTouchAble, 15));
