@@ -57,15 +57,25 @@ public class AssetBundleManager
 			if (onProgress != null) onProgress(1);
 
 			try {
-				// On a failed request onDone is never called, so a caller waiting on it keeps
-				// waiting.
+				// On a failed request the error is logged and onDone receives null.
 				if(www.error == null)
 				{
-					// Add throws if two loads of the same URL overlap; the empty catch swallows
-					// that, so the second caller gets no callback.
-					_assetMap.Add(url, www.assetBundle);
-					onDone(www.assetBundle);
-				}	     
+					// If an overlapping load of the same URL finished first, its cached bundle is returned.
+					if(Contains(url))
+					{
+						onDone(_assetMap[url]);
+					}
+					else
+					{
+						_assetMap.Add(url, www.assetBundle);
+						onDone(www.assetBundle);
+					}
+				}
+				else
+				{
+					Debug.LogError(www.error);
+					onDone(null);
+				}
 			}
 			catch{
 			}
