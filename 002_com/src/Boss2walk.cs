@@ -36,6 +36,8 @@ public class Boss2walk : BaseMonoBehaviour {
 	
 	private int _count;
 	
+	private bool _isTimeWaiting;
+	
 	void Awake ()
 	{
 		_walkFront = transform.Find("Boss2walkvertical").gameObject;
@@ -67,6 +69,11 @@ public class Boss2walk : BaseMonoBehaviour {
 		_walkFrontSpriteAnimation.delegateSequenceMiddle -= PlayWalkSound;
 		_walkSideSpriteAnimation.delegateSequenceMiddle -= PlayWalkSound;
     }
+	
+	void OnDisable ()
+	{
+		_isTimeWaiting = false;
+	}
 
 	void WalkFront ()
 	{
@@ -173,6 +180,7 @@ public class Boss2walk : BaseMonoBehaviour {
 			yield return new WaitForSeconds(0.1f);
 		}
 		
+		_isTimeWaiting = false;
 		_count ++;
 		
 		if(_count %3 != 0)
@@ -214,9 +222,13 @@ public class Boss2walk : BaseMonoBehaviour {
 			}
 			// Moves 30 units per second times _speed, which is always +1 or -1.
 			transform.Translate(_speed * Time.deltaTime * 30, 0, 0);
-			// Runs every frame while walking sideways, so a new TimeWait starts each frame and
-			// _count rises many times.
-			StartCoroutine("TimeWait");
+			// Runs every frame while walking sideways; a new TimeWait starts only when none is
+			// running.
+			if(!_isTimeWaiting)
+			{
+				_isTimeWaiting = true;
+				StartCoroutine("TimeWait");
+			}
 		}
 	}
 }
