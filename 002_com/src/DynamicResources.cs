@@ -38,13 +38,12 @@ public class DynamicResources
         return URL.Substring(startIndex + 1, URL.Length - startIndex - 1);
     }
 
-    private static void ShowCheckVersionFailedDialog(Action<string> onStartDownload, Action onDone)
+    private static void ShowCheckVersionFailedDialog(Action onRetry)
     {
         ConfirmWindow.GetInstance().InitialWindow(StaticData.textSettings.VERSION_CHECK_FAILED, () => 
         {
-            // Retry always rechecks the Russia pack, even when the failed check was for USA or
-            // Halloween.
-            CheckAndDownloadRussiaAsset(onStartDownload, onDone);
+            // Retry rechecks the pack whose check failed.
+            onRetry.Invoke();
         }
         , () =>
         {
@@ -125,7 +124,7 @@ public class DynamicResources
                 if (info == null)
                 {
                     Debug.LogError("AssetVersionInfo is null!");
-                    ShowCheckVersionFailedDialog(onStartDownload, onDone);
+                    ShowCheckVersionFailedDialog(() => CheckAndDownloadRussiaAsset(onStartDownload, onDone));
                     return;
                 }
                 Log.Normal("info.AssetMap.Count:   "+info.AssetMap.Count);
@@ -178,7 +177,7 @@ public class DynamicResources
                 if (info == null)
                 {
                     Debug.LogError("AssetVersionInfo is null!");
-                    ShowCheckVersionFailedDialog(onStartDownload, onDone);
+                    ShowCheckVersionFailedDialog(() => CheckAndDownHalloweenAssets(onStartDownload, onDone));
                     return;
 
                 }
@@ -223,7 +222,7 @@ public class DynamicResources
             {
                 if (info == null)
                 {
-                    ShowCheckVersionFailedDialog(onStartDownload, onDone);
+                    ShowCheckVersionFailedDialog(() => CheckAndDownloadUSAAsset(onStartDownload, onDone));
                     return;
                 }
                 if (info.AssetMap.Count > 0)
