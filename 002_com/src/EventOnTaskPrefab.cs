@@ -122,13 +122,13 @@ public class EventOnTaskPrefab : MonoBehaviour
 
         if (type == com.lantevan.battle.MissionType.KeyMission)
         {
-            // Series before the current one are all finished. Otherwise, chapter and task are
+            // Series before the current one are all finished. In the current series, chapter and task are
             // compared with the current progress.
             if (series < MissionData.currentSeries)
             {
                 SetTaskState(TaskState.Finished);
             }
-            else
+            else if (series == MissionData.currentSeries)
             {
                 if (chapter < MissionData.currentChapter)
                 {
