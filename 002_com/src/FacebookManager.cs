@@ -120,6 +120,7 @@ public class FacebookManager : MonoBehaviour
 	{
 		// The timeout coroutine measures from this moment, so it must be set before it starts.
 		_logonStartTime = Time.time;
+		_logonTimeout = false;
 		FB.Init(this.OnInitComplete, this.OnHideUnity);
 		StartCoroutine("facebookLogonTimeoutCheck");
 
@@ -139,6 +140,7 @@ public class FacebookManager : MonoBehaviour
 			// Once this is set, a late OnInitComplete returns early, so a slow init never starts a
 			// login after the error window was shown.
 			_logonTimeout = true;
+			NetWorkMask.Hide();
 			if (SceneController.currentScene == SceneController.Scene.Loading)
 			{	
 				ConfirmWindow.GetInstance().InitialWindow(StaticData.textSettings.CONNECT_FB_ERROR, () => {NetWorkData.facebookLogin = 0; if(delegateFBLogonField != null) delegateFBLogonField();}, () => {NetWorkData.facebookLogin = 0; if(delegateFBLogonField != null) delegateFBLogonField(); });
@@ -324,6 +326,15 @@ public class FacebookManager : MonoBehaviour
 	{
 		
 		UnityEngine.Debug.LogError("facebook callback:  " + result.Text);
+		if (!string.IsNullOrEmpty(result.Error))
+		{
+			NetWorkMask.Hide();
+			if (SceneController.currentScene == SceneController.Scene.Loading)
+			{
+				ConfirmWindow.GetInstance().InitialWindow(StaticData.textSettings.CONNECT_FB_ERROR, () => {if(delegateFBLogonField != null) delegateFBLogonField(); }, () => {if(delegateFBLogonField != null) delegateFBLogonField(); });
+			}
+			return;
+		}
 		// Expects a "data" array in which each entry has picture.data.url, id and name; any
 		// missing field throws here.
 		JsonData arrayJd = JsonMapper.ToObject(result.Text);		//json数列

@@ -22,17 +22,24 @@ namespace Facebook
 public class FBResult
 {
 	private string _text;
+	private string _error;
 	private Texture2D _texture;
 
-	public FBResult(string text, Texture2D texture = null)
+	public FBResult(string text, Texture2D texture = null, string error = null)
 	{
 		_text = text;
 		_texture = texture;
+		_error = error;
 	}
 
 	public string Text
 	{
 		get { return _text; }
+	}
+
+	public string Error
+	{
+		get { return _error; }
 	}
 
 	public Texture2D Texture
@@ -47,7 +54,7 @@ public class FBResult
 
 	internal static FBResult NotLoggedIn()
 	{
-		return new FBResult("{\"error\":{\"message\":\"An active access token must be used.\",\"code\":2500}}");
+		return new FBResult("{\"error\":{\"message\":\"An active access token must be used.\",\"code\":2500}}", null, "400 Bad Request");
 	}
 }
 
