@@ -28,13 +28,15 @@ public class GameTimer : MonoBehaviour
             return;
         }
 
+        _instance = this;
         DontDestroyOnLoad(this.gameObject);
 
     }
 
     void OnDestroy()
     {
-       _instance = null;
+       if (_instance == this)
+           _instance = null;
     }
 
     #endregion // Unity lifecycle
