@@ -41,8 +41,8 @@ public class GiftWindowController : MonoBehaviour
 		this.claimAllBt.SetClickEvent(delegate
 		{
 			SoundManager.GetInstance().Play("common_click", 1f);
-			// The server claims everything first; rewards are then applied locally one by one in
-			// the animation.
+			// The server claims everything first; rewards are then applied locally before the
+			// animation plays.
 			NetworkCenter.ClaimAllGifts(delegate
 			{
 				base.StartCoroutine(this.GetGiftsAnimation());
@@ -67,6 +67,11 @@ public class GiftWindowController : MonoBehaviour
 		for (int i = 0; i < this._giftItems.Count; i++)
 		{
 			ShopData.AddRewards(this._giftItems[i].Commodity, this._giftItems[i].Commodity.GunUid);
+		}
+		UserInformation.giftCount = 0;
+		this.giftButton.GetComponent<RedPointView>().Hide();
+		for (int i = 0; i < this._giftItems.Count; i++)
+		{
 			AnimationPoolManager.GetInstance().CreateReward(this._giftItemsView[i].image.imageRegion, this._giftItemsView[i].giftName.text, new Vector2(0f, this._giftItemsView[i].transform.position.y));
 			yield return new WaitForSeconds(0.5f);
 		}
@@ -78,8 +83,6 @@ public class GiftWindowController : MonoBehaviour
 		this._giftItemsView.Clear();
 		this._giftItems.Clear();
 		this.giftNumber.text = "0";
-		UserInformation.giftCount = 0;
-		this.giftButton.GetComponent<RedPointView>().Hide();
 		yield break;
 	}
 
@@ -197,7 +200,7 @@ public class GiftWindowController : MonoBehaviour
 	public void EndOfHide()
 	{
 		this.giftList.RemoveAll();
-		for (int i = 0; i < this._giftItemsView.Count; i++)
+		for (int i = 0; this._giftItemsView != null && i < this._giftItemsView.Count; i++)
 		{
 			UnityEngine.Object.DestroyImmediate(this._giftItemsView[i].gameObject);
 		}
