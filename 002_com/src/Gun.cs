@@ -228,9 +228,9 @@ public class Gun : BaseMonoBehaviour
         }
         else
         {
-            // Unlike the upgrade path, the energy guns here reduce their refill rate by the same
+            // As in the upgrade path, the energy guns here raise their refill rate by the same
             // percentage.
-            reloadRate *= (1 - StaticData.gunTecAddPercent * 5);
+            reloadRate *= (1 + StaticData.gunTecAddPercent * 5);
         }
     }
 
