@@ -621,6 +621,8 @@ public class HalloweenShop : MonoBehaviour
         currentAmountText.text = string.Empty + _currentCount;
         soulAmountText.text = string.Empty +_ownCount;
         _soulIndex = 0;
+        _lastCurrentCount = 0;
+        _lastScale = 0;
     }
 
     public void RefreshEnergyText()
