@@ -516,6 +516,7 @@ public class MissionUIManager : MonoBehaviour
                 if (_taskMapList.Count < series)
                 {
                     series = _taskMapList.Count;
+                    GameGlobal.currentSeries = series;
                 }
                 // The current chapter is kept only on the player's own series. Other series open
                 // at chapter 0.
