@@ -268,15 +268,17 @@ public class ScriptableLevel : ScriptableObject
             {
                 return id;
             }
-            // Series counter rises before the unlock cap, so it can advance even when the returned
-            // id is capped.
-            GameGlobal.currentSeries++;
         }
         id_ = 100000 + seiresIndex * 1000 + chapterIndex * 100 + levelIndex;
         // Never returns an id past the furthest unlocked level.
         if(id_ > MissionData.GetUnlockedLevelID())
         {
             id_ = MissionData.GetUnlockedLevelID();
+        }
+        // Series counter rises only when the returned id actually enters the next series.
+        else if (seiresIndex != id % 100000 / 1000)
+        {
+            GameGlobal.currentSeries++;
         }
         return id_;
     }
