@@ -25,8 +25,8 @@ public class StrengthDevice : BaseMonoBehaviour
         _obstacles = MapData.instance.obstacles;
         _obs = GetComponent<Obstacle>();
 
-        // Undo uses a fixed radius of 90 while the boost used attackRegion, so only devices within
-        // both distances get restored exactly.
+        // Undo uses the same attackRegion as the boost, so every boosted device gets restored
+        // exactly.
         _obs.delegateOnDestroy = () =>
         {
             foreach (var item in _effectObstacles)
@@ -37,14 +37,14 @@ public class StrengthDevice : BaseMonoBehaviour
                 }
                 if (strengthenType == StrengthenType.Oil)
                 {
-                    if (Vector2.Distance(Position,item.Position)<(90))
+                    if (Vector2.Distance(Position,item.Position)<_obs.attackRegion)
                     {
                         item.coolingTime = item.coolingTime/(_obs.damage/100f);
                     }
                 }
                 else
                 {
-                    if (Vector2.Distance(Position, item.Position) < (90))
+                    if (Vector2.Distance(Position, item.Position) < _obs.attackRegion)
                     {
                         item.damage = item.damage/_obs.damage;
                     }
