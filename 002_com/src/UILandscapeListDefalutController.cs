@@ -81,6 +81,7 @@ public class UILandscapeListDefalutController : BaseMonoBehaviour {
 			if(list.LengthOfFirstItemExceedBounds > 0){
 				_status = Status.Stop;
 				list.MoveChildrenByItween(-list.LengthOfFirstItemExceedBounds,0.3f);
+				return;
 			}
 			else if(list.LengthOfLastItemExceedBounds < 0){
 				// Snapping back from the end only happens when the items are wider than the
