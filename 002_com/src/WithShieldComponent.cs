@@ -110,7 +110,7 @@ public class WithShieldComponent : MonoBehaviour
 
 		// On arrival in mid-guard, armor and speed are restored at once rather than waiting for
 		// the coroutine's timer.
-		if (isArriveTarget() && _canChangeSequence) {
+		if (isArriveTarget != null && isArriveTarget() && _canChangeSequence) {
 			_canChangeSequence = false;
 			
 			zombie.speed = zombie.speedNormal;
