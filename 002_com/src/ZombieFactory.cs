@@ -294,6 +294,8 @@ public class ZombieFactory:MonoBehaviour
 		_PrefabZombieBeAttack = PrefabAssetManager.Load(zombiePrefabLocalPath+"ZombieBeAttacked",typeof(GameObject),false) as GameObject;
 
 		_PrefabBlood = PrefabAssetManager.Load(zombiePrefabLocalPath+"ZombieBlood",typeof(GameObject),false) as GameObject;
+		_PrefabZombieBloodStain = PrefabAssetManager.Load(zombiePrefabLocalPath+"ZombieBloodStain",typeof(GameObject),false) as GameObject;
+		_PrefabZombieBroken = PrefabAssetManager.Load(zombiePrefabLocalPath+"ZombieBroken",typeof(GameObject),false) as GameObject;
 
 		_PrefabSummon = PrefabAssetManager.Load(zombiePrefabLocalPath+"SummonActionSide",typeof(GameObject),false) as GameObject;
 		_PrefabMetalChip = PrefabAssetManager.Load(zombiePrefabLocalPath+"MetalChip",typeof(GameObject),false) as GameObject;
