@@ -123,7 +123,7 @@ public class ZombieSpot : MonoBehaviour
 			
 			// Missing delay entries are filled with 1 to 3 seconds; this changes the shared group
 			// data.
-			if( i >= currentGroup.minDeltaTime.Count)
+			while( i >= currentGroup.minDeltaTime.Count)
 			{
 				currentGroup.minDeltaTime.Add(1);
 				currentGroup.maxDeltaTime.Add(3);
