@@ -204,7 +204,7 @@ public class TaskUtils
 
     /// <summary>
     /// Steps index 1–6 and then chapter 1–7. Past chapter 7, series rolls over and currentSeries is
-    /// incremented as a side effect. The result is capped at the unlocked level.
+    /// incremented as a side effect, unless the cap at the unlocked level keeps the old series.
     /// </summary>
     public static int GetNextLevelID(int id)
     {
@@ -236,10 +236,6 @@ public class TaskUtils
             {
                 return id;
             }
-            else
-            {
-                GameGlobal.currentSeries += 1;
-            }
         }
 
         // For example, 101106 becomes 101201.
@@ -248,6 +244,10 @@ public class TaskUtils
         if (result > MissionData.GetUnlockedLevelID())
         {
             result = MissionData.GetUnlockedLevelID();
+        }
+        else if (c3 != (id % 100000) / 1000)
+        {
+            GameGlobal.currentSeries += 1;
         }
 
         return result;
