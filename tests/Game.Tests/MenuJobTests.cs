@@ -306,6 +306,33 @@ public class MenuJobTests
 	}
 
 	[Fact]
+	public void ClaimAllAddsEveryGiftThoughTheWindowIsClosedDuringItsAnimation()
+	{
+		GameServer.Server server = Boot(setUp: p =>
+		{
+			GiftItem second = new GiftItem();
+			second.GiftId = "2";
+			second.Commodity = p.gifts[0].Commodity;
+			p.gifts.Add(second);
+		});
+		int gems = UserInformation.diamond;
+		Tap("GiftButton");
+		GiftWindowController window = Find("GiftWindow").GetComponent<GiftWindowController>();
+		Assert.True(RunUntil(() => window.giftList.Count == 2));
+
+		// Closed as soon as the server has claimed them and the first reward shows.
+		Tap(window.claimAllBt);
+		Assert.True(RunUntil(() => UserInformation.diamond > gems));
+		Back();
+		Assert.True(RunUntil(() => !window.gameObject.activeSelf));
+		Assert.Equal(gems + 20, UserInformation.diamond);
+		Assert.Equal(0, UserInformation.giftCount);
+		lock (server.player)
+			Assert.Equal(UserInformation.diamond, server.player.info.Diamonds);
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
 	public void WithNoGiftWaitingTheGiftButtonHasNoDot()
 	{
 		Boot(setUp: p => p.gifts.Clear());
