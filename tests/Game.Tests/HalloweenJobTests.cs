@@ -157,6 +157,36 @@ public class HalloweenJobTests
 	}
 
 	[Fact]
+	public void AChargeLeftUnexchangedIsGoneWhenTheShopOpensAgainSoABriefHoldDrainsToNothing()
+	{
+		GameServer.Server server = BootWithTheEvent(souls: 500);
+		HalloweenWindow window = OpenTheWindow();
+		PlayerPrefControler.firstInHalloweenShop = 1;
+		Tap(window.shopButton);
+		HalloweenShop shop = null;
+		Assert.True(RunUntil(() => (shop = Object.FindObjectOfType<HalloweenShop>()) != null && shop.transform.position.y == -50));
+		NativeTextSprite charged = shop.transform.Find("CurrentText").GetComponent<NativeTextSprite>();
+		TouchableObject go = shop.transform.Find("GoTouch").GetComponent<TouchableObject>();
+		Hold(shop.transform.Find("LeftBar/EnergyButton"), 200);
+		Assert.True(RunUntil(() => charged.text == "30" && go.isTouchAble));
+
+		// Closed by the back key without Go, and opened again: a brief hold drains back to 0, and
+		// Go sends nothing.
+		Back();
+		Assert.True(RunUntil(() => !shop.gameObject.activeSelf));
+		Tap(window.shopButton);
+		Assert.True(RunUntil(() => shop.gameObject.activeSelf && shop.transform.position.y == -50));
+		Hold(shop.transform.Find("LeftBar/EnergyButton"), 1);
+		Assert.True(RunUntil(() => go.isTouchAble));
+		Assert.Equal("0", charged.text);
+		Tap(go);
+		EngineHost.RunFrames(20, 0.05f);
+		lock (server.player)
+			Assert.Empty(server.received.OfType<RequestOnExchange>());
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
 	public void TheTopTierGivesAGunThePlayerLacksWhoseNoticeLeadsToTheGunDialogOnItsCategory()
 	{
 		GameServer.Server server = BootWithTheEvent(souls: 150);
