@@ -325,7 +325,7 @@ public class WorldJobTests
 	}
 
 	[Fact]
-	public void ASeriesTwoPlayerTakesTheRegionsPackAndEntersRegionOne()
+	public void ASeriesTwoPlayerTakesTheRegionsPackAndEntersRegionsOneAndTwo()
 	{
 		Boot(setUp: p => { p.info.Mission.Series = 2; p.info.Mission.Chapter = 1; p.info.Mission.TaskIndex = 1; });
 		PlayerPrefControler.firstOpenRandomMission = 1;
@@ -336,6 +336,14 @@ public class WorldJobTests
 		Tap("WorldMap/Points/Region1");
 		Stage(101101);
 		StorageManager.LoadAssetsVersion(v => Assert.Equal(1, v), ResourceType.Russia);
+
+		// Region two, whose map the pack doesn't hold either, shows the map that there is.
+		Assert.True(RunUntil(() => !CloudAnimation.isActive));
+		Back();
+		Assert.True(RunUntil(() => GameObject.Find("WorldMap") != null && !CloudAnimation.isActive));
+		Tap("WorldMap/Points/Region2");
+		Stage(101101);
+		Assert.Equal(1, GameGlobal.currentSeries);
 		Assert.Empty(LoggedExceptions);
 	}
 }
