@@ -284,8 +284,13 @@ public class MenuJobTests
 		RedPointView dot = Find("GiftButton").GetComponent<RedPointView>();
 		Assert.True(dot.point.activeSelf);
 
+		// Closed while it slides in, before its gifts have come; it opens again.
 		Tap("GiftButton");
 		GiftWindowController window = Find("GiftWindow").GetComponent<GiftWindowController>();
+		EngineHost.RunFrames(5, 0.05f);
+		Tap(window.closeBt);
+		Assert.True(RunUntil(() => !window.gameObject.activeSelf));
+		Tap("GiftButton");
 		Assert.True(RunUntil(() => window.giftList.Count == 1));
 		Tap(window.giftList[0].GetComponent<GiftItemView>().claimBt);
 
