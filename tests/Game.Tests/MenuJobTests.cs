@@ -284,8 +284,13 @@ public class MenuJobTests
 		RedPointView dot = Find("GiftButton").GetComponent<RedPointView>();
 		Assert.True(dot.point.activeSelf);
 
+		// Closed while it slides in, before its gifts have come; it opens again.
 		Tap("GiftButton");
 		GiftWindowController window = Find("GiftWindow").GetComponent<GiftWindowController>();
+		EngineHost.RunFrames(5, 0.05f);
+		Tap(window.closeBt);
+		Assert.True(RunUntil(() => !window.gameObject.activeSelf));
+		Tap("GiftButton");
 		Assert.True(RunUntil(() => window.giftList.Count == 1));
 		Tap(window.giftList[0].GetComponent<GiftItemView>().claimBt);
 
@@ -302,6 +307,33 @@ public class MenuJobTests
 
 		Back();
 		Assert.True(RunUntil(() => !window.gameObject.activeSelf));
+		Assert.Empty(LoggedExceptions);
+	}
+
+	[Fact]
+	public void ClaimAllAddsEveryGiftThoughTheWindowIsClosedDuringItsAnimation()
+	{
+		GameServer.Server server = Boot(setUp: p =>
+		{
+			GiftItem second = new GiftItem();
+			second.GiftId = "2";
+			second.Commodity = p.gifts[0].Commodity;
+			p.gifts.Add(second);
+		});
+		int gems = UserInformation.diamond;
+		Tap("GiftButton");
+		GiftWindowController window = Find("GiftWindow").GetComponent<GiftWindowController>();
+		Assert.True(RunUntil(() => window.giftList.Count == 2));
+
+		// Closed as soon as the server has claimed them and the first reward shows.
+		Tap(window.claimAllBt);
+		Assert.True(RunUntil(() => UserInformation.diamond > gems));
+		Back();
+		Assert.True(RunUntil(() => !window.gameObject.activeSelf));
+		Assert.Equal(gems + 20, UserInformation.diamond);
+		Assert.Equal(0, UserInformation.giftCount);
+		lock (server.player)
+			Assert.Equal(UserInformation.diamond, server.player.info.Diamonds);
 		Assert.Empty(LoggedExceptions);
 	}
 
