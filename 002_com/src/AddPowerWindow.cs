@@ -389,7 +389,7 @@ public class AddPowerWindow : MonoBehaviour
 		{
 			wpValue++;
 			this.powerText.text = wpValue.ToString() + "/" + UserInformation.fullWP.ToString();
-			yield return new WaitForSeconds(0.7f / (float)(UserInformation.fullWP - this._currWp));
+			yield return new WaitForSeconds(0.7f / (UserInformation.fullWP - this._currWp));
 		}
 		this.powerText.text = UserInformation.fullWP.ToString() + "/" + UserInformation.fullWP.ToString();
 		this.Hide();

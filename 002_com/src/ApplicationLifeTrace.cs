@@ -194,7 +194,7 @@ public class ApplicationLifeTrace : MonoBehaviour
 		float time = Time.realtimeSinceStartup;
 		// The timeout only limits the wait on FTGameAdLoader. The loop keeps yielding until
 		// FTAdGlobalSetting reports done.
-		while (((float)(Time.realtimeSinceStartup - time) < 10000000f && !FTGameAdLoader.isDone) || !Lantevan.BannerAd.FTAdGlobalSetting.isDone)
+		while ((Time.realtimeSinceStartup - time < 10000000f && !FTGameAdLoader.isDone) || !Lantevan.BannerAd.FTAdGlobalSetting.isDone)
 		{
 			yield return 0;
 		}

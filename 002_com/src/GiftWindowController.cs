@@ -109,7 +109,7 @@ public class GiftWindowController : MonoBehaviour
 			this._giftItemsView.Add(item);
 			item.Initial(this._giftItems[i]);
 			// Rows are stacked 70 units apart, starting at y 95.
-			giftObject.transform.localPosition = new Vector3(-60f, (float)(95 - 70 * i), 10f);
+			giftObject.transform.localPosition = new Vector3(-60f, 95 - 70 * i, 10f);
 			// The handlers capture item and giftObject, which are declared inside the loop, so
 			// each button claims its own row.
 			item.claimBt.SetClickEvent(delegate

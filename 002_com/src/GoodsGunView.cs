@@ -59,24 +59,24 @@ public class GoodsGunView : MonoBehaviour
         // Quality and level bonuses multiply. For example, damage 10 with qualityAddRate 0.1 at
         // quality 2 and upgradeAddRate 0.05 at level 4 gives 10 × 1.2 × 1.2 = 14.4, before the
         // tech bonus.
-        float damage = data.damage * (1f + data.qualityAddRate * (float)quality) * (1f + data.upgradeAddRate * (float)level);
+        float damage = data.damage * (1f + data.qualityAddRate * quality) * (1f + data.upgradeAddRate * level);
         float reloadRate;
         // For rifles and grenade guns, the reload tech level divides the value. For every other
         // category it multiplies it.
         if (data.category == GunCategory.Rifle || data.category == GunCategory.GrenadeGun)
         {
-            reloadRate = data.reload / (1f + StaticData.gunTecAddPercent * (float)UserInformation.weaponLevel[category, 3]);
+            reloadRate = data.reload / (1f + StaticData.gunTecAddPercent * UserInformation.weaponLevel[category, 3]);
         }
         else
         {
-            reloadRate = data.reload * (1f + StaticData.gunTecAddPercent * (float)UserInformation.weaponLevel[category, 3]);
+            reloadRate = data.reload * (1f + StaticData.gunTecAddPercent * UserInformation.weaponLevel[category, 3]);
         }
-        float specialValue = data.speciality + StaticData.gunUpgradeSpecialAdd[category] * (float)level;
+        float specialValue = data.speciality + StaticData.gunUpgradeSpecialAdd[category] * level;
         // Clip size is cut to whole rounds after the tech bonus, so 30 × 1.15 = 34.5 shows 34.
-        float clipSize = (float)(int)(data.clipSize * (1f + StaticData.gunTecAddPercent * (float)UserInformation.weaponLevel[category, 2]));
-        float fireRate = data.fireRate * (1f + StaticData.gunTecAddPercent * (float)UserInformation.weaponLevel[category, 1]);
-        specialValue *= 1f + StaticData.gunTecAddPercent * (float)UserInformation.weaponLevel[category, 4];
-        damage *= 1f + StaticData.gunTecAddPercent * (float)UserInformation.weaponLevel[category, 0];
+        float clipSize = (int)(data.clipSize * (1f + StaticData.gunTecAddPercent * UserInformation.weaponLevel[category, 2]));
+        float fireRate = data.fireRate * (1f + StaticData.gunTecAddPercent * UserInformation.weaponLevel[category, 1]);
+        specialValue *= 1f + StaticData.gunTecAddPercent * UserInformation.weaponLevel[category, 4];
+        damage *= 1f + StaticData.gunTecAddPercent * UserInformation.weaponLevel[category, 0];
         float power = data.GetPowerValue(level, quality);
         this.gunPros[1].proValue.text = fireRate.ToString("0.0");
         this.gunPros[2].proValue.text = ((int)clipSize).ToString();
