@@ -52,23 +52,23 @@ public class LogonRewardView : MonoBehaviour
         // The grid shifts up 120 for each completed row of six, so today's row stays in view,
         // capped at 270. The division is integer: day 20 gives 19 / 6 = 3, then 360, capped to
         // 270.
-        float num = (int)(UserInformation.logonDay - 1) / 6 * 120;
-        if (num > 270f)
+        float gridShift = (UserInformation.logonDay - 1) / 6 * 120;
+        if (gridShift > 270f)
         {
-            num = 270f;
+            gridShift = 270f;
         }
         for (int i = 0; i < 30; i++)
         {
             GameObject gameObject = UnityEngine.Object.Instantiate(this.prefabRewards) as GameObject;
             gameObject.transform.parent = this.listWrapper.transform;
             // Columns start at x -280 in steps of 110. Rows start at y 100 and go down 120 each.
-            gameObject.transform.localPosition = new Vector3((float)(-280 + 110 * (i % 6)), (float)(100 - 120 * (i / 6)) + num, 10f);
+            gameObject.transform.localPosition = new Vector3(-280 + 110 * (i % 6), 100 - 120 * (i / 6) + gridShift, 10f);
             this.listWrapper.AddItem(gameObject);
             RewardItem component = gameObject.GetComponent<RewardItem>();
             this._rewardsList.Add(component);
             // Bonus keys are 1-based within each 30-day level. At level 1, day 1 reads key 31.
-            int num1 = UserInformation.logonLevel * 30 + i + 1;
-            component.Initial(GamingStaticData.logonBonus[num1], i + 1);
+            int bonusKey = UserInformation.logonLevel * 30 + i + 1;
+            component.Initial(GamingStaticData.logonBonus[bonusKey], i + 1);
             // Days 1 to logonDay, including today, are shown as claimed.
             if (i < UserInformation.logonDay)
             {
