@@ -3,14 +3,14 @@ using UnityEngine;
 
 public class DelayAnimation : BaseMonoBehaviour
 {
-	private SpriteAnimation _a;
+	private SpriteAnimation _spriteAnimation;
 	public float delayTime = 0.1f;
 
 	private void Awake()
 	{
-		_a = GetComponent<SpriteAnimation>();
+		_spriteAnimation = GetComponent<SpriteAnimation>();
 		// Each finished cycle stops the animation, waits delayTime seconds, then plays it again.
-		_a.delegateSequenceEnd = delegate
+		_spriteAnimation.delegateSequenceEnd = delegate
 		{
 			StartCoroutine(EndAnimation());
 		};
@@ -18,8 +18,8 @@ public class DelayAnimation : BaseMonoBehaviour
 
 	private IEnumerator EndAnimation()
 	{
-		_a.Stop();
+		_spriteAnimation.Stop();
 		yield return new WaitForSeconds(delayTime);
-		_a.Play();
+		_spriteAnimation.Play();
 	}
 }

@@ -6,10 +6,10 @@ using UnityEngine;
 public class FireEmitter : MonoBehaviour
 {
     public GameObject fireworks;
-    private ParticleEmitter p;
+    private ParticleEmitter _fireworksEmitter;
     private void Awake()
     {
-        p = fireworks.GetComponent<ParticleEmitter>();
+        _fireworksEmitter = fireworks.GetComponent<ParticleEmitter>();
     }
     // Update is called once per frame
     void Update()
@@ -25,7 +25,7 @@ public class FireEmitter : MonoBehaviour
             // A shell stays above 100, so it keeps bursting every frame until it expires.
             if (ps[i].position.y >= 100)
             {
-                p.Emit(20);
+                _fireworksEmitter.Emit(20);
             }
         }
         particleEmitter.particles = ps;
