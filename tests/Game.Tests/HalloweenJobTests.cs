@@ -52,6 +52,15 @@ public class HalloweenJobTests
 		return map;
 	}
 
+	// The window's shop, once it has slid in.
+	static HalloweenShop OpenTheShop(HalloweenWindow window)
+	{
+		Tap(window.shopButton);
+		HalloweenShop shop = null;
+		Assert.True(RunUntil(() => (shop = Object.FindObjectOfType<HalloweenShop>()) != null && shop.transform.position.y == -50));
+		return shop;
+	}
+
 	// The confirm window's OK, once the window has come up; gives the window's words.
 	static string Confirm()
 	{
@@ -109,9 +118,7 @@ public class HalloweenJobTests
 		int gems = UserInformation.diamond;
 		HalloweenWindow window = OpenTheWindow();
 
-		Tap(window.shopButton);
-		HalloweenShop shop = null;
-		Assert.True(RunUntil(() => (shop = Object.FindObjectOfType<HalloweenShop>()) != null && shop.transform.position.y == -50));
+		HalloweenShop shop = OpenTheShop(window);
 		NativeTextSprite charged = shop.transform.Find("CurrentText").GetComponent<NativeTextSprite>();
 		NativeTextSprite left = shop.transform.Find("TotalAmount").GetComponent<NativeTextSprite>();
 		TouchableObject go = shop.transform.Find("GoTouch").GetComponent<TouchableObject>();
@@ -162,9 +169,7 @@ public class HalloweenJobTests
 		GameServer.Server server = BootWithTheEvent(souls: 500);
 		HalloweenWindow window = OpenTheWindow();
 		PlayerPrefControler.firstInHalloweenShop = 1;
-		Tap(window.shopButton);
-		HalloweenShop shop = null;
-		Assert.True(RunUntil(() => (shop = Object.FindObjectOfType<HalloweenShop>()) != null && shop.transform.position.y == -50));
+		HalloweenShop shop = OpenTheShop(window);
 		NativeTextSprite charged = shop.transform.Find("CurrentText").GetComponent<NativeTextSprite>();
 		TouchableObject go = shop.transform.Find("GoTouch").GetComponent<TouchableObject>();
 		Hold(shop.transform.Find("LeftBar/EnergyButton"), 200);
@@ -174,8 +179,7 @@ public class HalloweenJobTests
 		// Go sends nothing.
 		Back();
 		Assert.True(RunUntil(() => !shop.gameObject.activeSelf));
-		Tap(window.shopButton);
-		Assert.True(RunUntil(() => shop.gameObject.activeSelf && shop.transform.position.y == -50));
+		Assert.Same(shop, OpenTheShop(window));
 		Hold(shop.transform.Find("LeftBar/EnergyButton"), 1);
 		Assert.True(RunUntil(() => go.isTouchAble));
 		Assert.Equal("0", charged.text);
@@ -193,9 +197,7 @@ public class HalloweenJobTests
 		HalloweenWindow window = OpenTheWindow();
 		// The shop's first-visit tutorial was seen before.
 		PlayerPrefControler.firstInHalloweenShop = 1;
-		Tap(window.shopButton);
-		HalloweenShop shop = null;
-		Assert.True(RunUntil(() => (shop = Object.FindObjectOfType<HalloweenShop>()) != null && shop.transform.position.y == -50));
+		HalloweenShop shop = OpenTheShop(window);
 		NativeTextSprite charged = shop.transform.Find("CurrentText").GetComponent<NativeTextSprite>();
 		TouchableObject go = shop.transform.Find("GoTouch").GetComponent<TouchableObject>();
 
