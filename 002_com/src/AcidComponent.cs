@@ -73,8 +73,6 @@ public class AcidComponent : MonoBehaviour {
 
 	void CreateAcidWater()
 	{
-	    // The handler must be attached before StartDamage, because the tick loop only advances
-	    // while a subscriber exists.
 	    acidWater.GetComponent<ZombieLiquied>().delegateOnCreate += AcidWaterDamage;
 		acidWater.GetComponent<ZombieLiquied>().StartDamage();
 		acidWater.transform.localScale = new Vector3( 0.5f, 0.5f, 1);

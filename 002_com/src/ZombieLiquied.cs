@@ -33,16 +33,14 @@ public class ZombieLiquied : MonoBehaviour
 	IEnumerator LiquidAttack()
 	{
 		_count = 0;
-		// If no handler is attached, this loop never yields and never advances the count, so the
-		// frame hangs; subscribe before calling StartDamage.
 		while( _count < 10)
 		{
 			if( delegateOnCreate != null)
 			{
 				delegateOnCreate();
-				_count++;
-				yield return new WaitForSeconds(0.5f);
 			}
+			_count++;
+			yield return new WaitForSeconds(0.5f);
 		}
 		while( _alpha > 0)
 		{
