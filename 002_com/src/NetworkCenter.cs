@@ -382,7 +382,7 @@ public class NetworkCenter
 				
 				client.sendRequest (0, request, delegate(TBase message, object status) {
 						MainThreadRunner.Run (delegate {
-								ResponseStatus data = (ResponseStatus)message;
+								ResponseStatus data = message as ResponseStatus;
 						
 								if (CheckServerError (message,null,true)) {
 										return;
@@ -1735,7 +1735,7 @@ public class NetworkCenter
 		request.SpId = spId;
 		_client.sendRequest (0, request, delegate(TBase message, object status) {
 			MainThreadRunner.Run (delegate {
-				ResponseWithStatus result = (ResponseWithStatus)message;
+				ResponseWithStatus result = message as ResponseWithStatus;
 				if (result != null && result.Result == false) {
 					NetWorkMask.Hide ();
 					return;
