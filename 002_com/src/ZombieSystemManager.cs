@@ -367,7 +367,7 @@ public class ZombieSystemManager : MonoBehaviour
 			ZombieAttack _za = zombie.GetComponent<ZombieAttack>();
 			List<Obstacle> tempList = new List<Obstacle>();
 			// When the structure count changes, the shared targetIndex resets; the per-zombie rank
-			// in targetIndexDic does not.
+			// in targetIndexDic resets only once it lies past the end of the list below.
 			if(map.GetObstacles().Count != obstacleCount)
 			{
 				obstacleCount = map.GetObstacles().Count;
@@ -403,6 +403,12 @@ public class ZombieSystemManager : MonoBehaviour
 						tempList[n+1] = temp;
 					}
 				}
+			}
+			// A rank past the end of a list that destroyed structures have shortened starts again at
+			// the nearest.
+			if(targetIndexDic[zombie] >= tempList.Count)
+			{
+				targetIndexDic[zombie] = 0;
 			}
 			_za.targetObstacle = tempList[targetIndexDic[zombie]];
 			Obstacle targetObstacle = tempList[targetIndexDic[zombie]];
