@@ -62,8 +62,8 @@ public class StrengthDevice : BaseMonoBehaviour
 
     #region private method
     /// <summary>
-    /// Only the Electric type ever collects targets, so Oil, Miner and Metal boost nothing. Damage
-    /// is multiplied by the device's own damage value, e.g. 10 times 3 gives 30.
+    /// Every type collects the attack devices. Damage is multiplied by the device's own damage
+    /// value, e.g. 10 times 3 gives 30.
     /// </summary>
     private void Strengthen()
     {
@@ -72,6 +72,9 @@ public class StrengthDevice : BaseMonoBehaviour
             switch (strengthenType)
             {
                 case StrengthenType.Electric:
+                case StrengthenType.Miner:
+                case StrengthenType.Metal:
+                case StrengthenType.Oil:
                     if (item.obstacleData.deviceCategory==DeviceCategory.Attack)
                     {
                         _effectObstacles.Add(item);
