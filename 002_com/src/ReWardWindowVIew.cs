@@ -140,11 +140,13 @@ public class RewardWindowView : MonoBehaviour {
 		isActive = false;
 		_mask.gameObject.SetActive(false);
 		gameObject.SetActive(false);
-		// The callback is cleared after it runs, so it fires once per ShowReward.
-		if(_eventOnOk != null)
-		{
-			_eventOnOk();
-		}
+		// The callback is cleared before it runs, so it fires once per ShowReward and a ShowReward
+		// that it calls keeps its own.
+		System.Action eventOnOk = _eventOnOk;
 		_eventOnOk = null;
+		if(eventOnOk != null)
+		{
+			eventOnOk();
+		}
 	}
 }
